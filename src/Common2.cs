@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace ServiceInfoClient
+{
+    public static class Common2
+    {
+        public static string GetApplicationPath()
+        {
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Contoso Systems";
+        }
+
+        public static string GetInstalledPath()
+        {
+            return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86) + @"\Contoso Systems\JALTEVIA-SIM";
+        }
+
+        public static Color RefferenceColor = Color.Ivory;
+        public static Color EditColor = Color.DarkOrange;
+        public static Color DeleteColor = Color.CadetBlue;
+
+        public static DataGridViewCellStyle ProtectedCellStyle()
+        {
+            return new DataGridViewCellStyle()
+            {
+                BackColor = Color.Linen,
+                ForeColor = SystemColors.WindowText,
+                SelectionBackColor = Color.Linen,
+                SelectionForeColor = SystemColors.WindowText
+            };
+        }
+
+        public static DataGridViewCellStyle UnProtectedCellStyle()
+        {
+            return new DataGridViewCellStyle()
+            {
+                BackColor = SystemColors.Window,
+                ForeColor = SystemColors.WindowText,
+                SelectionBackColor = SystemColors.Highlight,
+                SelectionForeColor = SystemColors.HighlightText
+            };
+        }
+
+        public static void ControlValueClear(Control ctl)
+        {
+            foreach (Control c in ctl.Controls)
+            {
+                if (c.Controls.Count > 0) ControlValueClear(c);
+
+                if      (c.GetType() == typeof(TextBox))  ((TextBox) c).Text      = string.Empty;
+                else if (c.GetType() == typeof(CheckBox)) ((CheckBox)c).Checked = false; 
+            }
+        }
+
+        public static void ControlReadOnly(Control ctl, Boolean bl)
+        {
+            foreach (Control c in ctl.Controls)
+            {
+                if (c.Controls.Count > 0) ControlReadOnly(c, bl);
+
+                if      (c.GetType() == typeof(TextBox))      ((TextBox)c).ReadOnly    = bl;
+                else if (c.GetType() == typeof(CheckBox))     ((CheckBox)c).AutoCheck  = !bl;
+                else if (c.GetType() == typeof(ComboBox))     ((ComboBox)c).Enabled    = !bl;
+                else if (c.GetType() == typeof(Button))       ((Button)c).Enabled      = !bl;
+                else if (c.GetType() == typeof(DataGridView)) ((DataGridView)c).ReadOnly = bl;
+            }
+        }
+
+        public static void ControlLock(Control ctl)
+        {
+            foreach (Control c in ctl.Controls)
+            {
+                if (c.Controls.Count > 0) ControlLock(c);
+
+                c.Enabled = false;
+            }
+        }
+
+        public static void ControlUnLock(Control ctl)
+        {
+            foreach (Control c in ctl.Controls)
+            {
+                if (c.Controls.Count > 0) ControlUnLock(c);
+
+                c.Enabled = true;
+            }
+        }
+
+        public static bool IntToBool(this int i)
+        {
+            if (i != 0) return true;
+            return false;
+        }
+
+        public static int BoolToInt(this bool b)
+        {
+            if (b) return 1;
+            return 0;
+        }
+
+        public static int ToInt(this object obj)
+        {
+            Regex rgNum = new Regex("[^0-9]");
+            Int32 result;
+
+            if (!Int32.TryParse(rgNum.Replace(string.Format("{0}", obj), ""), out result)) return -1;
+            return result;
+        }
+
+        public static object ExceptDBNull(this object src, object dst)
+        {
+            if (src == null)           return dst;
+            if (src == DBNull.Value)   return dst;
+
+            return src; 
+        }
+
+        public static int FindValue(this ComboBox cb, string s)
+        {
+            int i = 0;
+
+            for (; i < cb.Items.Count; i++)
+            {
+                if (((IKeyValue)cb.Items[i]).Keys() == s) break;
+            }
+
+            if (i == cb.Items.Count) i = -1;
+            
+            return i;
+        }
+
+        public static string Left(this string str, int length)
+        {
+            if (str.Length <= length) return str;
+
+            return str.Substring(0, length);
+        }
+
+        public static string Right(this string str, int length)
+        {
+            if (str.Length <= length) return str;
+
+            return str.Substring(str.Length - length, length);
+        }
+
+        public static string PadZero(this string str, int length)
+        {
+            if (str.Length >= length) return str;
+
+            return str.PadRight(length, '0'); 
+        }
+
+        public static string AlignLeft(this string str, int length, char chr = ' ')
+        {
+            return Left(str.PadRight(length, chr), length);
+        }
+
+        public static string AlignRight(this string str, int length, char chr = ' ')
+        {
+            return Right(str.PadLeft(length, chr), length);
+        }
+
+        public static void LoggedMessage(Exception e)
+        {
+            if (!Directory.Exists(Common2.GetApplicationPath())) Directory.CreateDirectory(Common2.GetApplicationPath());
+
+            DateTime dt = DateTime.Now;
+            
+            StreamWriter w = new StreamWriter(Common2.GetApplicationPath() + @"\/error.log", true, Encoding.UTF8);
+
+            w.WriteLine("logging start >>>");
+            w.Write(dt.ToShortDateString() + " " + dt.ToShortTimeString() + "\r\n"); 
+            w.WriteLine(e.Data + "\r\n");
+            w.WriteLine(e.Message + "\r\n");
+            w.WriteLine(e.StackTrace + "\r\n");
+            w.WriteLine("<<< logging end \r\n");
+            w.Close();
+
+            if (e.InnerException != null) LoggedMessage(e.InnerException);
+        }
+        public static string LoginUserCD = "9999";
+
+    }
+}

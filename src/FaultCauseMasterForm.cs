@@ -1,0 +1,6 @@
+namespace ServiceInfoClient
+{
+    public partial class FaultCauseMasterForm : System.Windows.Forms.Form
+    {
+    }
+}

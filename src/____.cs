@@ -1,0 +1,262 @@
+using System;
+using System.Data.SqlServerCe;
+using System.Text;
+using System.Collections.Generic;
+using SimMes;
+
+namespace ServiceInfoClient
+{
+    /// <summary>
+    /// Holds the fixed completion-state list in table stbl完了区分, with a two-character code and a
+    /// name of up to ten characters per entry.
+    /// </summary>
+    internal class CompletionCategoryTable
+    {
+        // 完了区分CDの桁数
+        public const int KeyLength = 2;
+
+        // 完了区分の桁数
+        public const int ValueLength = 10;
+
+        /// <summary>
+        /// テーブル作成
+        /// </summary>
+        public static void CreateTable()
+        {
+            // A new connection is opened for each call and closed again in finally, so nothing is
+            // held between calls.
+            using (var cn = new SqlCeConnection(LocalDbConfig.ConnectionString))
+            {
+                try
+                {
+                    // テーブルのないデータベースもありえるので作成する。
+                    StringBuilder sbSql = new StringBuilder();
+                    // There is no existence check, so on a database that already has this table
+                    // the create statement throws and the catch reports it as a database access
+                    // error.
+                    sbSql.Append("create table stbl完了区分");
+                    sbSql.Append("(");
+                    // The unique code column is what IndexOf and Match rely on to find at most one
+                    // entry per code.
+                    sbSql.Append($"完了区分CD nvarchar({KeyLength}) not null unique,");
+                    sbSql.Append($"完了区分 nvarchar({ValueLength}) not null,");
+                    // Columns not named in the seed inserts take these defaults: registrant
+                    // '9999', the current time for both dates, and not deleted.
+                    sbSql.Append("登録者CD nvarchar(4) not null default '9999',");
+                    sbSql.Append(" 登録日 datetime not null default getdate(),");
+                    sbSql.Append(" 更新日 datetime not null default getdate(),");
+                    sbSql.Append(" 削除 bit not null default 0");
+                    sbSql.Append(")");
+                    SqlCeCommand cmd = new SqlCeCommand(sbSql.ToString(), cn);
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+
+                    // The codes are zero-padded to two digits so that ordering by code as text
+                    // keeps the seed order 00, 01, 02, 03.
+                    cmd.CommandText = "insert into stbl完了区分 (完了区分CD,完了区分) values ('00','未完了')";
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "insert into stbl完了区分 (完了区分CD,完了区分) values ('01','一部完了')";
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "insert into stbl完了区分 (完了区分CD,完了区分) values ('02','途中完了')";
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "insert into stbl完了区分 (完了区分CD,完了区分) values ('03','完了')";
+                    cmd.ExecuteNonQuery();
+                }
+                catch (SqlCeException exc)
+                {
+                    Common2.LoggedMessage(exc);
+                    // The logged SqlCeException is replaced by one message code, so callers see
+                    // the same error for any failure in create or seed.
+                    throw new SimMesException(MesCodes.DBAccessError);
+                }
+                finally
+                {
+                    cn.Close();
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// レコードの取得
+        /// </summary>
+        /// <returns>CD と ValueプロパティでのList</returns>
+        public static List<CompletionCategory> SelectRecords()
+        {
+            // This goes through the string overload with both filters empty, so every row is
+            // returned, ordered by code.
+            return SelectRecords("", "", false);
+        }
+
+        /// <summary>
+        /// レコードの取得
+        /// <param name="Key">IKeyValue.Keys()に格納された値</param>
+        /// <param name="Value">IKeyValue.Values()に格納された値</param>
+        /// <param name="Strict">値が一致していなくても良い場合はFalse</param>
+        /// <returns>CD と ValueプロパティでのList</returns>
+        /// </summary>
+        public static List<CompletionCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
+        {
+            // This only renames the arguments and switches their order to match the overload that
+            // builds the query.
+            string 完了区分CD = Key;
+            string 完了区分 = Value;
+
+            return SelectRecords(Strict, 完了区分CD, 完了区分);
+        }
+
+        /// <summary>
+        /// レコードの取得
+        /// </summary>
+        /// <param name="Strict">値が一致していなくても良い場合はFalse</param>
+        /// <returns>完了区分情報のList</returns>
+        public static List<CompletionCategory> SelectRecords(bool Strict = false, string 完了区分CD = "", string 完了区分 = "")
+        {
+            // On a SqlCeException the error is only logged and this list is returned as far as it
+            // was filled, so an empty result can mean either no rows or a failed read.
+            var list = new List<CompletionCategory>();
+            var parameters = new List<SqlCeParameter>();
+
+            using (var cn = new SqlCeConnection(LocalDbConfig.ConnectionString))
+            {
+                try
+                {
+                    StringBuilder sbSql = new StringBuilder();
+                    sbSql.Append($"select 完了区分CD, 完了区分, 登録者CD, 登録日, 削除 ");
+                    sbSql.Append($"from stbl完了区分 ");
+
+                    // A null or empty filter adds no condition; with both empty the query has no
+                    // where clause.
+                    if (string.IsNullOrEmpty(完了区分CD) == false)
+                    {
+                        sbSql.Append(LocalDbConfig.ConcatWhereAnd(sbSql));
+                        sbSql.Append("完了区分CD like @key ");
+                        // Strict drops every '%' so the like acts as a whole-value match;
+                        // otherwise the value is wrapped in '%' to match anywhere, e.g. "1"
+                        // matches "01".
+                        parameters.Add(new SqlCeParameter("@key", Strict ? 完了区分CD.Replace("%", "") : $"%{完了区分CD}%"));
+                    }
+
+                    if (string.IsNullOrEmpty(完了区分) == false)
+                    {
+                        sbSql.Append(LocalDbConfig.ConcatWhereAnd(sbSql));
+                        sbSql.Append("完了区分 like @value ");
+                        parameters.Add(new SqlCeParameter("@value", Strict ? 完了区分.Replace("%", "") : $"%{完了区分}%"));
+                    }
+
+                    sbSql.Append($"order by 完了区分CD");
+
+                    cn.Open();
+                    SqlCeCommand cmd = new SqlCeCommand
+                    {
+                        Connection = cn,
+                        CommandText = Strict ? sbSql.Replace("%", "").ToString() : sbSql.ToString()
+                    };
+                    cmd.Parameters.AddRange(parameters.ToArray());
+                    SqlCeDataReader reader = cmd.ExecuteReader();
+
+                    while (reader.Read())
+                    {
+                        var rec = new CompletionCategory();
+                        rec.完了区分CD = reader["完了区分CD"].ToString();
+                        rec.完了区分 = reader["完了区分"].ToString();
+                        rec.登録者CD = reader["登録者CD"].ToString();
+                        // The direct casts hold because the schema declares 登録日 and 削除 not null.
+                        rec.登録日 = (DateTime)reader["登録日"];
+                        rec.削除 = (bool)reader["削除"];
+
+                        list.Add(rec);
+                    }
+                    reader.Close();
+                }
+                catch (SqlCeException exc)
+                {
+                    Common2.LoggedMessage(exc);
+                }
+                finally
+                {
+                    cn.Close();
+                }
+            }
+
+            return list;
+        }
+    }
+
+    /// <summary>
+    /// One completion-state entry; Key and Value map onto the code and name so the entry can be
+    /// used through IKeyValue.
+    /// </summary>
+    public class CompletionCategory : IKeyValue
+    {
+        // List中のKeyプロパティを検査して場所を返す。
+        public static int IndexOf(List<CompletionCategory> list, string s)
+        {
+            int rlt = 0;
+            // This scans in list order and stops at the first entry whose Key equals s exactly,
+            // comparing case-sensitively; when no entry matches, the index runs up to Count.
+            while ((rlt < list?.Count) && (list[rlt].Key != s)) { rlt++; }
+            // An index equal to Count means no entry matched, and -1 is returned in its place.
+            if (rlt == list?.Count) { rlt = -1; }
+            return rlt;
+        }
+
+        //List中のKeyプロパティを検査して一致するものを検索する。
+        public static CompletionCategory Match(List<CompletionCategory> list, string s)
+        {
+            int rlt = IndexOf(list, s);
+            if (rlt > -1)
+            {
+                return list[rlt];
+            }
+            return null;
+        }
+
+
+        public string 完了区分CD { get; set; } 
+        public string 完了区分 { get; set; } 
+        public string 登録者CD { get; set; } 
+        public DateTime 登録日 { get; set; } 
+        public bool 削除 { get; set; } 
+
+        /// <summary>
+        /// それぞれのプロパティをCDとして取得する
+        /// </summary>
+        public string Keys()
+        {
+            return Key;
+        }
+
+        /// <summary>
+        /// それぞれのプロパティを名称として取得する
+        /// </summary>
+        public string Values()
+        {
+            return Value;
+        }
+
+        public string Key
+        {
+            get { return this.完了区分CD ; }
+            set { this.完了区分CD = value; }
+        }
+
+        public string Value
+        {
+            get { return this.完了区分; }
+            set { this.完了区分 = value; }
+        }
+
+        // インスタンスを初期化する。
+        public CompletionCategory()
+        {
+            this.完了区分CD = string.Empty;
+            this.完了区分 = string.Empty;
+            this.登録者CD = string.Empty;
+            // A new entry that is not read from the table gets the local current time as its
+            // registration date.
+            this.登録日 = DateTime.Now;
+            this.削除 = false;
+        }
+    }
+}
