@@ -5,7 +5,7 @@ using System.Text;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 using System.Data.SqlServerCe;
 
 namespace ServiceInfoClient

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

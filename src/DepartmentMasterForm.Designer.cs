@@ -34,8 +34,8 @@ namespace ServiceInfoClient
             this.ColumnNew = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnUpd = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnDel = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.topMenu = new CustomControl.TopMenu();
-            this.bottomMenu = new CustomControl.BottomMenu();
+            this.topMenu = new ServiceInfoClient.TopMenu();
+            this.bottomMenu = new ServiceInfoClient.BottomMenu();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMaster)).BeginInit();
             this.SuspendLayout();
             // 
@@ -116,9 +116,9 @@ namespace ServiceInfoClient
             // 
             // topMenu
             // 
-            this.topMenu.DisplayType = CustomControl.DisplayTypes.List;
+            this.topMenu.DisplayType = ServiceInfoClient.DisplayTypes.List;
             this.topMenu.Dock = System.Windows.Forms.DockStyle.Top;
-            this.topMenu.EditState = CustomControl.EditStates.Refference;
+            this.topMenu.EditState = ServiceInfoClient.EditStates.Refference;
             this.topMenu.EnabledCansel = false;
             this.topMenu.EnabledEdit = true;
             this.topMenu.EnabledFirst = true;
@@ -148,10 +148,10 @@ namespace ServiceInfoClient
             this.topMenu.VisibleRemove = true;
             this.topMenu.VisibleSearch = true;
             this.topMenu.VisibleSpearate = false;
-            this.topMenu.ClickEdit += new System.EventHandler<CustomControl.EventArgsTopMenu>(this.topMenu_ClickEdit);
-            this.topMenu.ClickCansel += new System.EventHandler<CustomControl.EventArgsTopMenu>(this.topMenu_ClickCansel);
-            this.topMenu.ClickRegist += new System.EventHandler<CustomControl.EventArgsTopMenu>(this.topMenu_ClickRegist);
-            this.topMenu.ClickReflesh += new System.EventHandler<CustomControl.EventArgsTopMenu>(this.topMenu_ClickReflesh);
+            this.topMenu.ClickEdit += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickEdit);
+            this.topMenu.ClickCansel += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickCansel);
+            this.topMenu.ClickRegist += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickRegist);
+            this.topMenu.ClickReflesh += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickReflesh);
             // 
             // bottomMenu
             // 
@@ -171,11 +171,11 @@ namespace ServiceInfoClient
             this.bottomMenu.Name = "bottomMenu";
             this.bottomMenu.Size = new System.Drawing.Size(417, 35);
             this.bottomMenu.TabIndex = 2;
-            this.bottomMenu.ClickInsert += new System.EventHandler<CustomControl.EventArgsBottomMenu>(this.bottomMenu_ClickInsert);
-            this.bottomMenu.ClickDelete += new System.EventHandler<CustomControl.EventArgsBottomMenu>(this.bottomMenu_ClickDelete);
-            this.bottomMenu.ClickCopyAll += new System.EventHandler<CustomControl.EventArgsBottomMenu>(this.bottomMenu_ClickCopyAll);
-            this.bottomMenu.ClickCopyColumn += new System.EventHandler<CustomControl.EventArgsBottomMenu>(this.bottomMenu_ClickCopyColumn);
-            this.bottomMenu.ClickCopyRow += new System.EventHandler<CustomControl.EventArgsBottomMenu>(this.bottomMenu_ClickCopyRow);
+            this.bottomMenu.ClickInsert += new System.EventHandler<ServiceInfoClient.EventArgsBottomMenu>(this.bottomMenu_ClickInsert);
+            this.bottomMenu.ClickDelete += new System.EventHandler<ServiceInfoClient.EventArgsBottomMenu>(this.bottomMenu_ClickDelete);
+            this.bottomMenu.ClickCopyAll += new System.EventHandler<ServiceInfoClient.EventArgsBottomMenu>(this.bottomMenu_ClickCopyAll);
+            this.bottomMenu.ClickCopyColumn += new System.EventHandler<ServiceInfoClient.EventArgsBottomMenu>(this.bottomMenu_ClickCopyColumn);
+            this.bottomMenu.ClickCopyRow += new System.EventHandler<ServiceInfoClient.EventArgsBottomMenu>(this.bottomMenu_ClickCopyRow);
             // 
             // DepartmentMasterForm
             // 
@@ -204,7 +204,7 @@ namespace ServiceInfoClient
         private System.Windows.Forms.DataGridViewCheckBoxColumn ColumnNew;
         private System.Windows.Forms.DataGridViewCheckBoxColumn ColumnUpd;
         private System.Windows.Forms.DataGridViewCheckBoxColumn ColumnDel;
-        private CustomControl.TopMenu topMenu;
-        private CustomControl.BottomMenu bottomMenu;
+        private ServiceInfoClient.TopMenu topMenu;
+        private ServiceInfoClient.BottomMenu bottomMenu;
     }
 }

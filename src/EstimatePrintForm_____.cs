@@ -41,7 +41,7 @@ namespace ServiceInfoClient
         {
             if (Item != null)
             {
-                List<ServiceInfoRecord> Items1 = ServiceInfoRepository.SelectRecords(pet_id: 0, itm_id: Item.情報NO);
+                List<ServiceInfoRecord> Items1 = ServiceInfoRepository.SelectRecords(ID: 0, 情報NO: Item.情報NO);
                 // With no record found, an empty record is used so the billing lookups fall
                 // through to the defaults.
                 ServiceInfoRecord Item1 = Items1?.Count > 0 ? Items1.First() : new ServiceInfoRecord();
@@ -69,7 +69,7 @@ namespace ServiceInfoClient
                     payment_method = CompanyRecordStore.SelectRecords().First().支払方法;
                 }
 
-                List<TaxRate> Items2 = TaxRateRepository.SelectRecords(now_date: DateTime.Now.ToShortDateString());
+                List<TaxRate> Items2 = TaxRateRepository.SelectRecords(適用日E: DateTime.Now.ToShortDateString());
                 // Falls back to a fixed rate when no rate is found for today's date.
                 decimal tax = Items2?.Count > 0 ? Items2.First().税率 : 0.08m;
                 List<EstimateDetail> Items3 = PartUsageRecords.SelectRecords(estimate_id: Item.見積NO);

@@ -1,4 +1,3 @@
-using Service.Aggregate;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

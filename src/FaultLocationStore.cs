@@ -4,7 +4,7 @@ using System.Data.SqlServerCe;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient {
 	/// <summary>

@@ -6,7 +6,7 @@ namespace ServiceInfoClient
     /// <summary>
     /// Key and Value expose メーカーCD and メーカー, so IndexOf and Match search by maker code.
     /// </summary>
-    public class MakerRecord : MyKeyValue.IKeyValue
+    public class MakerRecord : IKeyValue
     {
         public string Keys()
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 using System.Drawing;
 
 namespace ServiceInfoClient
@@ -188,7 +188,7 @@ namespace ServiceInfoClient
                     // The Cancel result goes back through the top-menu event args when the save
                     // fails.
                     e.Result = DialogResult.Cancel;
-                    SimMes.SimMes.Show(err.Code, this);
+                    SimMes.Show(err.Code, this);
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace ServiceInfoClient
         private void topMenu_ClickCansel(object sender, EventArgsTopMenu e)
         {
             //情報再表示
-            e.Result = SimMes.SimMes.Show(SimMes.SimMes.MesCodes.ConfirmDelete, this);
+            e.Result = SimMes.Show(SimMes.MesCodes.ConfirmDelete, this);
             if (e.Result == DialogResult.OK)
             {
                 this.bottomMenu.EnabledInsert = false;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data.SqlServerCe;
 using System.Data.Common;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

@@ -321,7 +321,7 @@ namespace ServiceInfoClient
         {
             DataGridView dgv = sender as DataGridView;
             // In Browse state, editing is cancelled.
-            if (topMenu.EditState != EditStates.Browse)
+            if (topMenu.EditState != EditStates.Refference)
             {
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Common2.EditColor;
             }

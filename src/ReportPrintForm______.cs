@@ -1,4 +1,4 @@
-using SimMes;
+using static ServiceInfoClient.SimMes;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -137,7 +137,7 @@ namespace ServiceInfoClient
             }
             catch (SimMesException)
             {
-                SimMes.MesCodes.DbcNotExistCode.Show(this);
+                SimMes.Show(SimMes.MesCodes.DbcNotExistCode, this);
                 // On a lookup failure the caller gets Cancel and no preview opens.
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();

@@ -8,7 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

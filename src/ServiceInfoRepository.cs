@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

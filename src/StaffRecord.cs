@@ -1,4 +1,4 @@
-using SimMes;
+using static ServiceInfoClient.SimMes;
 using System.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using SimMes;
+using static ServiceInfoClient.SimMes;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

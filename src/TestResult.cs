@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.SqlServerCe;
-using SimMes;
-using SimMes.RecordExtension;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {
@@ -547,7 +546,7 @@ namespace ServiceInfoClient
                     // Passing 削除 -1 means reports flagged as deleted still count, so a result they
                     // use cannot be removed either.
                     var rs = ServiceReportTable.SelectRecords(
-                          検査結果コード: r.Key
+                          検査結果CD: r.Key
                         , 削除: -1);
 
                     if (rs.Count > 0)                            // キー情報がデータ参照時

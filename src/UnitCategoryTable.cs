@@ -388,7 +388,7 @@ namespace ServiceInfoClient
                 {
                     //使用中の場合
 
-                    if (ServiceInfoRepository.SelectRecords(ユニット分類: rec.Key).Count > 0)
+                    if (ServiceInfoRepository.SelectRecords(ユニット分類CD: rec.Key).Count > 0)
                         throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                 }
             }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using System.Text;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlServerCe;
 using System.Text;
 using System.Collections.Generic;
-using SimMes;
+using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient
 {

@@ -6,7 +6,7 @@ namespace ServiceInfoClient
     /// <summary>
     /// Key and Value expose 品番 and 品名, so IndexOf and Match search by 品番.
     /// </summary>
-    public class PartRecord : MyKeyValue.IKeyValue
+    public class PartNumber : IKeyValue
     {
         public string Keys()
         {
@@ -42,7 +42,7 @@ namespace ServiceInfoClient
         public string Key { get => 品番; set => 品番 = value; }
         public string Value { get => 品名; set => 品名 = value; }
 
-        public PartRecord()
+        public PartNumber()
         {
             // -1 marks a record not yet read from the database. Every string starts empty and 単価
             // starts at 0, so no property is null after construction.
@@ -67,13 +67,13 @@ namespace ServiceInfoClient
             更新日 = System.DateTime.Now;
             削除 = false;
         }
-        public PartRecord(int id) : this()
+        public PartNumber(int id) : this()
         {
             ID = id;
         }
 
         // 指定した要素を検索してListBoxインデックスを返却、見つからない場合は-1
-        public static int IndexOf(List<PartRecord> list, string s)
+        public static int IndexOf(List<PartNumber> list, string s)
         {
             int i;
             // A null list skips the loop and yields -1. The first ordinal, case-sensitive match on
@@ -87,7 +87,7 @@ namespace ServiceInfoClient
         }
 
         // 指定した要素を検索してListBoxを返却、見つからない場合はnull
-        public static PartRecord Match(List<PartRecord> list, string s)
+        public static PartNumber Match(List<PartNumber> list, string s)
         {
             int tgt = IndexOf(list, s);
             // Returns null both for a null list and for a 品番 that is not found.
