@@ -214,7 +214,7 @@ namespace ServiceInfoClient {
 
                     if (ID > 0) {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append($"ID = {ID} ");
+                        sb.Append($"m税率.ID = {ID} ");
                     }
 
                     if (!string.IsNullOrEmpty(税率CD)) {

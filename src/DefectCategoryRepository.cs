@@ -121,7 +121,7 @@ namespace ServiceInfoClient
 					SqlCeDataReader dr = cmd.ExecuteReader();
 					while (dr.Read())
 					{
-						DefectCategory rec = new DefectCategory();
+						DefectCategory rec = new DefectCategory((int)dr["ID"]);
 						// Formatting through "{0}" turns DBNull into "", which covers 登録者 when the
 						// left join finds no staff row.
 						rec.不良区分CD = string.Format("{0}", dr["不良区分CD"]);

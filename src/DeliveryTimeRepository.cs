@@ -144,12 +144,11 @@ namespace ServiceInfoClient
                         sb.Append("納期 like @name ");
                         cmd.Parameters.AddWithValue("@name", Strict ? 納期.Replace("%", "") : string.Format("%{0}%", 納期));
                     }
-                    // -1 means no filter on the deleted flag; 0 or above is turned into a bool and
-                    // compared.
+                    // -1 means no filter on the deleted flag; 0 or 1 is compared with the flag.
                     if (削除 > -1)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(String.Format("m納期.削除={0} ", Common2.IntToBool(削除)));
+                        sb.Append(String.Format("m納期.削除={0} ", 削除));
                     }
                     //-----  条件ここまで  -----
                     sb.Append("order by 納期CD");

@@ -86,7 +86,7 @@ namespace ServiceInfoClient
 					}
 					if(削除 > -1){
 						sb.Append( LocalDbConfig.ConcatWhereAnd(sb) );
-						sb.Append( string.Format("m装置分類.削除={0} ", Common2.IntToBool(削除)));
+						sb.Append( string.Format("m装置分類.削除={0} ", 削除));
 					}
 					sb.Append( "order by 装置分類CD " );
 					cmd.CommandText =  sb.ToString();

@@ -233,7 +233,7 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(string.Format("m見積有効期限.削除={0} ", Common2.IntToBool(削除)));
+                        sb.Append(string.Format("m見積有効期限.削除={0} ", 削除));
                     }
                     sb.Append("order by 見積有効期限CD");
 

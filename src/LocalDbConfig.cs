@@ -68,7 +68,7 @@ namespace ServiceInfoClient
                                 bl = true;
                             }
                         }
-                        else File.Delete(LocalDbConfig.FileName);
+                        else { con.Close(); File.Delete(LocalDbConfig.FileName); }
                     }
                     catch (SqlCeException e)
                     {
@@ -120,30 +120,30 @@ namespace ServiceInfoClient
                     createTables.Add(new function(ExpenseCategoryTable.CreateTable));
                     createTables.Add(new function(ServiceStatusCategoryTable.CreateTable));
                     createTables.Add(new function(PartTypeTable.CreateTable));
-                    createTables.Add(new function(s0008C.CreateTable));
-                    createTables.Add(new function(s0009C.CreateTable));
-                    createTables.Add(new function(s0010C.CreateTable));
-                    createTables.Add(new function(m0001C.CreateTable));
+                    createTables.Add(new function(TaxRoundingTable.CreateTable));
+                    createTables.Add(new function(TaxUnitTable.CreateTable));
+                    createTables.Add(new function(AccountTypeTable.CreateTable));
+                    createTables.Add(new function(DepartmentDb.CreateTable));
                     createTables.Add(new function(StaffTable.CreateTable));
                     createTables.Add(new function(ResponseCategoryRepository.CreateTable));
                     createTables.Add(new function(ProductCategoryTable.CreateTable));
                     createTables.Add(new function(DeviceCategoryTable.CreateTable));
-                    createTables.Add(new function(m0006C.CreateTable));
+                    createTables.Add(new function(UnitCategoryTable.CreateTable));
                     createTables.Add(new function(EstimateValidityRepository.CreateTable));
                     createTables.Add(new function(DeliveryTimeRepository.CreateTable));
                     createTables.Add(new function(m0009C.CreateTable));
                     createTables.Add(new function(PartNumberRepository.CreateTable));
                     createTables.Add(new function(UnitRepository.CreateTable));
-                    createTables.Add(new function(m0012C.CreateTable));
+                    createTables.Add(new function(MakerRepository.CreateTable));
                     createTables.Add(new function(CompanyRecordStore.CreateTable));
                     createTables.Add(new function(TaxRateRepository.CreateTable));
                     createTables.Add(new function(PaymentDeadlineRepository.CreateTable));
-                    createTables.Add(new function(m0017C.CreateTable));
-                    createTables.Add(new function(m0030C.CreateTable));
+                    createTables.Add(new function(PaymentMethodDao.CreateTable));
+                    createTables.Add(new function(DefectCategoryRepository.CreateTable));
                     createTables.Add(new function(FaultLocationStore.CreateTable));
                     createTables.Add(new function(FaultPartStore.CreateTable));
                     createTables.Add(new function(FailureCauseRepository.CreateTable));
-                    createTables.Add(new function(m0034C.CreateTable));
+                    createTables.Add(new function(TestResultRepository.CreateTable));
                     createTables.Add(new function(ServiceInfoRepository.CreateTable));
                     createTables.Add(new function(RelatedRecordRepositoryA.CreateTable));
                     createTables.Add(new function(PartUsageRecords.CreateTable));

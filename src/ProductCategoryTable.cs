@@ -88,7 +88,7 @@ namespace ServiceInfoClient
 					}
 					if(削除 > -1){
 						sb.Append( LocalDbConfig.ConcatWhereAnd(sb) );
-						sb.Append( string.Format("m製品分類.削除={0} ", Common2.IntToBool(削除)));
+						sb.Append( string.Format("m製品分類.削除={0} ", 削除));
 					}
 					sb.Append( "order by 製品分類CD" );
 				    SqlCeCommand cmd = new SqlCeCommand();
@@ -183,8 +183,8 @@ namespace ServiceInfoClient
 							sb.Append( "製品分類CD=@cd, " );
 							sb.Append( "製品分類=@name, " );
 							sb.Append( "登録者CD=@user, " );
-							// This update stamps 登録日, not 更新日, and sets 登録者CD from the record.
-							sb.Append( "登録日=getdate(), ");
+							// This update stamps 更新日 and sets 登録者CD from the record.
+							sb.Append( "更新日=getdate(), ");
 							sb.Append( string.Format("削除={0} ", Common2.BoolToInt(rs.削除)));
 							// Rows are matched by ID only; an ID with no row changes nothing and
 							// raises no error.

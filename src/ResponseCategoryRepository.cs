@@ -147,7 +147,7 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         sql.Append(LocalDbConfig.ConcatWhereAnd(sql));
-                        sql.Append(String.Format("m対応区分.削除={0} ", Common2.IntToBool(削除)));
+                        sql.Append(String.Format("m対応区分.削除={0} ", 削除));
                     }
                     //order by
                     // 対応区分βで追加

@@ -337,7 +337,7 @@ namespace ServiceInfoClient
                     if (!String.IsNullOrEmpty(見積NO))
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(String.Format("見積NO like {0} ", AddLikeParameter(cm, 見積NO, Strict)));
+                        sb.Append(String.Format("情報NO in (select サービスNO from tbl見積 where 見積NO like {0}) ", AddLikeParameter(cm, 見積NO, Strict)));
 
                     }
 
@@ -443,12 +443,11 @@ namespace ServiceInfoClient
 
                     }
 
-                    // -1 turns the deleted-flag filter off. 0 or 1 is turned into a bool for the
-                    // comparison.
+                    // -1 turns the deleted-flag filter off. 0 or 1 is compared with the flag.
                     if (削除 > -1)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(String.Format("t情報.削除={0} ", Common2.IntToBool(削除)));
+                        sb.Append(String.Format("t情報.削除={0} ", 削除));
                     }
 
                     // Order true sorts ascending, and false (the default) sorts descending. This

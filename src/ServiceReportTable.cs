@@ -175,7 +175,7 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         SQL.Append(LocalDbConfig.ConcatWhereAnd(SQL));
-                        SQL.Append(string.Format("ID={0} ", ID));
+                        SQL.Append(string.Format("t報告.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(報告書NO))
                     {

@@ -99,7 +99,7 @@ namespace ServiceInfoClient
             if (!Enum.IsDefined(typeof(MesCodes), mscode))
             {
                 mscode = MesCodes.Undefined;
-                mes = Messages[(int)mscode];
+                mes = Messages[(int)mscode - 1];
             }
             else
             {

@@ -106,7 +106,7 @@ namespace ServiceInfoClient {
 					}
 					if(削除 > -1) {
 						sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-						sb.Append($"m担当者.削除={Common2.IntToBool(削除)} ");
+						sb.Append($"m担当者.削除={削除} ");
 					}
 					sb.Append("order by m担当者.担当者CD");
 					// In strict mode % is also removed from the SQL text itself, which touches

@@ -120,7 +120,7 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         sbsql.Append(LocalDbConfig.ConcatWhereAnd(sbsql));
-                        sbsql.Append(string.Format("mユニット分類.削除={0} ", Common2.IntToBool(削除)));
+                        sbsql.Append(string.Format("mユニット分類.削除={0} ", 削除));
                     }
                     // The order by is always appended, so callers get the list sorted by code.
                     sbsql.Append("order by ユニット分類CD");

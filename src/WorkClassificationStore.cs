@@ -282,8 +282,8 @@ namespace ServiceInfoClient
 
                             sb.Append("insert into tbl作業分類 (");
                             sb.Append("作業分類NO,報告書NO, 修理, 調査, 増設, ");
-                            sb.Append("改造, 校正, 登録者CD");
-                            // その他 and 削除 are not inserted and take their column default of 0. 登録日
+                            sb.Append("改造, 校正, その他, 登録者CD");
+                            // 削除 is not inserted and takes its column default of 0. 登録日
                             // and 更新日 take getdate(). The registrant is always the logged-in user,
                             // not a value from the item.
                             sb.Append(") values ( ");
@@ -294,6 +294,7 @@ namespace ServiceInfoClient
                             sb.Append(string.Format("{0}, ", Common2.BoolToInt(item.増設)));
                             sb.Append(string.Format("{0}, ", Common2.BoolToInt(item.改造)));
                             sb.Append(string.Format("{0}, ", Common2.BoolToInt(item.校正)));
+                            sb.Append(string.Format("{0}, ", Common2.BoolToInt(item.その他)));
                             sb.Append("@userCd");
                             sb.Append(") ");
 
