@@ -43,11 +43,11 @@ namespace ServiceInfoClient
                     CommandText.Append(string.Format("図面版数 nvarchar({0}) null,", PartNumberRepository.RevisionLength));
                     CommandText.Append(string.Format("型名 nvarchar({0}) null,", PartNumberRepository.FigureLength));
                     CommandText.Append(string.Format("品名 nvarchar({0}) null,", PartNumberRepository.ValueLength));
-                    CommandText.Append(" 品番種別CD nvarchar(2) null,");
-                    CommandText.Append(" メーカーCD nvarchar(4) null,");
-                    CommandText.Append(" 製品分類CD nvarchar(4) null,");
+                    CommandText.Append(string.Format("品番種別CD nvarchar({0}) null,", PartTypeTable.KeyLength));
+                    CommandText.Append(string.Format("メーカーCD nvarchar({0}) null,", MakerRepository.KeyLength));
+                    CommandText.Append(string.Format("製品分類CD nvarchar({0}) null,", ProductCategoryTable.KeyLength));
                     CommandText.Append(" 数量 int null default 0,");
-                    CommandText.Append(" 単位CD nvarchar(4) null,");
+                    CommandText.Append(string.Format("単位CD nvarchar({0}) null,", UnitRepository.KeyLength));
                     CommandText.Append(" 単価 money null default 0,");
                     CommandText.Append(" 登録者CD nvarchar(4) not null default '9999',");
                     CommandText.Append(" 登録日 datetime not null default getdate(),");
