@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using VB = Microsoft.VisualBasic;
+using sCmpAmounts = ServiceInfoClient.TaxUnit;
 
 namespace ServiceInfoClient
 {
@@ -526,9 +527,18 @@ namespace ServiceInfoClient
             if (ValidateChildren())
             {   /// 入力チェックOKならば
                 lRecords.Add(Record);
-                // Checks run before the write, so the same list is validated and then stored.
-                CompanyRecordStore.ValidateUpdate(lRecords);
-                CompanyRecordStore.UpdateRecords(lRecords);
+                try
+                {
+                    // Checks run before the write, so the same list is validated and then stored.
+                    CompanyRecordStore.ValidateUpdate(lRecords);
+                    CompanyRecordStore.UpdateRecords(lRecords);
+                }
+                catch (SimMes.SimMesException ex)
+                {
+                    e.Result = DialogResult.Cancel;
+                    SimMes.Show(ex.Code, this);
+                    return;
+                }
 
                 /// 取得とOnShown
                 lRecords = CompanyRecordStore.SelectRecords();
@@ -536,6 +546,10 @@ namespace ServiceInfoClient
                     lRecords.First() :
                     new CompanyInfo();
                 OnShown(new EventArgs());
+            }
+            else
+            {
+                e.Result = DialogResult.Cancel;
             }
         }
 

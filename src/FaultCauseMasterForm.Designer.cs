@@ -283,6 +283,7 @@ namespace ServiceInfoClient
                 components.Dispose();
             }
             base.Dispose(disposing);
+            instance = null;
         }
 
         /// <summary>

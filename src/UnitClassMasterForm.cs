@@ -185,7 +185,7 @@ namespace ServiceInfoClient
         /// </summary>
         private void topMenu_ClickCansel(object sender, EventArgsTopMenu e)
         {
-            // Also handles ClickRemove. Choosing OK discards unsaved grid changes by reloading.
+            // Choosing OK discards unsaved grid changes by reloading.
             e.Result = SimMes.Show(SimMes.MesCodes.ConfirmDelete, this, 0);
             if (e.Result == DialogResult.OK)
             {
@@ -510,7 +510,7 @@ namespace ServiceInfoClient
             this.topMenu.VisibleRemove = true;
             this.topMenu.VisibleSearch = true;
             this.topMenu.ClickEdit += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickEdit);
-            this.topMenu.ClickRemove += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickCansel);
+            this.topMenu.ClickCansel += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickCansel);
             this.topMenu.ClickRegist += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickRegist);
             this.topMenu.ClickReflesh += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickReflesh);
             // 
