@@ -327,6 +327,8 @@ namespace ServiceInfoClient
         private void topMenu_EditStatusChanged(object sender, EventArgsTopMenu e)
         {
             Common2.ControlReadOnly(this, !e.IsEdit);
+            // 削除は参照中のカードに対して行う (TopMenu は削除で状態を変えない)
+            topMenu.EnabledRemove = !e.IsEdit;
             // 情報NO は参照中だけ検索用に入力でき、登録時に採番される
             textBox情報NO.ReadOnly = e.IsEdit;
             // 取引先は顧客情報詳細からだけ変える
