@@ -13,8 +13,8 @@ namespace ServiceInfoClient.Tests
     public class DataLayerTests
     {
         /// <summary>
-        /// Builds the whole database in a folder of its own through LocalDb.CreateDB, run on a
-        /// worker that reports progress; returns the last progress reported.
+        /// Builds the whole database in a folder of its own through LocalDb.CreateDB, handed the
+        /// progress-reporting BackgroundWorker its code requires; returns the last progress reported.
         /// </summary>
         static int CreateDb()
         {
