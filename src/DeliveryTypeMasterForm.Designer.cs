@@ -215,7 +215,7 @@ namespace ServiceInfoClient
                     false
                 );
             this.dataGridViewMaster.Rows.Add(dgvRow);
-            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
             dgvRow.Cells[this.ColumnKey.Name].Style = Common2.UnProtectedCellStyle();
             dgvRow.Cells[this.ColumnKey.Name].ReadOnly = false;
         }
@@ -306,8 +306,10 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
             if (e.RowIndex > -1
-                && e.ColumnIndex > -1)
+                && e.ColumnIndex > -1 && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 this.dataGridViewMaster.Rows[e.RowIndex].Cells[this.ColumnUpd.Name].Value = true;
 
@@ -410,7 +412,6 @@ namespace ServiceInfoClient
             this.ColumnKey.DefaultCellStyle = dataGridViewCellStyle2;
             this.ColumnKey.HeaderText = "コード";
             this.ColumnKey.Name = "ColumnKey";
-            this.ColumnKey.ReadOnly = true;
             this.ColumnKey.Width = 80;
             // 
             // ColumnValue

@@ -171,7 +171,7 @@ namespace ServiceInfoClient
             this.dataGridViewMaster.Rows.Add(new_row);
             // The row is fetched back from the grid so the style and ReadOnly changes apply to the
             // row the grid holds.
-            new_row = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            new_row = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
             new_row.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
             new_row.Cells["ColumnKey"].ReadOnly = false;
         }
@@ -243,7 +243,9 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Header cells report index -1 and are ignored.
-            if ((e.RowIndex > -1) && (e.ColumnIndex > -1))
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if ((e.RowIndex > -1) && (e.ColumnIndex > -1) && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 DataGridView dgv = sender as DataGridView;
                 // Any edit, including the key of a new row, marks the row for update.

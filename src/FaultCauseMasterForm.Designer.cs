@@ -171,7 +171,7 @@ namespace ServiceInfoClient
             row.CreateCells(this.dataGridViewMaster);
             row.SetValues(-1, "", "", true, false, false);
             this.dataGridViewMaster.Rows.Add(row);
-            row = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(System.Windows.Forms.DataGridViewElementStates.None)];
+            row = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(System.Windows.Forms.DataGridViewElementStates.Visible)];
             row.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
             row.Cells["ColumnKey"].ReadOnly = false;
         }
@@ -244,7 +244,9 @@ namespace ServiceInfoClient
 
         private void dataGridViewMaster_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex > -1 && e.ColumnIndex > -1)
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 this.dataGridViewMaster.Rows[e.RowIndex].Cells["ColumnUpd"].Value = true;
                 this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = System.Drawing.Color.Red;
@@ -400,7 +402,6 @@ namespace ServiceInfoClient
             this.ColumnKey.DefaultCellStyle = dataGridViewCellStyle2;
             this.ColumnKey.HeaderText = "コード";
             this.ColumnKey.Name = "ColumnKey";
-            this.ColumnKey.ReadOnly = true;
             this.ColumnKey.Width = 80;
             // 
             // ColumnValue

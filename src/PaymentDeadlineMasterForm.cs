@@ -239,7 +239,7 @@ namespace ServiceInfoClient
             Row.SetValues(new object[] { -1, "", "", true, false, false });
             this.dataGridViewMaster.Rows.Add(Row);
             // The last row in the grid is the one just added.
-            Row = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            Row = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
             Row.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
             Row.Cells["ColumnKey"].ReadOnly = false;
         }
@@ -353,7 +353,9 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Header cells report an index of -1 and are skipped.
-            if (e.RowIndex > -1 && e.ColumnIndex > -1)
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 DataGridView dg = sender as DataGridView;
                 // Any edit to a cell marks its row as updated and shows the changed value in red.
@@ -478,7 +480,6 @@ namespace ServiceInfoClient
             this.ColumnKey.DefaultCellStyle = dataGridViewCellStyle4;
             this.ColumnKey.HeaderText = "コード";
             this.ColumnKey.Name = "ColumnKey";
-            this.ColumnKey.ReadOnly = true;
             this.ColumnKey.Width = 80;
             // 
             // ColumnValue

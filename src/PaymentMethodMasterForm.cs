@@ -205,7 +205,7 @@ namespace ServiceInfoClient
             dataGridViewMaster.Rows.Add(dgvr);
             // The row is fetched back from the grid, so the style and ReadOnly settings apply to
             // the row the grid holds.
-            dgvr = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            dgvr = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
                 dgvr.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
                 dgvr.Cells["ColumnKey"].ReadOnly = false;
         }
@@ -302,7 +302,9 @@ namespace ServiceInfoClient
         {
 
             // Header cells report an index of -1.
-            if ((e.RowIndex > -1) && (e.ColumnIndex > -1))
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if ((e.RowIndex > -1) && (e.ColumnIndex > -1) && e.ColumnIndex != this.ColumnUpd.Index)
             {
 
                 //変更行UP

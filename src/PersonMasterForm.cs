@@ -274,7 +274,7 @@ namespace ServiceInfoClient
             dataGridViewMaster.Rows.Add(dgvr);
 
             // The row is taken back from the grid before the code cell is made editable.
-            dgvr = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            dgvr = dataGridViewMaster.Rows[dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
 
             // コードは入力可能に変更
             dgvr.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
@@ -353,7 +353,9 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // A header cell reports -1 as its index, so it is ignored.
-            if (e.RowIndex > -1 && e.ColumnIndex > -1)
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 // Any committed value change marks the row for update and turns that cell red.
                 // This includes a department picked through the dialog.

@@ -209,7 +209,7 @@ namespace ServiceInfoClient
             // at save until a code is typed.
             newRow.SetValues(new object[] { -1, "", "", true, false, false });
             this.dataGridViewMaster.Rows.Add(newRow);
-            newRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            newRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
             // カラム[コード]はﾌﾟﾛﾃｸﾄ解除
             newRow.Cells["ColumnKey"].Style = Common2.UnProtectedCellStyle();
             newRow.Cells["ColumnKey"].ReadOnly = false;
@@ -313,7 +313,9 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Header cells report index -1 and are ignored.
-            if (e.RowIndex > -1 && e.ColumnIndex > -1)
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 // Any value change, including the name column, marks the row for update at save.
                 // The changed cell turns red until the next reload.
@@ -427,7 +429,6 @@ namespace ServiceInfoClient
             this.ColumnKey.DefaultCellStyle = dataGridViewCellStyle4;
             this.ColumnKey.HeaderText = "コード";
             this.ColumnKey.Name = "ColumnKey";
-            this.ColumnKey.ReadOnly = true;
             this.ColumnKey.Width = 80;
             // 
             // ColumnValue

@@ -3,6 +3,8 @@ using Xunit;
 
 namespace ServiceInfoClient.Tests
 {
+    // Controls are made by one test class at a time: Mono's Windows Forms is not safe across threads.
+    [Collection("db")]
     public class TopMenuTests
     {
         static void Click(TopMenu menu, string button) => menu.toolStripMenu.Items["toolStripButton" + button].PerformClick();
