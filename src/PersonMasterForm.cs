@@ -507,6 +507,7 @@ namespace ServiceInfoClient
             this.ColumnValue.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             this.ColumnValue.HeaderText = "担当者名";
             this.ColumnValue.Name = "ColumnValue";
+            this.ColumnValue.Width = 100;
             // 
             // ColumnQuote
             // 
@@ -539,6 +540,7 @@ namespace ServiceInfoClient
             this.ColumnSubValue.HeaderText = "部署名";
             this.ColumnSubValue.Name = "ColumnSubValue";
             this.ColumnSubValue.ReadOnly = true;
+            this.ColumnSubValue.Width = 100;
             // 
             // ColumnNew
             // 
