@@ -514,7 +514,7 @@ namespace ServiceInfoClient
 
                     // A code still referenced by related records, found by exact match, is blocked
                     // from deletion.
-                    if (RelatedRecordRepositoryA.SelectRecords(0, Rec.Key, true).Count > 0)
+                    if (RelatedRecordRepositoryA.SelectRecords(見積有効期限CD: Rec.Key, Strict: true).Count > 0)
                     {
                         throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                     }
