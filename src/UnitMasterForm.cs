@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ServiceInfoClient
+{
+    public partial class UnitMasterForm : Form
+    {
+        #region Var
+
+        private static UnitMasterForm instance = null;
+
+        #endregion
+
+        #region インスタンス
+
+        public static UnitMasterForm GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new UnitMasterForm();
+            }
+
+            return instance;
+        }
+
+        #endregion
+
+        #region コンストラクター
+
+        private UnitMasterForm()
+        {
+            InitializeComponent();
+
+            // 最大文字数
+            this.ColumnKey.MaxInputLength = 2;
+            this.ColumnValue.MaxInputLength = 4;
+        }
+
+        #endregion
+
+        #region イベント
+
+        /// <summary>
+        /// 初回表示イベント
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            this.dataGridViewMaster.Rows.Clear();
+
+            foreach (var row in UnitRepository.SelectRecords())
+            {
+                DataGridViewRow dgvRow = new DataGridViewRow();
+                dgvRow.CreateCells(this.dataGridViewMaster);
+                dgvRow.SetValues(
+                        row.ID,
+                        row.Key,
+                        row.Value,
+                        false,
+                        false,
+                        false
+                    );
+                this.dataGridViewMaster.Rows.Add(dgvRow);
+            }
+
+            foreach (DataGridViewRow row in this.dataGridViewMaster.Rows)
+            {
+                row.Cells[this.ColumnKey.Name].Style = Common2.ProtectedCellStyle();
+                row.Cells[this.ColumnKey.Name].ReadOnly = true;
+            }
+
+            base.OnShown(e);
+        }
+
+        /// <summary>
+        /// 起動イベント
+        /// </summary>
+        private void Form_Load(object sender, EventArgs e)
+        {
+            // 編集終了状態に戻す
+            this.topMenu.DisplayTypeChange(DisplayTypes.List);
+            this.bottomMenu.EnabledInsert = false;
+            this.bottomMenu.EnabledDelete = false;
+        }
+
+        /// <summary>
+        /// 編集ボタン押下
+        /// </summary>
+        private void topMenu_ClickEdit(object sender, EventArgsTopMenu e)
+        {
+            // 新規／削除ボタンの起動制御
+            this.bottomMenu.EnabledInsert = true;
+            this.bottomMenu.EnabledDelete = true;
+        }
+
+        /// <summary>
+        /// 登録ボタン押下
+        /// </summary>
+        private void topMenu_ClickRegist(object sender, EventArgsTopMenu e)
+        {
+            List<Unit> insertCollection = new List<Unit>();
+            List<Unit> updateCollection = new List<Unit>();
+            List<Unit> deleteCollection = new List<Unit>();
+
+            if (this.dataGridViewMaster.Rows.Count > 0)
+            {
+                // コレクション振り分け用処理
+                foreach (DataGridViewRow row in this.dataGridViewMaster.Rows)
+                {
+                    if ((bool)row.Cells[this.ColumnDel.Name].Value)
+                    {
+                        if ((bool)row.Cells[this.ColumnNew.Name].Value == false
+                            && string.IsNullOrEmpty((string)row.Cells[this.ColumnKey.Name].Value) == false)
+                        {
+                            Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
+                            {
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                            };
+                            deleteCollection.Add(record);
+                        }
+                    }
+                    else if ((bool)row.Cells[this.ColumnNew.Name].Value)
+                    {
+                        if (string.IsNullOrEmpty((string)row.Cells[this.ColumnKey.Name].Value) == false)
+                        {
+                            Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
+                            {
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                                Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
+                                登録者CD = Common2.LoginUserCD
+                            };
+                            insertCollection.Add(record);
+                        }
+                    }
+                    else if ((bool)row.Cells[this.ColumnUpd.Name].Value
+                        && string.IsNullOrEmpty((string)row.Cells[this.ColumnKey.Name].Value) == false)
+                    {
+                        Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
+                        {
+                            Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                            Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
+                            登録者CD = Common2.LoginUserCD
+                        };
+                        updateCollection.Add(record);
+                    }
+                }
+
+                try
+                {
+                    // 登録チェック処理
+                    UnitRepository.ValidateDelete(deleteCollection);
+                    UnitRepository.ValidateInsert(insertCollection);
+                    UnitRepository.ValidateUpdate(updateCollection);
+                    // 登録処理
+                    UnitRepository.InsertRecords(insertCollection);
+                    UnitRepository.UpdateRecords(updateCollection);
+                    UnitRepository.DeleteRecords(deleteCollection);
+
+                    // フォームの再表示
+                    OnShown(new EventArgs());
+
+                    // 新規／削除ボタンの起動制御
+                    this.bottomMenu.EnabledInsert = false;
+                    this.bottomMenu.EnabledDelete = false;
+                }
+                catch (SimMes.SimMesException ex)
+                {
+                    // エラーメッセージ表示
+                    e.Result = DialogResult.Cancel;
+                    SimMes.Show(ex.Code,this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 更新ボタン押下
+        /// </summary>
+        private void topMenu_ClickReflesh(object sender, EventArgsTopMenu e)
+        {
+            OnShown(new EventArgs());
+        }
+
+        /// <summary>
+        /// 取消ボタン押下
+        /// </summary>
+        private void topMenu_ClickCansel(object sender, EventArgsTopMenu e)
+        {
+            e.Result = SimMes.Show(SimMes.MesCodes.ConfirmDelete, this);
+            if (e.Result == DialogResult.OK)
+            {
+                // 新規／削除ボタンの起動を制御
+                this.bottomMenu.EnabledInsert = false;
+                this.bottomMenu.EnabledDelete = false;
+
+                OnShown(new EventArgs());
+            }
+        }
+
+        /// <summary>
+        /// 行挿入・ボタン押下
+        /// </summary>
+        private void bottomMenu_ClickInsert(object sender, EventArgsBottomMenu e)
+        {
+            // 行挿入処理
+            DataGridViewRow dgvRow = new DataGridViewRow();
+            dgvRow.CreateCells(this.dataGridViewMaster);
+            dgvRow.SetValues(
+                    -1,
+                    "",
+                    "",
+                    true,
+                    false,
+                    false
+                );
+            this.dataGridViewMaster.Rows.Add(dgvRow);
+            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            dgvRow.Cells[this.ColumnKey.Name].Style = Common2.UnProtectedCellStyle();
+            dgvRow.Cells[this.ColumnKey.Name].ReadOnly = false;
+        }
+
+        /// <summary>
+        /// 削除ボタン押下
+        /// </summary>
+        private void bottomMenu_ClickDelete(object sender, EventArgsBottomMenu e)
+        {
+            // 変更時のイベントを一時解除
+            this.dataGridViewMaster.CellValueChanged -= new DataGridViewCellEventHandler(dataGridViewMaster_CellValueChanged);
+
+            // 選択行の削除チェックON/OFFを行う
+            foreach (DataGridViewRow row in this.dataGridViewMaster.SelectedRows)
+            {
+                var stat = !(bool)row.Cells[this.ColumnDel.Name].Value;
+                if (stat == true && (bool)row.Cells[this.ColumnNew.Name].Value == true && (bool)row.Cells[this.ColumnUpd.Name].Value == false)
+                { 
+                    // 新規状態なら行を削除する
+                    this.dataGridViewMaster.Rows.Remove(row);
+                }
+                else
+                { 
+                    row.Cells[this.ColumnDel.Name].Value = stat;
+                    row.HeaderCell.Value = stat ? "D" : "";
+                }
+            }
+
+            // 変更時のイベントを再設定
+            this.dataGridViewMaster.CellValueChanged += new DataGridViewCellEventHandler(dataGridViewMaster_CellValueChanged);
+        }
+
+        /// <summary>
+        /// 行コピー・ボタン押下
+        /// </summary>
+        private void bottomMenu_ClickCopyRow(object sender, EventArgsBottomMenu e)
+        {
+            foreach (DataGridViewCell cell in this.dataGridViewMaster.SelectedCells)
+            {
+                this.dataGridViewMaster.Rows[cell.RowIndex].Selected = true;
+            }
+
+            if (this.dataGridViewMaster.Rows.GetRowCount(DataGridViewElementStates.Selected) > 0)
+            {
+                Clipboard.SetDataObject(this.dataGridViewMaster.GetClipboardContent());
+                this.dataGridViewMaster.ClearSelection();
+            }
+        }
+
+        /// <summary>
+        /// 列コピー・ボタン押下
+        /// </summary>
+        private void bottomMenu_ClickCopyColumn(object sender, EventArgsBottomMenu e)
+        {
+            foreach (DataGridViewCell cell in this.dataGridViewMaster.SelectedCells)
+            {
+                for (int i = 0; i < this.dataGridViewMaster.Rows.Count; i++)
+                {
+                    this.dataGridViewMaster.Rows[i].Cells[cell.ColumnIndex].Selected = true;
+                }
+            }
+
+            if (this.dataGridViewMaster.SelectedCells.Count > 0)
+            {
+                Clipboard.SetDataObject(this.dataGridViewMaster.GetClipboardContent());
+                this.dataGridViewMaster.ClearSelection();
+            }
+        }
+
+        /// <summary>
+        /// 全体コピー・ボタン押下
+        /// </summary>
+        private void bottomMenu_ClickCopyAll(object sender, EventArgsBottomMenu e)
+        {
+            if (this.dataGridViewMaster.Rows.Count > 0)
+            {
+                this.dataGridViewMaster.SelectAll();
+                this.dataGridViewMaster.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
+                Clipboard.SetDataObject(this.dataGridViewMaster.GetClipboardContent());
+                this.dataGridViewMaster.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithAutoHeaderText;
+                this.dataGridViewMaster.ClearSelection();
+            }
+        }
+
+        /// <summary>
+        /// セル値変更時
+        /// </summary>
+        private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1
+                && e.ColumnIndex > -1)
+            {
+                this.dataGridViewMaster.Rows[e.RowIndex].Cells[this.ColumnUpd.Name].Value = true;
+
+                this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = Color.Red;
+            }
+        }
+
+        /// <summary>
+        /// 編集モード開始時
+        /// </summary>
+        private void dataGridViewMaster_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (this.topMenu.EditState != EditStates.Refference)
+            {
+                dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Common2.EditColor;
+            }
+            else
+            {
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// 編集モード正常終了時
+        /// </summary>
+        private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+        }
+
+        #endregion
+    }
+}
