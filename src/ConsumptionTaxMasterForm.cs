@@ -228,8 +228,7 @@ namespace ServiceInfoClient
                     false,
                     false
                 );
-            this.dataGridViewMaster.Rows.Add(dgvRow);
-            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.None)];
+            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.Add(dgvRow)];
             dgvRow.Cells[this.ColumnKey.Name].Style = Common2.UnProtectedCellStyle();
             dgvRow.Cells[this.ColumnKey.Name].ReadOnly = false;
         }
@@ -319,8 +318,10 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // 更新フラグ自体の変更は編集として扱わない
             if (e.RowIndex > -1
-                && e.ColumnIndex > -1)
+                && e.ColumnIndex > -1
+                && e.ColumnIndex != this.ColumnUpd.Index)
             {
                 this.dataGridViewMaster.Rows[e.RowIndex].Cells[this.ColumnUpd.Name].Value = true;
 

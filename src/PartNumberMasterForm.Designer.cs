@@ -104,7 +104,6 @@ namespace ServiceInfoClient
             this.ColumnKey.DefaultCellStyle = dataGridViewCellStyle2;
             this.ColumnKey.HeaderText = "品番";
             this.ColumnKey.Name = "ColumnKey";
-            this.ColumnKey.ReadOnly = true;
             this.ColumnKey.Width = 80;
             // 
             // ColumnPicture

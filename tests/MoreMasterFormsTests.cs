@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ServiceInfoClient.Tests
+{
+    /// <summary>
+    /// The six further master screens, each opened as MainForm opens it and driven through TopMenu, BottomMenu and the grid.
+    /// </summary>
+    [Collection("db")]
+    public class MoreMasterFormsTests
+    {
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Top(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
+
+        static void Db(params Action[] createTables)
+        {
+            TestDb.Use();
+            StaffTable.CreateTable();
+            foreach (var create in createTables) create();
+        }
+
+        // Shows the screen, enters edit mode, adds a row through BottomMenu and fills it: text is typed into the cell,
+        // other values (check boxes, combo boxes) are set as the cell's value.
+        static DataGridViewRow AddRow(Form f, params (string column, object value)[] cells)
+        {
+            f.Show();
+            Top(f, "Edit");
+            Get<BottomMenu>(f, "bottomMenu").toolStripRecord.Items["toolStripButtonInsert"].PerformClick();
+            var grid = Get<DataGridView>(f, "dataGridViewMaster");
+            var row = grid.Rows[grid.Rows.Count - 1];
+            foreach (var (column, value) in cells)
+            {
+                if (!(value is string text) || !(row.Cells[column] is DataGridViewTextBoxCell)) { row.Cells[column].Value = value; continue; }
+                grid.CurrentCell = row.Cells[column];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
+            }
+            return row;
+        }
+
+        static void Regist(Form f)
+        {
+            Top(f, "Regist");
+            Assert.Equal(EditStates.Refference, Get<TopMenu>(f, "topMenu").EditState);
+        }
+
+        [Fact]
+        public void MakerScreenAddsMakerWithRegistrant()
+        {
+            Db(MakerRepository.CreateTable);
+            using (var f = MakerMasterForm.GetInstance())
+            {
+                AddRow(f, ("ColumnKey", "M001"), ("ColumnValue", "テスト工業"));
+                Regist(f);
+            }
+            var m = MakerRepository.SelectRecords(0, "M001", "", true).Single();
+            Assert.Equal("テスト工業", m.メーカー);
+            Assert.Equal(Common2.LoginUserCD, m.登録者CD);
+        }
+
+        [Fact]
+        public void UnitScreenListsSeedsAndAddsUnit()
+        {
+            Db(UnitRepository.CreateTable);
+            using (var f = UnitMasterForm.GetInstance())
+            {
+                var row = AddRow(f, ("ColumnKey", "14"), ("ColumnValue", "箱"));
+                Assert.Equal(13, row.Index);
+                Regist(f);
+            }
+            Assert.Equal("箱", UnitRepository.SelectRecords(0, "14", "", true).Single().単位);
+        }
+
+        [Fact]
+        public void QuoteValidityScreenAddsValidity()
+        {
+            Db(EstimateValidityRepository.CreateTable);
+            using (var f = QuoteValidityMasterForm.GetInstance())
+            {
+                var row = AddRow(f, ("ColumnKey", "0007"), ("ColumnValue", "見積提出後半年"));
+                Assert.Equal("9999", row.DataGridView.Rows[row.Index - 1].Cells["ColumnKey"].Value);
+                Regist(f);
+            }
+            Assert.Equal("見積提出後半年", EstimateValidityRepository.SelectRecords(Key: "0007").Single().Value);
+        }
+
+        [Fact]
+        public void ConsumptionTaxScreenAddsRateChosenFromItsDate()
+        {
+            Db(TaxRateRepository.CreateTable);
+            using (var f = ConsumptionTaxMasterForm.GetInstance())
+            {
+                AddRow(f, ("ColumnKey", "04"), ("ColumnValue", "10"), ("ColumnDate", "2019/10/01"));
+                Regist(f);
+            }
+            Assert.Equal(0.10m, TaxRateRepository.SelectRecords(0, "04", true).Single().税率);
+            Assert.Equal(8m, TaxRateRepository.SelectRecords(適用日E: "2019/09/30").First().Value);
+            Assert.Equal(10m, TaxRateRepository.SelectRecords(適用日E: "2019/10/01").First().Value);
+        }
+
+        [Fact]
+        public void PartNumberScreenAddsPartWithMakerPickedFromDialog()
+        {
+            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
+            MakerRepository.InsertRecords(new List<MakerRecord> { new MakerRecord { Key = "PM01", Value = "部品メーカー", 登録者CD = "9999" } });
+            using (var f = PartNumberMasterForm.GetInstance())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                var row = AddRow(f, ("ColumnKey", "P-100"), ("ColumnValue", "ベアリング"), ("ColumnType", "02"), ("ColumnPrice", "1500"));
+                var grid = Get<DataGridView>(f, "dataGridViewMaster");
+                // The magnifier opens MakerSearchDialog modally; a timer picks its first row.
+                timer.Tick += (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<MakerSearchDialog>().FirstOrDefault();
+                    if (dlg == null) return;
+                    timer.Stop();
+                    dlg.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ColumnMakerQuote"].Index, row.Index) });
+                Regist(f);
+            }
+            var p = PartNumberRepository.SelectRecords(0, "P-100", "", true).Single();
+            Assert.Equal(("PM01", "部品メーカー", "部品", 1500m), (p.メーカーCD, p.メーカー, p.品番種別, p.単価));
+        }
+
+        [Fact]
+        public void PartStillOnQuotationLineIsRefusedOnDelete()
+        {
+            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable,
+                PartNumberRepository.CreateTable, PartUsageRecords.CreateTable);
+            var part = new PartNumber { 品番 = "P-200", 品名 = "使用中部品", 登録者CD = "9999" };
+            PartNumberRepository.InsertRecords(new List<PartNumber> { part });
+            PartUsageRecords.InsertRecords(new List<EstimateDetail> { new EstimateDetail { 見積NO = "Q1", 品番 = "P-200", 品名 = "使用中部品" } });
+            var ex = Assert.Throws<SimMes.SimMesException>(() => PartNumberRepository.ValidateDelete(new List<PartNumber> { part }));
+            Assert.Equal(SimMes.MesCodes.RecordDependencyError, ex.Code);
+        }
+
+        [Fact]
+        public void ClientScreenSavesPartnerCodesReadBackWithNames()
+        {
+            Db(DeliveryTimeRepository.CreateTable, PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable,
+                TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable, m0009C.CreateTable);
+            using (var f = ClientMasterForm.GetInstance())
+            {
+                AddRow(f, ("ColumnKey", "C001"), ("ColumnValue", "テスト商事"), ("ColumnTel", "03-0000-0000"), ("ColumnCustomer", true),
+                    ("ColumnDeliveryTime", "0002"), ("ColumnDeadline", "03"), ("ColumnMethod", "01"), ("ColumnTaxUnit", "01"), ("ColumnTaxRound", "02"));
+                Regist(f);
+            }
+            var c = m0009C.SelectRecords(0, "C001", "", true).Single();
+            Assert.Equal(("テスト商事", "03-0000-0000", true, false), (c.取引先, c.取引先TEL, c.得意先, c.請求先));
+            Assert.Equal(new[] { "受注後2週間", "末締め翌月末日", "銀行振込", "伝票単位", "切り下げ" },
+                new[] { c.納期, c.支払期限, c.支払方法, c.課税単位, c.税端数処理 });
+        }
+    }
+}
