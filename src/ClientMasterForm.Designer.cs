@@ -37,17 +37,34 @@ namespace ServiceInfoClient
             this.ColumnDelivery = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnSupplier = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnPayee = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.ColumnDeliveryTime = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.ColumnDeadline = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.ColumnMethod = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.ColumnTaxUnit = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.ColumnTaxRound = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ColumnDeliveryTimeCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnDeliveryTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnDeadlineCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnDeadline = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnMethodCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnMethod = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnTaxUnitCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnTaxUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnTaxRoundCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnTaxRound = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnNew = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnUpd = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.ColumnDel = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.flowLayoutPanelCode = new System.Windows.Forms.FlowLayoutPanel();
+            this.label納期 = new System.Windows.Forms.Label();
+            this.comboBox納期 = new System.Windows.Forms.ComboBox();
+            this.label支払期限 = new System.Windows.Forms.Label();
+            this.comboBox支払期限 = new System.Windows.Forms.ComboBox();
+            this.label支払方法 = new System.Windows.Forms.Label();
+            this.comboBox支払方法 = new System.Windows.Forms.ComboBox();
+            this.label課税単位 = new System.Windows.Forms.Label();
+            this.comboBox課税単位 = new System.Windows.Forms.ComboBox();
+            this.label税端数処理 = new System.Windows.Forms.Label();
+            this.comboBox税端数処理 = new System.Windows.Forms.ComboBox();
             this.bottomMenu = new ServiceInfoClient.BottomMenu();
             this.topMenu = new ServiceInfoClient.TopMenu();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMaster)).BeginInit();
+            this.flowLayoutPanelCode.SuspendLayout();
             this.SuspendLayout();
             // 
             // dataGridViewMaster
@@ -73,10 +90,15 @@ namespace ServiceInfoClient
             this.ColumnDelivery,
             this.ColumnSupplier,
             this.ColumnPayee,
+            this.ColumnDeliveryTimeCD,
             this.ColumnDeliveryTime,
+            this.ColumnDeadlineCD,
             this.ColumnDeadline,
+            this.ColumnMethodCD,
             this.ColumnMethod,
+            this.ColumnTaxUnitCD,
             this.ColumnTaxUnit,
+            this.ColumnTaxRoundCD,
             this.ColumnTaxRound,
             this.ColumnNew,
             this.ColumnUpd,
@@ -86,8 +108,9 @@ namespace ServiceInfoClient
             this.dataGridViewMaster.Name = "dataGridViewMaster";
             this.dataGridViewMaster.RowHeadersWidth = 50;
             this.dataGridViewMaster.RowTemplate.Height = 21;
-            this.dataGridViewMaster.Size = new System.Drawing.Size(784, 380);
+            this.dataGridViewMaster.Size = new System.Drawing.Size(864, 380);
             this.dataGridViewMaster.TabIndex = 15;
+            this.dataGridViewMaster.CurrentCellChanged += new System.EventHandler(this.dataGridViewMaster_CurrentCellChanged);
             this.dataGridViewMaster.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewMaster_CellBeginEdit);
             this.dataGridViewMaster.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewMaster_CellEndEdit);
             this.dataGridViewMaster.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewMaster_CellValueChanged);
@@ -201,39 +224,74 @@ namespace ServiceInfoClient
             this.ColumnPayee.Name = "ColumnPayee";
             this.ColumnPayee.Width = 45;
             // 
+            // ColumnDeliveryTimeCD
+            // 
+            this.ColumnDeliveryTimeCD.HeaderText = "納期CD";
+            this.ColumnDeliveryTimeCD.Name = "ColumnDeliveryTimeCD";
+            this.ColumnDeliveryTimeCD.Visible = false;
+            // 
             // ColumnDeliveryTime
             // 
             this.ColumnDeliveryTime.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnDeliveryTime.HeaderText = "納期";
             this.ColumnDeliveryTime.Name = "ColumnDeliveryTime";
+            this.ColumnDeliveryTime.ReadOnly = true;
             this.ColumnDeliveryTime.Width = 90;
+            // 
+            // ColumnDeadlineCD
+            // 
+            this.ColumnDeadlineCD.HeaderText = "支払期限CD";
+            this.ColumnDeadlineCD.Name = "ColumnDeadlineCD";
+            this.ColumnDeadlineCD.Visible = false;
             // 
             // ColumnDeadline
             // 
             this.ColumnDeadline.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnDeadline.HeaderText = "支払期限";
             this.ColumnDeadline.Name = "ColumnDeadline";
+            this.ColumnDeadline.ReadOnly = true;
             this.ColumnDeadline.Width = 90;
+            // 
+            // ColumnMethodCD
+            // 
+            this.ColumnMethodCD.HeaderText = "支払方法CD";
+            this.ColumnMethodCD.Name = "ColumnMethodCD";
+            this.ColumnMethodCD.Visible = false;
             // 
             // ColumnMethod
             // 
             this.ColumnMethod.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnMethod.HeaderText = "支払方法";
             this.ColumnMethod.Name = "ColumnMethod";
+            this.ColumnMethod.ReadOnly = true;
             this.ColumnMethod.Width = 90;
+            // 
+            // ColumnTaxUnitCD
+            // 
+            this.ColumnTaxUnitCD.HeaderText = "課税単位CD";
+            this.ColumnTaxUnitCD.Name = "ColumnTaxUnitCD";
+            this.ColumnTaxUnitCD.Visible = false;
             // 
             // ColumnTaxUnit
             // 
             this.ColumnTaxUnit.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnTaxUnit.HeaderText = "課税単位";
             this.ColumnTaxUnit.Name = "ColumnTaxUnit";
+            this.ColumnTaxUnit.ReadOnly = true;
             this.ColumnTaxUnit.Width = 90;
+            // 
+            // ColumnTaxRoundCD
+            // 
+            this.ColumnTaxRoundCD.HeaderText = "税端数処理CD";
+            this.ColumnTaxRoundCD.Name = "ColumnTaxRoundCD";
+            this.ColumnTaxRoundCD.Visible = false;
             // 
             // ColumnTaxRound
             // 
             this.ColumnTaxRound.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnTaxRound.HeaderText = "税端数処理";
             this.ColumnTaxRound.Name = "ColumnTaxRound";
+            this.ColumnTaxRound.ReadOnly = true;
             this.ColumnTaxRound.Width = 90;
             // 
             // ColumnNew
@@ -260,6 +318,100 @@ namespace ServiceInfoClient
             this.ColumnDel.Visible = false;
             this.ColumnDel.Width = 35;
             // 
+            // flowLayoutPanelCode
+            // 
+            this.flowLayoutPanelCode.AutoSize = true;
+            this.flowLayoutPanelCode.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.label納期,
+            this.comboBox納期,
+            this.label支払期限,
+            this.comboBox支払期限,
+            this.label支払方法,
+            this.comboBox支払方法,
+            this.label課税単位,
+            this.comboBox課税単位,
+            this.label税端数処理,
+            this.comboBox税端数処理});
+            this.flowLayoutPanelCode.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.flowLayoutPanelCode.Name = "flowLayoutPanelCode";
+            this.flowLayoutPanelCode.Padding = new System.Windows.Forms.Padding(3);
+            this.flowLayoutPanelCode.TabIndex = 16;
+            // 
+            // label納期
+            // 
+            this.label納期.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label納期.AutoSize = true;
+            this.label納期.Name = "label納期";
+            this.label納期.Text = "納期";
+            // 
+            // comboBox納期
+            // 
+            this.comboBox納期.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox納期.Name = "comboBox納期";
+            this.comboBox納期.Size = new System.Drawing.Size(110, 20);
+            this.comboBox納期.TabIndex = 0;
+            this.comboBox納期.SelectedIndexChanged += new System.EventHandler(this.comboBoxCode_SelectedIndexChanged);
+            // 
+            // label支払期限
+            // 
+            this.label支払期限.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label支払期限.AutoSize = true;
+            this.label支払期限.Name = "label支払期限";
+            this.label支払期限.Text = "支払期限";
+            // 
+            // comboBox支払期限
+            // 
+            this.comboBox支払期限.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox支払期限.Name = "comboBox支払期限";
+            this.comboBox支払期限.Size = new System.Drawing.Size(110, 20);
+            this.comboBox支払期限.TabIndex = 1;
+            this.comboBox支払期限.SelectedIndexChanged += new System.EventHandler(this.comboBoxCode_SelectedIndexChanged);
+            // 
+            // label支払方法
+            // 
+            this.label支払方法.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label支払方法.AutoSize = true;
+            this.label支払方法.Name = "label支払方法";
+            this.label支払方法.Text = "支払方法";
+            // 
+            // comboBox支払方法
+            // 
+            this.comboBox支払方法.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox支払方法.Name = "comboBox支払方法";
+            this.comboBox支払方法.Size = new System.Drawing.Size(110, 20);
+            this.comboBox支払方法.TabIndex = 2;
+            this.comboBox支払方法.SelectedIndexChanged += new System.EventHandler(this.comboBoxCode_SelectedIndexChanged);
+            // 
+            // label課税単位
+            // 
+            this.label課税単位.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label課税単位.AutoSize = true;
+            this.label課税単位.Name = "label課税単位";
+            this.label課税単位.Text = "課税単位";
+            // 
+            // comboBox課税単位
+            // 
+            this.comboBox課税単位.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox課税単位.Name = "comboBox課税単位";
+            this.comboBox課税単位.Size = new System.Drawing.Size(110, 20);
+            this.comboBox課税単位.TabIndex = 3;
+            this.comboBox課税単位.SelectedIndexChanged += new System.EventHandler(this.comboBoxCode_SelectedIndexChanged);
+            // 
+            // label税端数処理
+            // 
+            this.label税端数処理.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label税端数処理.AutoSize = true;
+            this.label税端数処理.Name = "label税端数処理";
+            this.label税端数処理.Text = "税端数処理";
+            // 
+            // comboBox税端数処理
+            // 
+            this.comboBox税端数処理.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox税端数処理.Name = "comboBox税端数処理";
+            this.comboBox税端数処理.Size = new System.Drawing.Size(110, 20);
+            this.comboBox税端数処理.TabIndex = 4;
+            this.comboBox税端数処理.SelectedIndexChanged += new System.EventHandler(this.comboBoxCode_SelectedIndexChanged);
+            // 
             // bottomMenu
             // 
             this.bottomMenu.AutoSize = true;
@@ -275,7 +427,7 @@ namespace ServiceInfoClient
             this.bottomMenu.Location = new System.Drawing.Point(0, 420);
             this.bottomMenu.MenuMode = ServiceInfoClient.BottomMenuMode.MenuMode.Master;
             this.bottomMenu.Name = "bottomMenu";
-            this.bottomMenu.Size = new System.Drawing.Size(784, 41);
+            this.bottomMenu.Size = new System.Drawing.Size(864, 41);
             this.bottomMenu.TabIndex = 1;
             this.bottomMenu.VisibleCopyAll = true;
             this.bottomMenu.VisibleCopyColumn = true;
@@ -312,7 +464,7 @@ namespace ServiceInfoClient
             this.topMenu.EnabledSearch = true;
             this.topMenu.Location = new System.Drawing.Point(0, 0);
             this.topMenu.Name = "topMenu";
-            this.topMenu.Size = new System.Drawing.Size(784, 40);
+            this.topMenu.Size = new System.Drawing.Size(864, 40);
             this.topMenu.TabIndex = 0;
             this.topMenu.VisibleCansel = true;
             this.topMenu.VisibleEdit = true;
@@ -331,13 +483,15 @@ namespace ServiceInfoClient
             this.topMenu.ClickCansel += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickCansel);
             this.topMenu.ClickRegist += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickRegist);
             this.topMenu.ClickReflesh += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_ClickReflesh);
+            this.topMenu.EditStatusChanged += new System.EventHandler<ServiceInfoClient.EventArgsTopMenu>(this.topMenu_EditStatusChanged);
             // 
             // ClientMasterForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(784, 461);
+            this.ClientSize = new System.Drawing.Size(864, 461);
             this.Controls.Add(this.dataGridViewMaster);
+            this.Controls.Add(this.flowLayoutPanelCode);
             this.Controls.Add(this.bottomMenu);
             this.Controls.Add(this.topMenu);
             this.Icon = global::ServiceInfoClient.Properties.Resources.sim;
@@ -345,6 +499,8 @@ namespace ServiceInfoClient
             this.Text = "取引先マスタ";
             this.Load += new System.EventHandler(this.Form_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMaster)).EndInit();
+            this.flowLayoutPanelCode.ResumeLayout(false);
+            this.flowLayoutPanelCode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -353,6 +509,17 @@ namespace ServiceInfoClient
         private IContainer components;
         private TopMenu topMenu;
         private BottomMenu bottomMenu;
+        private FlowLayoutPanel flowLayoutPanelCode;
+        private Label label納期;
+        private ComboBox comboBox納期;
+        private Label label支払期限;
+        private ComboBox comboBox支払期限;
+        private Label label支払方法;
+        private ComboBox comboBox支払方法;
+        private Label label課税単位;
+        private ComboBox comboBox課税単位;
+        private Label label税端数処理;
+        private ComboBox comboBox税端数処理;
 
         private DataGridView dataGridViewMaster;
         private DataGridViewTextBoxColumn ColumnID;
@@ -370,11 +537,16 @@ namespace ServiceInfoClient
         private DataGridViewCheckBoxColumn ColumnDelivery;
         private DataGridViewCheckBoxColumn ColumnSupplier;
         private DataGridViewCheckBoxColumn ColumnPayee;
-        private DataGridViewComboBoxColumn ColumnDeliveryTime;
-        private DataGridViewComboBoxColumn ColumnDeadline;
-        private DataGridViewComboBoxColumn ColumnMethod;
-        private DataGridViewComboBoxColumn ColumnTaxUnit;
-        private DataGridViewComboBoxColumn ColumnTaxRound;
+        private DataGridViewTextBoxColumn ColumnDeliveryTimeCD;
+        private DataGridViewTextBoxColumn ColumnDeliveryTime;
+        private DataGridViewTextBoxColumn ColumnDeadlineCD;
+        private DataGridViewTextBoxColumn ColumnDeadline;
+        private DataGridViewTextBoxColumn ColumnMethodCD;
+        private DataGridViewTextBoxColumn ColumnMethod;
+        private DataGridViewTextBoxColumn ColumnTaxUnitCD;
+        private DataGridViewTextBoxColumn ColumnTaxUnit;
+        private DataGridViewTextBoxColumn ColumnTaxRoundCD;
+        private DataGridViewTextBoxColumn ColumnTaxRound;
         private DataGridViewCheckBoxColumn ColumnNew;
         private DataGridViewCheckBoxColumn ColumnUpd;
         private DataGridViewCheckBoxColumn ColumnDel;

@@ -12,6 +12,10 @@ namespace ServiceInfoClient
 
         private static ClientMasterForm instance = null;
 
+        // コンボボックスと、選択したコード・名称を保持する列
+        private (ComboBox combo, DataGridViewColumn code, DataGridViewColumn name)[] codeColumns;
+        private bool showingCodes = false;
+
         #endregion
 
         #region インスタンス
@@ -46,18 +50,25 @@ namespace ServiceInfoClient
             this.ColumnFax.MaxInputLength = 16;
 
             // コンボボックス（自社マスタと同じ各テーブルから選択）
-            SetComboColumn(this.ColumnDeliveryTime, DeliveryTimeRepository.SelectRecords());
-            SetComboColumn(this.ColumnDeadline, PaymentDeadlineRepository.SelectRecords());
-            SetComboColumn(this.ColumnMethod, PaymentMethodDao.SelectRecords());
-            SetComboColumn(this.ColumnTaxUnit, TaxUnitTable.SelectRecords());
-            SetComboColumn(this.ColumnTaxRound, TaxRoundingTable.SelectRecords());
+            SetCombo(this.comboBox納期, DeliveryTimeRepository.SelectRecords());
+            SetCombo(this.comboBox支払期限, PaymentDeadlineRepository.SelectRecords());
+            SetCombo(this.comboBox支払方法, PaymentMethodDao.SelectRecords());
+            SetCombo(this.comboBox課税単位, TaxUnitTable.SelectRecords());
+            SetCombo(this.comboBox税端数処理, TaxRoundingTable.SelectRecords());
+            this.codeColumns = new[] {
+                (this.comboBox納期, (DataGridViewColumn)this.ColumnDeliveryTimeCD, (DataGridViewColumn)this.ColumnDeliveryTime),
+                (this.comboBox支払期限, this.ColumnDeadlineCD, this.ColumnDeadline),
+                (this.comboBox支払方法, this.ColumnMethodCD, this.ColumnMethod),
+                (this.comboBox課税単位, this.ColumnTaxUnitCD, this.ColumnTaxUnit),
+                (this.comboBox税端数処理, this.ColumnTaxRoundCD, this.ColumnTaxRound) };
         }
 
-        private void SetComboColumn(DataGridViewComboBoxColumn column, object records)
+        private void SetCombo(ComboBox combo, object records)
         {
-            column.ValueMember = "Key";
-            column.DisplayMember = "Value";
-            column.DataSource = records;
+            combo.ValueMember = "Key";
+            combo.DisplayMember = "Value";
+            combo.DataSource = records;
+            combo.SelectedIndex = -1;
         }
 
         #endregion
@@ -91,11 +102,16 @@ namespace ServiceInfoClient
                         row.納品先,
                         row.仕入先,
                         row.支払先,
-                        EmptyToNull(row.納期CD),
-                        EmptyToNull(row.支払期限CD),
-                        EmptyToNull(row.支払方法CD),
-                        EmptyToNull(row.課税単位CD),
-                        EmptyToNull(row.税端数処理CD),
+                        row.納期CD,
+                        row.納期,
+                        row.支払期限CD,
+                        row.支払期限,
+                        row.支払方法CD,
+                        row.支払方法,
+                        row.課税単位CD,
+                        row.課税単位,
+                        row.税端数処理CD,
+                        row.税端数処理,
                         false,
                         false,
                         false
@@ -121,6 +137,7 @@ namespace ServiceInfoClient
             this.topMenu.DisplayTypeChange(DisplayTypes.List);
             this.bottomMenu.EnabledInsert = false;
             this.bottomMenu.EnabledDelete = false;
+            topMenu_EditStatusChanged(this.topMenu, new EventArgsTopMenu());
         }
 
         /// <summary>
@@ -221,21 +238,13 @@ namespace ServiceInfoClient
                 納品先 = (bool)row.Cells[this.ColumnDelivery.Name].Value,
                 仕入先 = (bool)row.Cells[this.ColumnSupplier.Name].Value,
                 支払先 = (bool)row.Cells[this.ColumnPayee.Name].Value,
-                納期CD = string.Format("{0}", row.Cells[this.ColumnDeliveryTime.Name].Value),
-                支払期限CD = string.Format("{0}", row.Cells[this.ColumnDeadline.Name].Value),
-                支払方法CD = string.Format("{0}", row.Cells[this.ColumnMethod.Name].Value),
-                課税単位CD = string.Format("{0}", row.Cells[this.ColumnTaxUnit.Name].Value),
-                税端数処理CD = string.Format("{0}", row.Cells[this.ColumnTaxRound.Name].Value),
+                納期CD = string.Format("{0}", row.Cells[this.ColumnDeliveryTimeCD.Name].Value),
+                支払期限CD = string.Format("{0}", row.Cells[this.ColumnDeadlineCD.Name].Value),
+                支払方法CD = string.Format("{0}", row.Cells[this.ColumnMethodCD.Name].Value),
+                課税単位CD = string.Format("{0}", row.Cells[this.ColumnTaxUnitCD.Name].Value),
+                税端数処理CD = string.Format("{0}", row.Cells[this.ColumnTaxRoundCD.Name].Value),
                 登録者CD = Common2.LoginUserCD
             };
-        }
-
-        /// <summary>
-        /// 未設定のコードはコンボボックスの空欄にする
-        /// </summary>
-        private static string EmptyToNull(string code)
-        {
-            return string.IsNullOrEmpty(code) ? null : code;
         }
 
         /// <summary>
@@ -274,7 +283,7 @@ namespace ServiceInfoClient
                     -1,
                     "", "", "", "", "", "", "", "", "",
                     false, false, false, false, false,
-                    null, null, null, null, null,
+                    "", "", "", "", "", "", "", "", "", "",
                     true,
                     false,
                     false
@@ -402,6 +411,48 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+        }
+
+        /// <summary>
+        /// 編集状態の変更（コンボボックスは編集中のみ選択可）
+        /// </summary>
+        private void topMenu_EditStatusChanged(object sender, EventArgsTopMenu e)
+        {
+            Common2.ControlReadOnly(this.flowLayoutPanelCode, !e.IsEdit);
+        }
+
+        /// <summary>
+        /// 選択行のコードをコンボボックスに表示
+        /// </summary>
+        private void dataGridViewMaster_CurrentCellChanged(object sender, EventArgs e)
+        {
+            DataGridViewRow row = this.dataGridViewMaster.CurrentRow;
+            this.showingCodes = true;
+            foreach (var c in this.codeColumns)
+            {
+                c.combo.SelectedIndex = row == null ? -1 : Common2.FindValue(c.combo, string.Format("{0}", row.Cells[c.code.Name].Value));
+            }
+            this.showingCodes = false;
+        }
+
+        /// <summary>
+        /// コンボボックスで選択したコード・名称を選択行に設定
+        /// </summary>
+        private void comboBoxCode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataGridViewRow row = this.dataGridViewMaster.CurrentRow;
+            if (this.showingCodes || row == null || this.topMenu.EditState == EditStates.Refference)
+            {
+                return;
+            }
+            foreach (var c in this.codeColumns)
+            {
+                if (c.combo == sender)
+                {
+                    row.Cells[c.code.Name].Value = string.Format("{0}", c.combo.SelectedValue);
+                    row.Cells[c.name.Name].Value = c.combo.SelectedIndex < 0 ? "" : c.combo.Text;
+                }
+            }
         }
 
         #endregion

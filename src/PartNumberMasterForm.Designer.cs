@@ -28,7 +28,9 @@ namespace ServiceInfoClient
             this.ColumnPictureRev = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnFigure = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ColumnType = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ColumnTypeCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnTypeQuote = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.ColumnType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnMakerCD = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnMakerQuote = new System.Windows.Forms.DataGridViewButtonColumn();
             this.ColumnMaker = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -61,6 +63,8 @@ namespace ServiceInfoClient
             this.ColumnPictureRev,
             this.ColumnFigure,
             this.ColumnValue,
+            this.ColumnTypeCD,
+            this.ColumnTypeQuote,
             this.ColumnType,
             this.ColumnMakerCD,
             this.ColumnMakerQuote,
@@ -134,12 +138,29 @@ namespace ServiceInfoClient
             this.ColumnValue.Name = "ColumnValue";
             this.ColumnValue.Width = 150;
             // 
+            // ColumnTypeCD
+            // 
+            this.ColumnTypeCD.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.ColumnTypeCD.HeaderText = "コード";
+            this.ColumnTypeCD.Name = "ColumnTypeCD";
+            this.ColumnTypeCD.ReadOnly = true;
+            this.ColumnTypeCD.Width = 40;
+            // 
+            // ColumnTypeQuote
+            // 
+            this.ColumnTypeQuote.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.ColumnTypeQuote.HeaderText = "";
+            this.ColumnTypeQuote.Name = "ColumnTypeQuote";
+            this.ColumnTypeQuote.ReadOnly = true;
+            this.ColumnTypeQuote.Width = 24;
+            // 
             // ColumnType
             // 
             this.ColumnType.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColumnType.HeaderText = "品番種別";
             this.ColumnType.Name = "ColumnType";
-            this.ColumnType.Width = 70;
+            this.ColumnType.ReadOnly = true;
+            this.ColumnType.Width = 60;
             // 
             // ColumnMakerCD
             // 
@@ -345,7 +366,9 @@ namespace ServiceInfoClient
         private DataGridViewTextBoxColumn ColumnPictureRev;
         private DataGridViewTextBoxColumn ColumnFigure;
         private DataGridViewTextBoxColumn ColumnValue;
-        private DataGridViewComboBoxColumn ColumnType;
+        private DataGridViewTextBoxColumn ColumnTypeCD;
+        private DataGridViewButtonColumn ColumnTypeQuote;
+        private DataGridViewTextBoxColumn ColumnType;
         private DataGridViewTextBoxColumn ColumnMakerCD;
         private DataGridViewButtonColumn ColumnMakerQuote;
         private DataGridViewTextBoxColumn ColumnMaker;

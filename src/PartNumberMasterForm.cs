@@ -41,10 +41,6 @@ namespace ServiceInfoClient
             this.ColumnFigure.MaxInputLength = PartNumberRepository.ValueLength;
             this.ColumnValue.MaxInputLength = PartNumberRepository.ValueLength;
 
-            // 品番種別
-            this.ColumnType.ValueMember = "Key";
-            this.ColumnType.DisplayMember = "Value";
-            this.ColumnType.DataSource = PartTypeTable.SelectRecords();
         }
 
         #endregion
@@ -69,7 +65,9 @@ namespace ServiceInfoClient
                         row.図面版数,
                         row.型名,
                         row.品名,
-                        string.IsNullOrEmpty(row.品番種別CD) ? null : row.品番種別CD,
+                        row.品番種別CD,
+                        null,
+                        row.品番種別,
                         row.メーカーCD,
                         null,
                         row.メーカー,
@@ -201,7 +199,7 @@ namespace ServiceInfoClient
                 図面版数 = string.Format("{0}", row.Cells[this.ColumnPictureRev.Name].Value),
                 型名 = string.Format("{0}", row.Cells[this.ColumnFigure.Name].Value),
                 品名 = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
-                品番種別CD = string.Format("{0}", row.Cells[this.ColumnType.Name].Value),
+                品番種別CD = string.Format("{0}", row.Cells[this.ColumnTypeCD.Name].Value),
                 メーカーCD = string.Format("{0}", row.Cells[this.ColumnMakerCD.Name].Value),
                 製品分類CD = string.Format("{0}", row.Cells[this.ColumnProductCD.Name].Value),
                 単位CD = string.Format("{0}", row.Cells[this.ColumnUnitCD.Name].Value),
@@ -245,7 +243,7 @@ namespace ServiceInfoClient
             dgvRow.SetValues(
                     -1,
                     "", "", "", "", "",
-                    null,
+                    "", null, "",
                     "", null, "",
                     "", null, "",
                     "", null, "",
@@ -380,7 +378,7 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 検索ボタン押下（メーカー・製品分類・単位をマスタから選択）
+        /// 検索ボタン押下（品番種別・メーカー・製品分類・単位をマスタから選択）
         /// </summary>
         private void dataGridViewMaster_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -389,7 +387,18 @@ namespace ServiceInfoClient
                 return;
             }
             DataGridViewRow row = this.dataGridViewMaster.Rows[e.RowIndex];
-            if (e.ColumnIndex == this.ColumnMakerQuote.Index)
+            if (e.ColumnIndex == this.ColumnTypeQuote.Index)
+            {
+                using (PartTypeSearchDialog dialog = new PartTypeSearchDialog())
+                {
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        row.Cells[this.ColumnTypeCD.Name].Value = dialog.SelectItem.品番種別CD;
+                        row.Cells[this.ColumnType.Name].Value = dialog.SelectItem.品番種別;
+                    }
+                }
+            }
+            else if (e.ColumnIndex == this.ColumnMakerQuote.Index)
             {
                 using (MakerSearchDialog s0012 = new MakerSearchDialog())
                 {
@@ -430,7 +439,8 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex > -1
-                && (e.ColumnIndex == this.ColumnMakerQuote.Index
+                && (e.ColumnIndex == this.ColumnTypeQuote.Index
+                || e.ColumnIndex == this.ColumnMakerQuote.Index
                 || e.ColumnIndex == this.ColumnProductQuote.Index
                 || e.ColumnIndex == this.ColumnUnitQuote.Index))
             {

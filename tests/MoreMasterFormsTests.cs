@@ -103,31 +103,38 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(10m, TaxRateRepository.SelectRecords(適用日E: "2019/10/01").First().Value);
         }
 
-        [Fact]
-        public void PartNumberScreenAddsPartWithMakerPickedFromDialog()
+        // Clicks a magnifier button of the grid; a timer picks the first row of the search dialog it opens.
+        static void Pick<TDialog>(DataGridView grid, DataGridViewRow row, string quoteColumn) where TDialog : Form
         {
-            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
-            MakerRepository.InsertRecords(new List<MakerRecord> { new MakerRecord { Key = "PM01", Value = "部品メーカー", 登録者CD = "9999" } });
-            using (var f = PartNumberMasterForm.GetInstance())
             using (var timer = new Timer { Interval = 50 })
             {
-                var row = AddRow(f, ("ColumnKey", "P-100"), ("ColumnValue", "ベアリング"), ("ColumnType", "02"), ("ColumnPrice", "1500"));
-                var grid = Get<DataGridView>(f, "dataGridViewMaster");
-                // The magnifier opens MakerSearchDialog modally; a timer picks its first row.
                 timer.Tick += (s, e) =>
                 {
-                    var dlg = Application.OpenForms.OfType<MakerSearchDialog>().FirstOrDefault();
+                    var dlg = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
                     if (dlg == null) return;
                     timer.Stop();
                     dlg.AcceptButton.PerformClick();
                 };
                 timer.Start();
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ColumnMakerQuote"].Index, row.Index) });
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[quoteColumn].Index, row.Index) });
+            }
+        }
+
+        [Fact]
+        public void PartNumberScreenAddsPartWithTypeAndMakerPickedFromDialogs()
+        {
+            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
+            MakerRepository.InsertRecords(new List<MakerRecord> { new MakerRecord { Key = "PM01", Value = "部品メーカー", 登録者CD = "9999" } });
+            using (var f = PartNumberMasterForm.GetInstance())
+            {
+                var row = AddRow(f, ("ColumnKey", "P-100"), ("ColumnValue", "ベアリング"), ("ColumnPrice", "1500"));
+                Pick<PartTypeSearchDialog>(row.DataGridView, row, "ColumnTypeQuote");
+                Pick<MakerSearchDialog>(row.DataGridView, row, "ColumnMakerQuote");
                 Regist(f);
             }
             var p = PartNumberRepository.SelectRecords(0, "P-100", "", true).Single();
-            Assert.Equal(("PM01", "部品メーカー", "部品", 1500m), (p.メーカーCD, p.メーカー, p.品番種別, p.単価));
+            Assert.Equal(("製品", "PM01", "部品メーカー", 1500m), (p.品番種別, p.メーカーCD, p.メーカー, p.単価));
         }
 
         [Fact]
@@ -149,8 +156,12 @@ namespace ServiceInfoClient.Tests
                 TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable, m0009C.CreateTable);
             using (var f = ClientMasterForm.GetInstance())
             {
-                AddRow(f, ("ColumnKey", "C001"), ("ColumnValue", "テスト商事"), ("ColumnTel", "03-0000-0000"), ("ColumnCustomer", true),
-                    ("ColumnDeliveryTime", "0002"), ("ColumnDeadline", "03"), ("ColumnMethod", "01"), ("ColumnTaxUnit", "01"), ("ColumnTaxRound", "02"));
+                AddRow(f, ("ColumnKey", "C001"), ("ColumnValue", "テスト商事"), ("ColumnTel", "03-0000-0000"), ("ColumnCustomer", true));
+                foreach (var (combo, code) in new[] { ("納期", "0002"), ("支払期限", "03"), ("支払方法", "01"), ("課税単位", "01"), ("税端数処理", "02") })
+                {
+                    var box = Get<ComboBox>(f, "comboBox" + combo);
+                    box.SelectedIndex = Common2.FindValue(box, code);
+                }
                 Regist(f);
             }
             var c = m0009C.SelectRecords(0, "C001", "", true).Single();
