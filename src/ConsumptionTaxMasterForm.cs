@@ -228,7 +228,8 @@ namespace ServiceInfoClient
                     false,
                     false
                 );
-            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.Add(dgvRow)];
+            this.dataGridViewMaster.Rows.Add(dgvRow);
+            dgvRow = this.dataGridViewMaster.Rows[this.dataGridViewMaster.Rows.GetLastRow(DataGridViewElementStates.Visible)];
             dgvRow.Cells[this.ColumnKey.Name].Style = Common2.UnProtectedCellStyle();
             dgvRow.Cells[this.ColumnKey.Name].ReadOnly = false;
         }
@@ -318,7 +319,8 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewMaster_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // 更新フラグ自体の変更は編集として扱わない
+            // Mono raises CellValueChanged even for an unchanged value, so the ColumnUpd change below
+            // is not handled again; otherwise this handler would call itself without end.
             if (e.RowIndex > -1
                 && e.ColumnIndex > -1
                 && e.ColumnIndex != this.ColumnUpd.Index)
