@@ -24,7 +24,7 @@ namespace ServiceInfoClient.Tests
         }
 
         // Shows the screen, enters edit mode, adds a row through BottomMenu and fills it: text is typed into the cell,
-        // other values (check boxes, combo boxes) are set as the cell's value.
+        // a check box gets its value.
         static DataGridViewRow AddRow(Form f, params (string column, object value)[] cells)
         {
             f.Show();
@@ -34,7 +34,7 @@ namespace ServiceInfoClient.Tests
             var row = grid.Rows[grid.Rows.Count - 1];
             foreach (var (column, value) in cells)
             {
-                if (!(value is string text) || !(row.Cells[column] is DataGridViewTextBoxCell)) { row.Cells[column].Value = value; continue; }
+                if (!(value is string text)) { row.Cells[column].Value = value; continue; }
                 grid.CurrentCell = row.Cells[column];
                 Assert.True(grid.BeginEdit(true));
                 grid.EditingControl.Text = text;
