@@ -41,11 +41,15 @@ namespace ServiceInfoClient
         {
             if (Item != null)
             {
-                List<ServiceInfoRecord> Items1 = ServiceInfoRepository.SelectRecords(ID: 0, 情報NO: Item.情報NO);
+                // An empty 情報NO would match every card, so a quotation without one finds none.
+                List<ServiceInfoRecord> Items1 = string.IsNullOrEmpty(Item.情報NO) ? null : ServiceInfoRepository.SelectRecords(ID: 0, 情報NO: Item.情報NO);
                 // With no record found, an empty record is used so the billing lookups fall
                 // through to the defaults.
                 ServiceInfoRecord Item1 = Items1?.Count > 0 ? Items1.First() : new ServiceInfoRecord();
-                String tax_unitCD = Item1.請求先?.課税単位CD;
+                // The card keeps only the billing party's name and address; its billing terms
+                // come from the partner master by its code.
+                TradingPartner billing = m0009C.SelectRecords(0, Item1.請求先.取引先CD).FirstOrDefault(p => p.取引先CD == Item1.請求先.取引先CD) ?? Item1.請求先;
+                String tax_unitCD = billing?.課税単位CD;
                 // Each billing term left null or empty on the billing party, or with no record
                 // found, takes the company default. First() throws if the company table has no
                 // rows.
@@ -53,17 +57,17 @@ namespace ServiceInfoClient
                 {
                     tax_unitCD = CompanyRecordStore.SelectRecords().First().課税単位CD;
                 }
-                String round_typeCD = Item1.請求先?.税端数処理CD;
+                String round_typeCD = billing?.税端数処理CD;
                 if (String.IsNullOrEmpty(round_typeCD))
                 {
                     round_typeCD = CompanyRecordStore.SelectRecords().First().税端数処理CD;
                 }
-                String payment_period = Item1.請求先?.支払期限;
+                String payment_period = billing?.支払期限;
                 if (String.IsNullOrEmpty(payment_period))
                 {
                     payment_period = CompanyRecordStore.SelectRecords().First().支払期限;
                 }
-                String payment_method = Item1.請求先?.支払方法CD;
+                String payment_method = billing?.支払方法;
                 if (String.IsNullOrEmpty(payment_method))
                 {
                     payment_method = CompanyRecordStore.SelectRecords().First().支払方法;

@@ -166,8 +166,9 @@ namespace ServiceInfoClient
                     Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
                     var ownr = ct.SelectedItem as EstimateDetail;
-                    // The header's item name follows the entry chosen in the combo box.
-                    Record.品名 = ownr.品名;
+                    // The header record follows the entry chosen in the combo box, so rows added
+                    // now are saved under it and reloaded with it.
+                    Record = ownr;
                     OnShown(new EventArgs());
                 }
             }
@@ -334,7 +335,7 @@ namespace ServiceInfoClient
                         // A typed part number must match exactly one master record. No match
                         // reports "not exist" and several matches report "unspecified". In both
                         // cases the edit is cancelled and focus stays in the cell.
-                        var items = PartNumberRepository.SelectRecords(0, value, @"", false);
+                        var items = PartNumberRepository.SelectRecords(0, value, @"", true);
                         if (items?.Count == 0)
                         {
                             throw new SimMes.SimMesException(SimMes.MesCodes.DbcNotExistCode);
@@ -425,7 +426,7 @@ namespace ServiceInfoClient
                         // First() relies on CellValidating having already rejected any part number
                         // that matches zero or several records. It therefore finds exactly one
                         // match here.
-                        var mis = PartNumberRepository.SelectRecords(0, value.ToString(), @"", false).First();
+                        var mis = PartNumberRepository.SelectRecords(0, value.ToString(), @"", true).First();
                         Items[e.RowIndex].品番 = mis.品番;
                         Items[e.RowIndex].図番 = mis.図番;
                         Items[e.RowIndex].図面版数 = mis.図面版数;
@@ -451,7 +452,7 @@ namespace ServiceInfoClient
                         // Maker, product-category and unit codes are not checked in
                         // CellValidating. An unknown code finds nothing here and leaves the row's
                         // stored code and name unchanged.
-                        var mko = MakerRepository.SelectRecords(0, value.ToString(), @"", false).FirstOrDefault();
+                        var mko = MakerRepository.SelectRecords(0, value.ToString(), @"", true).FirstOrDefault();
                         if (mko != null)
                         {
                             Items[e.RowIndex].メーカーCD = mko.メーカーCD;
@@ -465,7 +466,7 @@ namespace ServiceInfoClient
                 {
                     if (value.ToString().Length > 0)
                     {
-                        var kbn = ProductCategoryTable.SelectRecords(0, value.ToString(), @"", false).FirstOrDefault();
+                        var kbn = ProductCategoryTable.SelectRecords(0, value.ToString(), @"", true).FirstOrDefault();
                         if (kbn != null)
                         {
                             Items[e.RowIndex].製品分類CD = kbn.製品分類CD;
@@ -479,7 +480,7 @@ namespace ServiceInfoClient
                 {
                     if (value.ToString().Length > 0)
                     {
-                        var utl = UnitRepository.SelectRecords(0, value.ToString(), @"", false).FirstOrDefault();
+                        var utl = UnitRepository.SelectRecords(0, value.ToString(), @"", true).FirstOrDefault();
                         if (utl != null)
                         {
                             Items[e.RowIndex].単位CD = utl.単位CD;
@@ -529,7 +530,7 @@ namespace ServiceInfoClient
                 //品番
                 if (col == dgv.Columns[@"ColumnItem"].Index)
                 {
-                    var mpn = PartNumberRepository.SelectRecords(0, value.ToString(), @"", false);
+                    var mpn = PartNumberRepository.SelectRecords(0, value.ToString(), @"", true);
                     if (value.ToString().Length > 0 && mpn.Count == 1)
                     {
                         Items[row].品番 = mpn.First().品番;
@@ -551,7 +552,7 @@ namespace ServiceInfoClient
                 }
                 else if (dgv.CurrentCell.ColumnIndex == dgv.Columns[@"ColumnMakerCD"].Index)
                 {
-                    var mko = MakerRepository.SelectRecords(0, value.ToString(), @"", false);
+                    var mko = MakerRepository.SelectRecords(0, value.ToString(), @"", true);
                     if (value.ToString().Length > 0 && mko.Count == 1)
                     {
                         Items[row].メーカーCD = mko.First().メーカーCD;
@@ -561,7 +562,7 @@ namespace ServiceInfoClient
                 }
                 else if (dgv.CurrentCell.ColumnIndex == dgv.Columns[@"ColumnProductCD"].Index)
                 {
-                    var kbn = ProductCategoryTable.SelectRecords(0, value.ToString(), @"", false);
+                    var kbn = ProductCategoryTable.SelectRecords(0, value.ToString(), @"", true);
                     if (value.ToString().Length > 0 && kbn.Count == 1)
                     {
                         Items[row].製品分類CD = kbn.First().製品分類CD;
@@ -571,7 +572,7 @@ namespace ServiceInfoClient
                 }
                 else if (dgv.CurrentCell.ColumnIndex == dgv.Columns[@"ColumnUnitCD"].Index)
                 {
-                    var utl = UnitRepository.SelectRecords(0, value.ToString(), @"", false);
+                    var utl = UnitRepository.SelectRecords(0, value.ToString(), @"", true);
                     if (value.ToString().Length > 0 && utl.Count == 1)
                     {
                         Items[row].単位CD = utl.First().単位CD;
@@ -963,6 +964,7 @@ namespace ServiceInfoClient
                 // 2, so the sort exchanges them.
                 Items[index].行NO = index - 1;
                 Items[index - 1].行NO = index;
+                Items[index].更新 = Items[index - 1].更新 = true;
                 Items = Items.OrderBy(fc => fc.行NO).ToList();
                 OnShown(new EventArgs());
                 // The refresh rebinds the grid and resets its selection, so the moved row is
@@ -996,6 +998,7 @@ namespace ServiceInfoClient
                 ct.ClearSelection();
                 Items[index].行NO = index + 1;
                 Items[index + 1].行NO = index;
+                Items[index].更新 = Items[index + 1].更新 = true;
                 Items = Items.OrderBy(fc => fc.行NO).ToList();
                 OnShown(new EventArgs());
                 ct.ClearSelection();
