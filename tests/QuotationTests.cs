@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+using static ServiceInfoClient.SimMes;
+
+namespace ServiceInfoClient.Tests
+{
+    /// <summary>
+    /// 見積: the screen, its line dialog and its printout, on a database built by LocalDb.CreateDB.
+    /// </summary>
+    [Collection("db")]
+    public class QuotationTests
+    {
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Click(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
+        static void ClickBottom(Form f, string button) => Get<BottomMenu>(f, "bottomMenu").toolStripRecord.Items["toolStripButton" + button].PerformClick();
+
+        static void CreateDb()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "sic8-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            LocalDbConfig.FileName = Path.Combine(dir, "d0001sim.sdf");
+            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
+            using (var worker = new BackgroundWorker { WorkerReportsProgress = true }) LocalDb.CreateDB(worker);
+        }
+
+        /// <summary>Inserts a line on the form's grid and types its name, quantity and price.</summary>
+        static void AddLine(Form f, string name, string quantity, string price)
+        {
+            ClickBottom(f, "Insert");
+            var grid = Get<DataGridView>(f, "dataGridViewItem");
+            foreach (var (column, text) in new[] { ("ColumnName", name), ("ColumnQuantity", quantity), ("ColumnPrice", price) })
+            {
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[column];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
+            }
+        }
+
+        /// <summary>Runs act on the modal form of type T once it shows, then closes it.</summary>
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(d => d.Visible);
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+                form.Close();
+            };
+            timer.Start();
+        }
+
+        static DataTable Source(EstimatePrintForm f, string name) =>
+            (DataTable)Get<ReportViewer>(f, "reportViewer").LocalReport.DataSources.Single(d => d.Name == name).Value;
+
+        static DataRow PrintHeader(Estimate estimate)
+        {
+            using (var f = new EstimatePrintForm(estimate))
+            {
+                f.Show();
+                return Source(f, "ヘッダ").Rows[0];
+            }
+        }
+
+        static ServiceInfoRecord Card(string billingCD = "")
+        {
+            var card = new ServiceInfoRecord { 依頼件名 = "異音" };
+            card.得意先.取引先 = "得意先株式会社";
+            card.請求先.取引先CD = billingCD;
+            ServiceInfoRepository.InsertRecords(new List<ServiceInfoRecord> { card });
+            return card;
+        }
+
+        [Fact]
+        public void QuotationWithTwoLinesAndASubLineIsKeptPrintedAndDeletedWithItsLines()
+        {
+            CreateDb();
+            var company = CompanyRecordStore.SelectRecords().First();
+            company.課税単位CD = "01";
+            company.税端数処理CD = "00";
+            CompanyRecordStore.UpdateRecords(new List<CompanyInfo> { company });
+            var card = Card();
+            DataRow header = null;
+            int printed = 0;
+            using (var f = QuotationForm.GetInstance())
+            {
+                f.Show();
+                Click(f, "New");
+                Get<TextBox>(f, "textBox情報NO").Text = card.情報NO;
+                AddLine(f, "ユニット", "1", "101");
+                AddLine(f, "部品", "2", "53");
+                Click(f, "Regist");
+                Assert.Equal("0000000001", Get<TextBox>(f, "textBox見積NO").Text);
+                Assert.Equal("得意先株式会社", Get<TextBox>(f, "textBox得意先").Text);
+
+                var grid = Get<DataGridView>(f, "dataGridViewItem");
+                grid.CurrentCell = grid.Rows[0].Cells["ColumnName"];
+                WhenShown<ItemDetailForm>(d =>
+                {
+                    Click(d, "Edit");
+                    AddLine(d, "部品A", "1", "112");
+                    Click(d, "Regist");
+                });
+                ClickBottom(f, "Spec");
+
+                WhenShown<EstimatePrintForm>(p =>
+                {
+                    header = Source(p, "ヘッダ").Rows[0];
+                    printed = Source(p, "詳細").Rows.Count;
+                });
+                Click(f, "Print");
+            }
+            // 101 + 2 × 53 + 112 = 319, taxed once at the 8 % in force and rounded half up (the company's terms)
+            Assert.Equal(new object[] { "得意先株式会社", 319m, 26m, 345m, "0000000001", "異音" },
+                new[] { "得意先", "小計", "消費税", "合計", "見積NO", "件名" }.Select(c => header[c]));
+            Assert.Equal(3, printed);
+
+            // Remove: the quotation and a line that has a sub-line are refused until the lines go with their sub-lines
+            var estimate = RelatedRecordRepositoryA.SelectRecords(0, "0000000001");
+            var lines = PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
+            Assert.Equal(MesCodes.RecordDependencyError, Assert.Throws<SimMesException>(() => RelatedRecordRepositoryA.ValidateDelete(estimate)).Code);
+            Assert.Equal(MesCodes.RecordDependencyError, Assert.Throws<SimMesException>(() => PartUsageRecords.ValidateDelete(lines)).Code);
+            PartUsageRecords.DeleteRecords(lines);
+            Assert.Empty(PartUsageRecords.SelectRecords(Strict: true, 見積NO: "0000000001"));
+            RelatedRecordRepositoryA.ValidateDelete(estimate);
+        }
+
+        [Fact]
+        public void TaxPerLineOrPerSlipWithEachRoundingAndPaymentMethodOfTheBillingParty()
+        {
+            CreateDb();
+            var partner = new TradingPartner { 取引先CD = "P001", 取引先 = "請求先株式会社", 請求先 = true, 支払方法CD = "01" };
+            m0009C.InsertRecords(new List<TradingPartner> { partner });
+            var estimate = new Estimate { 情報NO = Card("P001").情報NO };
+            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            PartUsageRecords.InsertRecords(new[] { 101, 106, 112 }.Select(p => new EstimateDetail { 見積NO = estimate.見積NO, 数量 = 1, 単価 = p }).ToList());
+
+            // at 8 %: per line 8.08 + 8.48 + 8.96, per slip 319 × 0.08 = 25.52
+            foreach (var (unit, rounding, tax) in new[] { ("00", "00", 25m), ("00", "01", 27m), ("00", "02", 24m),
+                                                         ("01", "00", 26m), ("01", "01", 26m), ("01", "02", 25m) })
+            {
+                partner = m0009C.SelectRecords(0, "P001").Single();
+                partner.課税単位CD = unit;
+                partner.税端数処理CD = rounding;
+                m0009C.UpdateRecords(new List<TradingPartner> { partner });
+                var header = PrintHeader(estimate);
+                Assert.Equal((unit, rounding, tax, 319m + tax, "銀行振込"),
+                    (unit, rounding, (decimal)header["消費税"], (decimal)header["合計"], (string)header["支払方法"]));
+            }
+        }
+    }
+}
