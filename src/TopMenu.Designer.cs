@@ -92,6 +92,7 @@ namespace ServiceInfoClient
             this.toolStripButtonNew.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonNew.Text = "新規";
             this.toolStripButtonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonNew.Click += new System.EventHandler(this.toolStripButtonNew_Click);
             // 
             // toolStripButtonEdit
             // 
@@ -168,6 +169,7 @@ namespace ServiceInfoClient
             this.toolStripButtonSearch.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonSearch.Text = "検索";
             this.toolStripButtonSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonSearch.Click += new System.EventHandler(this.toolStripButtonSearch_Click);
             // 
             // toolStripSeparatorSpearate
             // 
@@ -183,6 +185,7 @@ namespace ServiceInfoClient
             this.toolStripButtonFirst.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonFirst.Text = "先頭";
             this.toolStripButtonFirst.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonFirst.Click += new System.EventHandler(this.toolStripButtonFirst_Click);
             // 
             // toolStripButtonPrev
             // 
@@ -193,6 +196,7 @@ namespace ServiceInfoClient
             this.toolStripButtonPrev.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonPrev.Text = "前へ";
             this.toolStripButtonPrev.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonPrev.Click += new System.EventHandler(this.toolStripButtonPrev_Click);
             // 
             // toolStripButtonNext
             // 
@@ -203,6 +207,7 @@ namespace ServiceInfoClient
             this.toolStripButtonNext.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonNext.Text = "次へ";
             this.toolStripButtonNext.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonNext.Click += new System.EventHandler(this.toolStripButtonNext_Click);
             // 
             // toolStripButtonLast
             // 
@@ -213,6 +218,7 @@ namespace ServiceInfoClient
             this.toolStripButtonLast.Size = new System.Drawing.Size(33, 32);
             this.toolStripButtonLast.Text = "最後";
             this.toolStripButtonLast.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButtonLast.Click += new System.EventHandler(this.toolStripButtonLast_Click);
             // 
             // TopMenu
             // 

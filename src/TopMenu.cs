@@ -456,6 +456,84 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
+        /// 新規ボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "新規ボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickNew;
+        protected virtual void onClickNew( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickNew = this.ClickNew;
+            if ( clickNew != null )
+                clickNew( this, e );
+        }
+
+        /// <summary>
+        /// 検索ボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "検索ボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickSearch;
+        protected virtual void onClickSearch( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickSearch = this.ClickSearch;
+            if ( clickSearch != null )
+                clickSearch( this, e );
+        }
+
+        /// <summary>
+        /// 先頭ボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "先頭ボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickFirst;
+        protected virtual void onClickFirst( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickFirst = this.ClickFirst;
+            if ( clickFirst != null )
+                clickFirst( this, e );
+        }
+
+        /// <summary>
+        /// 前へボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "前へボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickPrev;
+        protected virtual void onClickPrev( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickPrev = this.ClickPrev;
+            if ( clickPrev != null )
+                clickPrev( this, e );
+        }
+
+        /// <summary>
+        /// 次へボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "次へボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickNext;
+        protected virtual void onClickNext( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickNext = this.ClickNext;
+            if ( clickNext != null )
+                clickNext( this, e );
+        }
+
+        /// <summary>
+        /// 末尾ボタンのイベントハンドラです。
+        /// </summary>
+        [Browsable( true )]
+        [Description( "末尾ボタンをクリックした時に呼び出されます" )]
+        public event EventHandler<EventArgsTopMenu> ClickLast;
+        protected virtual void onClickLast( EventArgsTopMenu e )
+        {
+            EventHandler<EventArgsTopMenu> clickLast = this.ClickLast;
+            if ( clickLast != null )
+                clickLast( this, e );
+        }
+
+        /// <summary>
         /// 編集状態が変わった時に呼び出されます。
         /// </summary>
         [Browsable( true )]
@@ -522,6 +600,38 @@ namespace ServiceInfoClient
         private void toolStripButtonPrint_Click( object sender, EventArgs e )
         {
             this.onClickPrint( this.NewEventArgs( this.EditState ) );
+        }
+
+        private void toolStripButtonNew_Click( object sender, EventArgs e )
+        {
+            EventArgsTopMenu args = this.NewEventArgs( this.EditState );
+            this.onClickNew( args );
+            this.EditStatusChange( args, EditStates.New );
+        }
+
+        private void toolStripButtonSearch_Click( object sender, EventArgs e )
+        {
+            this.onClickSearch( this.NewEventArgs( this.EditState ) );
+        }
+
+        private void toolStripButtonFirst_Click( object sender, EventArgs e )
+        {
+            this.onClickFirst( this.NewEventArgs( this.EditState ) );
+        }
+
+        private void toolStripButtonPrev_Click( object sender, EventArgs e )
+        {
+            this.onClickPrev( this.NewEventArgs( this.EditState ) );
+        }
+
+        private void toolStripButtonNext_Click( object sender, EventArgs e )
+        {
+            this.onClickNext( this.NewEventArgs( this.EditState ) );
+        }
+
+        private void toolStripButtonLast_Click( object sender, EventArgs e )
+        {
+            this.onClickLast( this.NewEventArgs( this.EditState ) );
         }
     }
 }
