@@ -27,8 +27,6 @@ namespace ServiceInfoClient
             // reportViewer
             //
             this.reportViewer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.reportViewer.LocalReport.DataSources.Add(new ReportDataSource() { Name = "報告書" });
-            this.reportViewer.LocalReport.DataSources.Add(new ReportDataSource() { Name = "自社" });
             this.reportViewer.LocalReport.ReportEmbeddedResource = "";
             this.reportViewer.Location = new Point(0, 0);
             this.reportViewer.Name = "reportViewer";

@@ -57,7 +57,8 @@ namespace ServiceInfoClient
             {
                 // Only SimMesException is caught below, so other exceptions from these lookups,
                 // such as First() finding no rows, leave this method.
-                var records = ServiceInfoRepository.SelectRecords(0, this.report.情報NO, "", true);
+                // An empty 情報NO would match every card, so a report with no card looks none up.
+                var records = string.IsNullOrEmpty(this.report.情報NO) ? null : ServiceInfoRepository.SelectRecords(0, this.report.情報NO, "", true);
                 // With no matching service request, an empty record stands in so the rows can
                 // still be built.
                 var record = records?.Count > 0 ? records.First() : new ServiceInfoRecord();

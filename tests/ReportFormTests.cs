@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+using static ServiceInfoClient.SimMes;
+
+namespace ServiceInfoClient.Tests
+{
+    /// <summary>
+    /// 報告書: ReportForm driven through TopMenu, its text editor and its printout.
+    /// </summary>
+    [Collection("db")]
+    public class ReportFormTests
+    {
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Click(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
+
+        /// <summary>Runs act on the dialog of type T once it is open, while the caller waits in ShowDialog.</summary>
+        static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dlg == null || !dlg.Visible) return;
+                timer.Dispose();
+                act(dlg);
+            };
+            timer.Start();
+        }
+
+        static void CreateDb()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "sic9-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            LocalDbConfig.FileName = Path.Combine(dir, "d0001sim.sdf");
+            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
+            using (var worker = new BackgroundWorker { WorkerReportsProgress = true })
+                LocalDb.CreateDB(worker);
+            var card = new ServiceInfoRecord { 依頼件名 = "異音" };
+            card.納品先.取引先 = "納品先株式会社";
+            ServiceInfoRepository.InsertRecords(new List<ServiceInfoRecord> { card });
+            DefectCategoryRepository.InsertRecords(new List<DefectCategory> { new DefectCategory { Key = "0001", Value = "破損" } });
+        }
+
+        /// <summary>New report through the screen on the card typed (unpadded), saved by Regist.</summary>
+        static void Register(Form f, string card, Action fill = null)
+        {
+            Click(f, "New");
+            Get<TextBox>(f, "textBox情報NO").Text = card;
+            fill?.Invoke();
+            Click(f, "Regist");
+            Assert.Equal(EditStates.Refference, Get<TopMenu>(f, "topMenu").EditState);
+        }
+
+        static DataRow Print(Form f)
+        {
+            ReportDataSource[] sources = null;
+            WhenOpen<ReportPrintForm>(p => { sources = Get<ReportViewer>(p, "reportViewer").LocalReport.DataSources.ToArray(); p.Close(); });
+            Click(f, "Print");
+            Assert.Equal(new[] { "報告書", "自社" }, sources.Select(s => s.Name));
+            return ((DataTable)sources[0].Value).Rows[0];
+        }
+
+        [Fact]
+        public void ReportRegisteredWithEditorTextsAndTicksPrintsWithItsCard()
+        {
+            CreateDb();
+            using (var f = ReportForm.GetInstance())
+            {
+                f.Show();
+                Register(f, "1", () =>
+                {
+                    var defect = Get<ComboBox>(f, "comboBox不良区分");
+                    defect.SelectedIndex = defect.FindValue("0001");
+                    Get<TextBox>(f, "textBox完了日").Text = "2024/03/01";
+                    Get<CheckBox>(f, "checkBox清掃").Checked = true;
+                    Get<CheckBox>(f, "checkBoxその他1").Checked = true;
+                    WhenOpen<ReportEditForm>(d =>
+                    {
+                        Get<TextBox>(d, "textBox状況").Text = "電源が入らない";
+                        Get<TextBox>(d, "textBox処置").Text = "基板交換";
+                        Get<Button>(d, "button更新").PerformClick();
+                    });
+                    Get<Button>(f, "button原因").PerformClick();
+                });
+                Click(f, "New");
+                Get<TextBox>(f, "textBox報告書NO").Text = "1";
+                Click(f, "Search");
+                Assert.Equal("0000000001", Get<TextBox>(f, "textBox報告書NO").Text);
+                Assert.Equal("基板交換", Get<TextBox>(f, "textBox処置").Text);
+
+                var row = Print(f);
+                Assert.Equal("0000000001", row["報告書NO"]);
+                Assert.Equal("納品先株式会社", row["納品先"]);
+                Assert.Equal("異音", row["依頼件名"]);
+                Assert.Equal("電源が入らない", row["状況"]);
+                Assert.Equal("破損", row["不良区分"]);
+                Assert.Equal(new DateTime(2024, 3, 1), row["完了日"]);
+                Assert.Equal(new object[] { true, false, true }, new[] { row["清掃"], row["診断"], row["その他1"] });
+            }
+        }
+
+        [Fact]
+        public void OneReportPerCardNoCardPrintsNoCustomerAndDeleteTakesWorkRows()
+        {
+            CreateDb();
+            using (var f = ReportForm.GetInstance())
+            {
+                f.Show();
+                Register(f, "1");
+                Register(f, "");
+                Assert.Equal("", Print(f)["納品先"]);
+            }
+            var ex = Assert.Throws<SimMesException>(() => ServiceReportTable.ValidateInsert(new ServiceReport { 情報NO = "0000000001" }));
+            Assert.Equal(MesCodes.DbcDuplicateCode, ex.Code);
+
+            ServiceReportTable.DeleteRecords(ServiceReportTable.SelectRecords(0, "0000000001"));
+            Assert.Single(WorkContentRepository.SelectRecords());
+            Assert.Single(WorkClassificationStore.SelectRecords());
+        }
+    }
+}
