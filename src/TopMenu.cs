@@ -521,10 +521,10 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 末尾ボタンのイベントハンドラです。
+        /// 最後ボタンのイベントハンドラです。
         /// </summary>
         [Browsable( true )]
-        [Description( "末尾ボタンをクリックした時に呼び出されます" )]
+        [Description( "最後ボタンをクリックした時に呼び出されます" )]
         public event EventHandler<EventArgsTopMenu> ClickLast;
         protected virtual void onClickLast( EventArgsTopMenu e )
         {
