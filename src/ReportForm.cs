@@ -346,6 +346,8 @@ namespace ServiceInfoClient
         private void topMenu_EditStatusChanged(object sender, EventArgsTopMenu e)
         {
             Common2.ControlReadOnly(this, !e.IsEdit);
+            // 削除は参照中の報告書に対して行う (TopMenu は削除で状態を変えない)
+            topMenu.EnabledRemove = !e.IsEdit;
             // 報告書NO は参照中だけ検索用に入力でき、登録時に採番される
             textBox報告書NO.ReadOnly = e.IsEdit;
         }
