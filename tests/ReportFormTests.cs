@@ -90,7 +90,6 @@ namespace ServiceInfoClient.Tests
                     });
                     Get<Button>(f, "button原因").PerformClick();
                 });
-                Click(f, "New");
                 Get<TextBox>(f, "textBox報告書NO").Text = "1";
                 Click(f, "Search");
                 Assert.Equal("0000000001", Get<TextBox>(f, "textBox報告書NO").Text);
