@@ -28,7 +28,9 @@ namespace ServiceInfoClient
             foreach (var i in Directory.GetFiles(Common2.GetInstalledPath() + "\\images/s"))
             {
                 var picbox = new PictureBox();
-                picbox.Image = new Bitmap(i);
+                // Read through File so that Mono's path mapping (MONO_IOMAP) also applies; GDI+
+                // opening the file by name natively would not see the backslashes mapped.
+                picbox.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(i)));
                 // AutoSize gives each box its image's own size, so the flow panel wraps by the
                 // real icon width.
                 picbox.SizeMode = PictureBoxSizeMode.AutoSize;

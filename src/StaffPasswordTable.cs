@@ -87,9 +87,10 @@ namespace ServiceInfoClient
 
                     // Account 9999 is the one ValidateUpdate and ValidateDelete refuse to touch.
                     // Removing this seed row leaves no fixed account.
-                    dbCmd.CommandText = "insert into stblパスワード (担当者CD,PSS) values ('9999','<DEFAULT_PASSWORD_HASH_9999>')";
+                    // Both seeds hold Crypt.MD5String("password"), the default password the README gives.
+                    dbCmd.CommandText = "insert into stblパスワード (担当者CD,PSS) values ('9999','5f4dcc3b5aa765d61d8327deb882cf99')";
                     dbCmd.ExecuteNonQuery();
-                    dbCmd.CommandText = "insert into stblパスワード (担当者CD,PSS) values ('0000','<DEFAULT_PASSWORD_HASH_0000>')";
+                    dbCmd.CommandText = "insert into stblパスワード (担当者CD,PSS) values ('0000','5f4dcc3b5aa765d61d8327deb882cf99')";
                     dbCmd.ExecuteNonQuery();
                 }
                 catch (SqlCeException e)
