@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 
 namespace ServiceInfoClient.Tests
 {
@@ -25,40 +23,18 @@ namespace ServiceInfoClient.Tests
             ["検査結果"] = (TestResultRepository.CreateTable, InspectionResultMasterForm.GetInstance, "T001", c => TestResultRepository.SelectRecords(0, c).Single().Value),
         };
 
-        static T Field<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        static void Click(ToolStrip menu, string button) => menu.Items["toolStripButton" + button].PerformClick();
-
-        static void Type(DataGridView grid, DataGridViewCell cell, string text)
-        {
-            grid.CurrentCell = cell;
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
         [Theory]
         [InlineData("対応区分"), InlineData("製品分類"), InlineData("装置分類"), InlineData("不良区分")]
         [InlineData("故障部位"), InlineData("故障部品"), InlineData("検査結果")]
         public void ScreenAddsCode(string master)
         {
             var screen = Screens[master];
-            TestDb.Use();
-            StaffTable.CreateTable();
-            screen.Create();
+            TestDb.Use(screen.Create);
             var form = screen.Open();
             try
             {
-                form.Show();
-                var grid = Field<DataGridView>(form, "dataGridViewMaster");
-                var top = Field<TopMenu>(form, "topMenu").toolStripMenu;
-                Click(top, "Edit");
-                Click(Field<BottomMenu>(form, "bottomMenu").toolStripRecord, "Insert");
-                var row = grid.Rows[grid.Rows.Count - 1];
-                Type(grid, row.Cells["ColumnKey"], screen.Code);
-                Type(grid, row.Cells["ColumnValue"], master + "テスト");
-                Click(top, "Regist");
+                var grid = AddRow(form, ("ColumnKey", screen.Code), ("ColumnValue", master + "テスト")).DataGridView;
+                Click(form, "Regist");
 
                 Assert.Equal(master + "テスト", screen.Find(screen.Code));
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => $"{r.Cells["ColumnKey"].Value}" == screen.Code);
@@ -74,10 +50,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void DeleteRefusedWhileReportOrCardUsesCode()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "sic5-" + Guid.NewGuid().ToString("N"));
-            LocalDbConfig.FileName = Path.Combine(Directory.CreateDirectory(dir).FullName, "d0001sim.sdf");
-            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
-            LocalDb.CreateDB(new BackgroundWorker { WorkerReportsProgress = true });
+            TestDb.CreateDb();
             ServiceReportTable.InsertRecords(new ServiceReport { 不良区分CD = "D001", 故障部位CD = "L001", 故障部品CD = "F001", 検査結果CD = "T001" });
             ServiceInfoRepository.InsertRecords(new List<ServiceInfoRecord> { new ServiceInfoRecord { 対応区分CD = "01", 製品分類CD = "P001", 装置分類CD = "E001" } });
 
@@ -92,7 +65,7 @@ namespace ServiceInfoClient.Tests
                 () => DeviceCategoryTable.ValidateDelete(new List<DeviceCategory> { new DeviceCategory { Key = "E001" } }),
             };
             foreach (var check in checks)
-                Assert.Equal(SimMes.MesCodes.RecordDependencyError, Assert.Throws<SimMes.SimMesException>(check).Code);
+                Assert.Equal(SimMes.MesCodes.RecordDependencyError, TestDb.Refused(check));
             Assert.True(ResponseCategoryRepository.ValidateDelete(new List<ResponseCategory> { new ResponseCategory { Key = "02" } }));
         }
     }

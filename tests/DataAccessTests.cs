@@ -11,17 +11,14 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void DepartmentRoundTripAndDuplicateCode()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            DepartmentDb.CreateTable();
+            TestDb.Use(DepartmentDb.CreateTable);
             var rec = new List<DepartmentRecord> { new DepartmentRecord { 部署CD = "0100", 部署 = "技術部" } };
             DepartmentDb.ValidateInsert(rec);
             DepartmentDb.InsertRecords(rec);
 
             var saved = DepartmentDb.SelectRecords(0, "0100").Single();
             Assert.Equal("技術部", saved.部署);
-            var dup = Assert.Throws<SimMes.SimMesException>(() => DepartmentDb.ValidateInsert(rec));
-            Assert.Equal(SimMes.MesCodes.DbcExistCode, dup.Code);
+            Assert.Equal(SimMes.MesCodes.DbcExistCode, TestDb.Refused(() => DepartmentDb.ValidateInsert(rec)));
 
             saved.部署 = "サービス部";
             DepartmentDb.ValidateUpdate(new List<DepartmentRecord> { saved });
@@ -36,9 +33,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void DateRangeFindsRowWrittenAsShortDateLiteral()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            TaxRateRepository.CreateTable();
+            TestDb.Use(TaxRateRepository.CreateTable);
             var rate = new TaxRate { 税率CD = "04", 税率 = 0.1m, 適用日 = new DateTime(2019, 10, 1) };
             TaxRateRepository.InsertRecords(new List<TaxRate> { rate });
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -12,29 +11,10 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class DataLayerTests
     {
-        /// <summary>
-        /// Builds the whole database in a folder of its own through LocalDb.CreateDB, handed the
-        /// progress-reporting BackgroundWorker its code requires; returns the last progress reported.
-        /// </summary>
-        static int CreateDb()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "sic3-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            LocalDbConfig.FileName = Path.Combine(dir, "d0001sim.sdf");
-            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
-            int progress = 0;
-            using (var worker = new BackgroundWorker { WorkerReportsProgress = true })
-            {
-                worker.ProgressChanged += (s, e) => progress = e.ProgressPercentage;
-                LocalDb.CreateDB(worker);
-            }
-            return progress;
-        }
-
         [Fact]
         public void CreateDbBuildsEveryTableAndCheckDbFindsIt()
         {
-            Assert.Equal(100, CreateDb());
+            Assert.Equal(100, TestDb.CreateDb());
             using (var con = new SqlCeConnection(LocalDbConfig.ConnectionString))
             {
                 con.Open();
@@ -48,7 +28,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void ServiceCardIsNumberedAndFoundWithItsParties()
         {
-            CreateDb();
+            TestDb.CreateDb();
             var card = new ServiceInfoRecord { 依頼件名 = "異音", 修理品受入日 = "2024/01/05" };
             card.受付担当.担当者CD = "0000";
             card.得意先.取引先CD = "C001";
@@ -69,7 +49,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void QuotationLinesWithChildrenAreRefusedThenDeletedWithThem()
         {
-            CreateDb();
+            TestDb.CreateDb();
             var estimate = new Estimate { 情報NO = "0000000001", 見積日 = "2024/02/01" };
             RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
             Assert.Equal("0000000001", estimate.見積NO);
@@ -84,8 +64,7 @@ namespace ServiceInfoClient.Tests
             Assert.False(lines[0].新規);
 
             var top = lines.Where(l => l.Level == 0).ToList();
-            Assert.Equal(MesCodes.RecordDependencyError,
-                Assert.Throws<SimMesException>(() => PartUsageRecords.ValidateDelete(top)).Code);
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => PartUsageRecords.ValidateDelete(top)));
             PartUsageRecords.DeleteRecords(top);
             Assert.Empty(PartUsageRecords.SelectRecords(見積NO: estimate.見積NO));
         }
@@ -93,12 +72,12 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void PartnerRoundTrip()
         {
-            CreateDb();
+            TestDb.CreateDb();
             var partner = new TradingPartner { 取引先CD = "C001", 取引先 = "株式会社サンプル", 得意先 = true, 納期CD = "0001" };
             var list = new List<TradingPartner> { partner };
             m0009C.ValidateInsert(list);
             m0009C.InsertRecords(list);
-            Assert.Equal(MesCodes.DbcExistCode, Assert.Throws<SimMesException>(() => m0009C.ValidateInsert(list)).Code);
+            Assert.Equal(MesCodes.DbcExistCode, TestDb.Refused(() => m0009C.ValidateInsert(list)));
 
             var saved = m0009C.SelectRecords(0, "C001").Single();
             Assert.True(saved.得意先);

@@ -1,9 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 
 namespace ServiceInfoClient.Tests
 {
@@ -13,52 +12,15 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class MasterFormsTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Click(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
-        static void ClickBottom(Form f, string button) => Get<BottomMenu>(f, "bottomMenu").toolStripRecord.Items["toolStripButton" + button].PerformClick();
-        static EditStates State(Form f) => Get<TopMenu>(f, "topMenu").EditState;
-
-        static DataGridView ShowAndEdit(Form f)
-        {
-            f.Show();
-            Click(f, "Edit");
-            return Get<DataGridView>(f, "dataGridViewMaster");
-        }
-
-        static void Type(DataGridView grid, int row, string column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            Assert.True(grid.BeginEdit(true));
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
-        static DataGridView InsertRow(Form f, string key, string value)
-        {
-            var grid = ShowAndEdit(f);
-            ClickBottom(f, "Insert");
-            Type(grid, grid.Rows.Count - 1, "ColumnKey", key);
-            Type(grid, grid.Rows.Count - 1, "ColumnValue", value);
-            return grid;
-        }
-
-        static void Regist(Form f)
-        {
-            Click(f, "Regist");
-            Assert.Equal(EditStates.Refference, State(f));
-        }
-
         static int RowOf(DataGridView grid, string key) => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ColumnKey"].Value == key).Index;
 
         [Fact]
         public void DepartmentScreenAddsDepartment()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            DepartmentDb.CreateTable();
+            TestDb.Use(DepartmentDb.CreateTable);
             using (var f = DepartmentMasterForm.GetInstance())
             {
-                InsertRow(f, "0100", "技術部");
+                AddRow(f, ("ColumnKey", "0100"), ("ColumnValue", "技術部"));
                 Regist(f);
             }
             Assert.Equal("技術部", DepartmentDb.SelectRecords(0, "0100").Single().部署);
@@ -67,27 +29,19 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void PersonScreenAddsStaffWithDepartmentPickedFromDialog()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            DepartmentDb.CreateTable();
+            TestDb.Use(DepartmentDb.CreateTable);
             DepartmentDb.InsertRecords(new List<DepartmentRecord> { new DepartmentRecord { 部署CD = "0100", 部署 = "技術部" } });
             using (var f = PersonMasterForm.GetInstance())
-            using (var pick = new Timer { Interval = 50 })
             {
-                var grid = InsertRow(f, "0100", "山田");
-                pick.Tick += (s, e) =>
+                var row = AddRow(f, ("ColumnKey", "0100"), ("ColumnValue", "山田"));
+                var grid = row.DataGridView;
+                WhenShown<ItemSelectionDialog>(dlg =>
                 {
-                    var dlg = Application.OpenForms.OfType<ItemSelectionDialog>().FirstOrDefault();
-                    var list = dlg?.Controls.OfType<DataGridView>().Single();
-                    if (list == null || list.Rows.Count == 0) return;
-                    pick.Stop();
+                    var list = dlg.Controls.OfType<DataGridView>().Single();
                     list.CurrentCell = list.Rows[RowOf(list, "0100")].Cells[0];
-                    ((IButtonControl)dlg.AcceptButton).PerformClick();
-                };
-                pick.Start();
-                var quote = grid.Columns["ColumnQuote"].Index;
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(quote, grid.Rows.Count - 1) });
+                    dlg.AcceptButton.PerformClick();
+                }, dlg => dlg.Controls.OfType<DataGridView>().Single().Rows.Count > 0);
+                ContentClick(row, "ColumnQuote");
                 Assert.Equal("技術部", grid.Rows[grid.Rows.Count - 1].Cells["ColumnSubValue"].Value);
                 Regist(f);
             }
@@ -99,11 +53,9 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void FaultCauseScreenAddsCauseAndOpensAgainAfterClose()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            FailureCauseRepository.CreateTable();
+            TestDb.Use(FailureCauseRepository.CreateTable);
             var f = FaultCauseMasterForm.GetInstance();
-            InsertRow(f, "0100", "経年劣化");
+            AddRow(f, ("ColumnKey", "0100"), ("ColumnValue", "経年劣化"));
             Regist(f);
             f.Close();
             Assert.Equal("経年劣化", FailureCauseRepository.SelectRecords(0, "0100").Single().Value);
@@ -114,13 +66,11 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void DeliveryTypeScreenRenamesRow()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            DeliveryTimeRepository.CreateTable();
+            TestDb.Use(DeliveryTimeRepository.CreateTable);
             using (var f = DeliveryTypeMasterForm.GetInstance())
             {
                 var grid = ShowAndEdit(f);
-                Type(grid, RowOf(grid, "0001"), "ColumnValue", "受注後10日");
+                Type(grid.Rows[RowOf(grid, "0001")].Cells["ColumnValue"], "受注後10日");
                 Regist(f);
             }
             Assert.Equal("受注後10日", DeliveryTimeRepository.SelectRecords(0, "0001").Single().Value);
@@ -129,9 +79,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void PaymentDeadlineScreenDeletesRow()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            PaymentDeadlineRepository.CreateTable();
+            TestDb.Use(PaymentDeadlineRepository.CreateTable);
             using (var f = PaymentDeadlineMasterForm.GetInstance())
             {
                 var grid = ShowAndEdit(f);
@@ -147,12 +95,10 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void PaymentMethodScreenAddsMethodAndRefreshes()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            PaymentMethodDao.CreateTable();
+            TestDb.Use(PaymentMethodDao.CreateTable);
             using (var f = PaymentMethodMasterForm.GetInstance())
             {
-                var grid = InsertRow(f, "50", "手形");
+                var grid = AddRow(f, ("ColumnKey", "50"), ("ColumnValue", "手形")).DataGridView;
                 Regist(f);
                 Assert.Equal("手形", PaymentMethodDao.SelectRecords(0, "50").Single().Value);
                 PaymentMethodDao.InsertRecords(new List<PaymentMethod> { new PaymentMethod { Key = "51", Value = "小切手" } });
@@ -164,12 +110,10 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void UnitClassScreenAddsUnitClass()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            UnitCategoryTable.CreateTable();
+            TestDb.Use(UnitCategoryTable.CreateTable);
             using (var f = UnitClassMasterForm.GetInstance())
             {
-                InsertRow(f, "0100", "電源ユニット");
+                AddRow(f, ("ColumnKey", "0100"), ("ColumnValue", "電源ユニット"));
                 Regist(f);
             }
             Assert.Equal("電源ユニット", UnitCategoryTable.SelectRecords(0, "0100").Single().Value);
@@ -177,11 +121,8 @@ namespace ServiceInfoClient.Tests
 
         static CompanyInfoForm EditCompany(string box, string text)
         {
-            TestDb.Use();
-            foreach (Action create in new Action[] { StaffTable.CreateTable, CompanyRecordStore.CreateTable, AccountTypeTable.CreateTable,
-                DeliveryTimeRepository.CreateTable, PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable,
-                TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable })
-                create();
+            TestDb.Use(CompanyRecordStore.CreateTable, AccountTypeTable.CreateTable, DeliveryTimeRepository.CreateTable,
+                PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable, TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable);
             var f = CompanyInfoForm.GetInstance();
             f.Show();
             Click(f, "Edit");
@@ -209,16 +150,13 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void SavesRefuseDuplicateSystemAndInUseCodes()
         {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            DepartmentDb.CreateTable();
+            TestDb.Use(DepartmentDb.CreateTable);
             var dept = new List<DepartmentRecord> { new DepartmentRecord { 部署CD = "0100", 部署 = "技術部" } };
             DepartmentDb.InsertRecords(dept);
             StaffTable.InsertRecords(new List<StaffRecord> { new StaffRecord { 担当者CD = "0100", 担当者 = "山田", 部署CD = "0100" } });
-            SimMes.MesCodes Refused(Action save) => Assert.Throws<SimMes.SimMesException>(save).Code;
-            Assert.Equal(SimMes.MesCodes.DbcExistCode, Refused(() => StaffTable.ValidateInsert(new List<StaffRecord> { new StaffRecord { 担当者CD = "0100" } })));
-            Assert.Equal(SimMes.MesCodes.RecordSystemCodeError, Refused(() => DepartmentDb.ValidateUpdate(new List<DepartmentRecord> { new DepartmentRecord { 部署CD = "9999" } })));
-            Assert.Equal(SimMes.MesCodes.RecordDependencyError, Refused(() => DepartmentDb.ValidateDelete(dept)));
+            Assert.Equal(SimMes.MesCodes.DbcExistCode, TestDb.Refused(() => StaffTable.ValidateInsert(new List<StaffRecord> { new StaffRecord { 担当者CD = "0100" } })));
+            Assert.Equal(SimMes.MesCodes.RecordSystemCodeError, TestDb.Refused(() => DepartmentDb.ValidateUpdate(new List<DepartmentRecord> { new DepartmentRecord { 部署CD = "9999" } })));
+            Assert.Equal(SimMes.MesCodes.RecordDependencyError, TestDb.Refused(() => DepartmentDb.ValidateDelete(dept)));
         }
     }
 }

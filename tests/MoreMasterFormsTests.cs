@@ -1,9 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 
 namespace ServiceInfoClient.Tests
 {
@@ -13,46 +12,10 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class MoreMasterFormsTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Top(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
-
-        static void Db(params Action[] createTables)
-        {
-            TestDb.Use();
-            StaffTable.CreateTable();
-            foreach (var create in createTables) create();
-        }
-
-        // Shows the screen, enters edit mode, adds a row through BottomMenu and fills it: text is typed into the cell,
-        // a check box gets its value.
-        static DataGridViewRow AddRow(Form f, params (string column, object value)[] cells)
-        {
-            f.Show();
-            Top(f, "Edit");
-            Get<BottomMenu>(f, "bottomMenu").toolStripRecord.Items["toolStripButtonInsert"].PerformClick();
-            var grid = Get<DataGridView>(f, "dataGridViewMaster");
-            var row = grid.Rows[grid.Rows.Count - 1];
-            foreach (var (column, value) in cells)
-            {
-                if (!(value is string text)) { row.Cells[column].Value = value; continue; }
-                grid.CurrentCell = row.Cells[column];
-                Assert.True(grid.BeginEdit(true));
-                grid.EditingControl.Text = text;
-                grid.EndEdit();
-            }
-            return row;
-        }
-
-        static void Regist(Form f)
-        {
-            Top(f, "Regist");
-            Assert.Equal(EditStates.Refference, Get<TopMenu>(f, "topMenu").EditState);
-        }
-
         [Fact]
         public void MakerScreenAddsMakerWithRegistrant()
         {
-            Db(MakerRepository.CreateTable);
+            TestDb.Use(MakerRepository.CreateTable);
             using (var f = MakerMasterForm.GetInstance())
             {
                 AddRow(f, ("ColumnKey", "M001"), ("ColumnValue", "テスト工業"));
@@ -66,7 +29,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void UnitScreenListsSeedsAndAddsUnit()
         {
-            Db(UnitRepository.CreateTable);
+            TestDb.Use(UnitRepository.CreateTable);
             using (var f = UnitMasterForm.GetInstance())
             {
                 var row = AddRow(f, ("ColumnKey", "14"), ("ColumnValue", "箱"));
@@ -79,7 +42,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void QuoteValidityScreenAddsValidity()
         {
-            Db(EstimateValidityRepository.CreateTable);
+            TestDb.Use(EstimateValidityRepository.CreateTable);
             using (var f = QuoteValidityMasterForm.GetInstance())
             {
                 var row = AddRow(f, ("ColumnKey", "0007"), ("ColumnValue", "見積提出後半年"));
@@ -92,7 +55,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void ConsumptionTaxScreenAddsRateChosenFromItsDate()
         {
-            Db(TaxRateRepository.CreateTable);
+            TestDb.Use(TaxRateRepository.CreateTable);
             using (var f = ConsumptionTaxMasterForm.GetInstance())
             {
                 AddRow(f, ("ColumnKey", "04"), ("ColumnValue", "10"), ("ColumnDate", "2019/10/01"));
@@ -103,34 +66,23 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(10m, TaxRateRepository.SelectRecords(適用日E: "2019/10/01").First().Value);
         }
 
-        // Clicks a magnifier button of the grid; a timer picks the first row of the search dialog it opens.
-        static void Pick<TDialog>(DataGridView grid, DataGridViewRow row, string quoteColumn) where TDialog : Form
+        // Clicks a magnifier button of the grid; the first row of the search dialog it opens is picked.
+        static void Pick<TDialog>(DataGridViewRow row, string quoteColumn) where TDialog : Form
         {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var dlg = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
-                    if (dlg == null) return;
-                    timer.Stop();
-                    dlg.AcceptButton.PerformClick();
-                };
-                timer.Start();
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[quoteColumn].Index, row.Index) });
-            }
+            WhenShown<TDialog>(dlg => dlg.AcceptButton.PerformClick());
+            ContentClick(row, quoteColumn);
         }
 
         [Fact]
         public void PartNumberScreenAddsPartWithTypeAndMakerPickedFromDialogs()
         {
-            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
+            TestDb.Use(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
             MakerRepository.InsertRecords(new List<MakerRecord> { new MakerRecord { Key = "PM01", Value = "部品メーカー", 登録者CD = "9999" } });
             using (var f = PartNumberMasterForm.GetInstance())
             {
                 var row = AddRow(f, ("ColumnKey", "P-100"), ("ColumnValue", "ベアリング"), ("ColumnPrice", "1500"));
-                Pick<PartTypeSearchDialog>(row.DataGridView, row, "ColumnTypeQuote");
-                Pick<MakerSearchDialog>(row.DataGridView, row, "ColumnMakerQuote");
+                Pick<PartTypeSearchDialog>(row, "ColumnTypeQuote");
+                Pick<MakerSearchDialog>(row, "ColumnMakerQuote");
                 Regist(f);
             }
             var p = PartNumberRepository.SelectRecords(0, "P-100", "", true).Single();
@@ -140,19 +92,18 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void PartStillOnQuotationLineIsRefusedOnDelete()
         {
-            Db(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable,
+            TestDb.Use(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable,
                 PartNumberRepository.CreateTable, PartUsageRecords.CreateTable);
             var part = new PartNumber { 品番 = "P-200", 品名 = "使用中部品", 登録者CD = "9999" };
             PartNumberRepository.InsertRecords(new List<PartNumber> { part });
             PartUsageRecords.InsertRecords(new List<EstimateDetail> { new EstimateDetail { 見積NO = "Q1", 品番 = "P-200", 品名 = "使用中部品" } });
-            var ex = Assert.Throws<SimMes.SimMesException>(() => PartNumberRepository.ValidateDelete(new List<PartNumber> { part }));
-            Assert.Equal(SimMes.MesCodes.RecordDependencyError, ex.Code);
+            Assert.Equal(SimMes.MesCodes.RecordDependencyError, TestDb.Refused(() => PartNumberRepository.ValidateDelete(new List<PartNumber> { part })));
         }
 
         [Fact]
         public void ClientScreenSavesPartnerCodesReadBackWithNames()
         {
-            Db(DeliveryTimeRepository.CreateTable, PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable,
+            TestDb.Use(DeliveryTimeRepository.CreateTable, PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable,
                 TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable, m0009C.CreateTable);
             using (var f = ClientMasterForm.GetInstance())
             {

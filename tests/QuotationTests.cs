@@ -1,13 +1,10 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient.Tests
@@ -18,46 +15,13 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class QuotationTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Click(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
-        static void ClickBottom(Form f, string button) => Get<BottomMenu>(f, "bottomMenu").toolStripRecord.Items["toolStripButton" + button].PerformClick();
-
-        static void CreateDb()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "sic8-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            LocalDbConfig.FileName = Path.Combine(dir, "d0001sim.sdf");
-            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
-            using (var worker = new BackgroundWorker { WorkerReportsProgress = true }) LocalDb.CreateDB(worker);
-        }
-
         /// <summary>Inserts a line on the form's grid and types its name, quantity and price.</summary>
         static void AddLine(Form f, string name, string quantity, string price)
         {
             ClickBottom(f, "Insert");
             var grid = Get<DataGridView>(f, "dataGridViewItem");
             foreach (var (column, text) in new[] { ("ColumnName", name), ("ColumnQuantity", quantity), ("ColumnPrice", price) })
-            {
-                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[column];
-                Assert.True(grid.BeginEdit(true));
-                grid.EditingControl.Text = text;
-                grid.EndEdit();
-            }
-        }
-
-        /// <summary>Runs act on the modal form of type T once it shows, then closes it.</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(d => d.Visible);
-                if (form == null) return;
-                timer.Stop();
-                act(form);
-                form.Close();
-            };
-            timer.Start();
+                Type(grid.Rows[grid.Rows.Count - 1].Cells[column], text);
         }
 
         static DataTable Source(EstimatePrintForm f, string name) =>
@@ -84,7 +48,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void QuotationWithTwoLinesAndASubLineIsKeptPrintedAndDeletedWithItsLines()
         {
-            CreateDb();
+            TestDb.CreateDb();
             var company = CompanyRecordStore.SelectRecords().First();
             company.課税単位CD = "01";
             company.税端数処理CD = "00";
@@ -110,6 +74,7 @@ namespace ServiceInfoClient.Tests
                     Click(d, "Edit");
                     AddLine(d, "部品A", "1", "112");
                     Click(d, "Regist");
+                    d.Close();
                 });
                 ClickBottom(f, "Spec");
 
@@ -117,6 +82,7 @@ namespace ServiceInfoClient.Tests
                 {
                     header = Source(p, "ヘッダ").Rows[0];
                     printed = Source(p, "詳細").Rows.Count;
+                    p.Close();
                 });
                 Click(f, "Print");
             }
@@ -128,8 +94,8 @@ namespace ServiceInfoClient.Tests
             // Remove: the quotation and a line that has a sub-line are refused until the lines go with their sub-lines
             var estimate = RelatedRecordRepositoryA.SelectRecords(0, "0000000001");
             var lines = PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
-            Assert.Equal(MesCodes.RecordDependencyError, Assert.Throws<SimMesException>(() => RelatedRecordRepositoryA.ValidateDelete(estimate)).Code);
-            Assert.Equal(MesCodes.RecordDependencyError, Assert.Throws<SimMesException>(() => PartUsageRecords.ValidateDelete(lines)).Code);
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => RelatedRecordRepositoryA.ValidateDelete(estimate)));
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => PartUsageRecords.ValidateDelete(lines)));
             PartUsageRecords.DeleteRecords(lines);
             Assert.Empty(PartUsageRecords.SelectRecords(Strict: true, 見積NO: "0000000001"));
             RelatedRecordRepositoryA.ValidateDelete(estimate);
@@ -138,7 +104,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void TaxPerLineOrPerSlipWithEachRoundingAndPaymentMethodOfTheBillingParty()
         {
-            CreateDb();
+            TestDb.CreateDb();
             var partner = new TradingPartner { 取引先CD = "P001", 取引先 = "請求先株式会社", 請求先 = true, 支払方法CD = "01" };
             m0009C.InsertRecords(new List<TradingPartner> { partner });
             var estimate = new Estimate { 情報NO = Card("P001").情報NO };

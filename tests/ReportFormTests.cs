@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 using static ServiceInfoClient.SimMes;
 
 namespace ServiceInfoClient.Tests
@@ -18,31 +16,9 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class ReportFormTests
     {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Click(Form f, string button) => Get<TopMenu>(f, "topMenu").toolStripMenu.Items["toolStripButton" + button].PerformClick();
-
-        /// <summary>Runs act on the dialog of type T once it is open, while the caller waits in ShowDialog.</summary>
-        static void WhenOpen<T>(Action<T> act) where T : Form
+        static void CreateDbWithCard()
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dlg == null || !dlg.Visible) return;
-                timer.Dispose();
-                act(dlg);
-            };
-            timer.Start();
-        }
-
-        static void CreateDb()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "sic9-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            LocalDbConfig.FileName = Path.Combine(dir, "d0001sim.sdf");
-            LocalDbConfig.ConnectionString = "Data Source=" + LocalDbConfig.FileName;
-            using (var worker = new BackgroundWorker { WorkerReportsProgress = true })
-                LocalDb.CreateDB(worker);
+            TestDb.CreateDb();
             var card = new ServiceInfoRecord { 依頼件名 = "異音" };
             card.納品先.取引先 = "納品先株式会社";
             ServiceInfoRepository.InsertRecords(new List<ServiceInfoRecord> { card });
@@ -55,14 +31,13 @@ namespace ServiceInfoClient.Tests
             Click(f, "New");
             Get<TextBox>(f, "textBox情報NO").Text = card;
             fill?.Invoke();
-            Click(f, "Regist");
-            Assert.Equal(EditStates.Refference, Get<TopMenu>(f, "topMenu").EditState);
+            Regist(f);
         }
 
         static DataRow Print(Form f)
         {
             ReportDataSource[] sources = null;
-            WhenOpen<ReportPrintForm>(p => { sources = Get<ReportViewer>(p, "reportViewer").LocalReport.DataSources.ToArray(); p.Close(); });
+            WhenShown<ReportPrintForm>(p => { sources = Get<ReportViewer>(p, "reportViewer").LocalReport.DataSources.ToArray(); p.Close(); });
             Click(f, "Print");
             Assert.Equal(new[] { "報告書", "自社" }, sources.Select(s => s.Name));
             return ((DataTable)sources[0].Value).Rows[0];
@@ -71,7 +46,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void ReportRegisteredWithEditorTextsAndTicksPrintsWithItsCard()
         {
-            CreateDb();
+            CreateDbWithCard();
             using (var f = ReportForm.GetInstance())
             {
                 f.Show();
@@ -82,7 +57,7 @@ namespace ServiceInfoClient.Tests
                     Get<TextBox>(f, "textBox完了日").Text = "2024/03/01";
                     Get<CheckBox>(f, "checkBox清掃").Checked = true;
                     Get<CheckBox>(f, "checkBoxその他1").Checked = true;
-                    WhenOpen<ReportEditForm>(d =>
+                    WhenShown<ReportEditForm>(d =>
                     {
                         Get<TextBox>(d, "textBox状況").Text = "電源が入らない";
                         Get<TextBox>(d, "textBox処置").Text = "基板交換";
@@ -109,7 +84,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void OneReportPerCardNoCardPrintsNoCustomerAndDeleteTakesWorkRows()
         {
-            CreateDb();
+            CreateDbWithCard();
             using (var f = ReportForm.GetInstance())
             {
                 f.Show();
@@ -117,8 +92,7 @@ namespace ServiceInfoClient.Tests
                 Register(f, "");
                 Assert.Equal("", Print(f)["納品先"]);
             }
-            var ex = Assert.Throws<SimMesException>(() => ServiceReportTable.ValidateInsert(new ServiceReport { 情報NO = "0000000001" }));
-            Assert.Equal(MesCodes.DbcDuplicateCode, ex.Code);
+            Assert.Equal(MesCodes.DbcDuplicateCode, TestDb.Refused(() => ServiceReportTable.ValidateInsert(new ServiceReport { 情報NO = "0000000001" })));
 
             ServiceReportTable.DeleteRecords(ServiceReportTable.SelectRecords(0, "0000000001"));
             Assert.Single(WorkContentRepository.SelectRecords());

@@ -13,7 +13,7 @@ namespace ServiceInfoClient.Tests
         [Fact]
         public void StartCreatesDbLogsInAndOpensMasterScreen()
         {
-            CreateDb();
+            TestDb.CreateDb();
             using (var login = new LoginForm())
             {
                 Assert.Equal(MesCodes.None, login.Login("0000", "password"));

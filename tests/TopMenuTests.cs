@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Xunit;
+using static ServiceInfoClient.Tests.Ui;
 
 namespace ServiceInfoClient.Tests
 {
@@ -7,8 +8,6 @@ namespace ServiceInfoClient.Tests
     [Collection("db")]
     public class TopMenuTests
     {
-        static void Click(TopMenu menu, string button) => menu.toolStripMenu.Items["toolStripButton" + button].PerformClick();
-
         [Fact]
         public void EditRaisesCurrentStateThenMovesToEdit()
         {
