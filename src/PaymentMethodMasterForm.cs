@@ -322,7 +322,7 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            // In Browse state, editing is cancelled.
+            // In Refference state, editing is cancelled.
             if (topMenu.EditState != EditStates.Refference)
             {
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Common2.EditColor;

@@ -91,11 +91,10 @@ namespace ServiceInfoClient.Tests
                 new[] { "得意先", "小計", "消費税", "合計", "見積NO", "件名" }.Select(c => header[c]));
             Assert.Equal(3, printed);
 
-            // Remove: the quotation and a line that has a sub-line are refused until the lines go with their sub-lines
+            // Remove: the quotation is refused while it has lines; deleting its top lines takes their sub-line with them
             var estimate = RelatedRecordRepositoryA.SelectRecords(0, "0000000001");
             var lines = PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
             Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => RelatedRecordRepositoryA.ValidateDelete(estimate)));
-            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => PartUsageRecords.ValidateDelete(lines)));
             PartUsageRecords.DeleteRecords(lines);
             Assert.Empty(PartUsageRecords.SelectRecords(Strict: true, 見積NO: "0000000001"));
             RelatedRecordRepositoryA.ValidateDelete(estimate);

@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Reporting.WinForms (ReportViewer), written from its callers in src.
 // It renders no .rdlc: RefreshReport lists each data source's name and its rows as column=value
 // lines in a read-only text box, so what a print job computed can be read on screen.
-using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
@@ -79,15 +78,6 @@ namespace Microsoft.Reporting.WinForms
                     {
                         foreach (DataColumn col in table.Columns)
                             sb.AppendLine($"{col.ColumnName}={row[col]}");
-                        sb.AppendLine();
-                    }
-                }
-                else if (ds.Value is IEnumerable rows)
-                {
-                    foreach (var row in rows)
-                    {
-                        foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(row))
-                            sb.AppendLine($"{p.Name}={p.GetValue(row)}");
                         sb.AppendLine();
                     }
                 }
