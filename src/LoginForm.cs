@@ -30,7 +30,7 @@ namespace ServiceInfoClient
             if (string.IsNullOrEmpty(code) || string.IsNullOrEmpty(password))
                 throw new SimMesException(MesCodes.NotInputPassword);
 
-            List<StaffRecord> staff = StaffTable.SelectRecords(0, code);
+            List<StaffRecord> staff = StaffTable.SelectRecords(0, code).FindAll(s => s.担当者CD == code);
             if (staff.Count == 0)
                 throw new SimMesException(MesCodes.UserUnregist);
 

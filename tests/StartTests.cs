@@ -16,6 +16,7 @@ namespace ServiceInfoClient.Tests
                 Assert.Equal(MesCodes.NotInputPassword, TestDb.Refused(() => form.Login("0000", "")));
                 Assert.Equal(MesCodes.NotInputPassword, TestDb.Refused(() => form.Login("", "password")));
                 Assert.Equal(MesCodes.UserUnregist, TestDb.Refused(() => form.Login("1234", "password")));
+                Assert.Equal(MesCodes.UserUnregist, TestDb.Refused(() => form.Login("000_", "anything")));
                 Assert.Equal(MesCodes.ConfirmLoginCancel, TestDb.Refused(() => form.Login("0000", "wrong")));
                 Assert.Equal("", form.担当CD);
 
