@@ -126,14 +126,10 @@ namespace ServiceInfoClient
         #region 各イベント
 
         /// <summary>
-        /// 情報NO (ゼロ詰め前の番号でもよい) のカードを表示
+        /// 情報NO のカードを表示
         /// </summary>
         private void textBox情報NO_Validated(object sender, EventArgs e)
         {
-            if (textBox情報NO.Text.Length > 0)
-            {
-                textBox情報NO.Text = textBox情報NO.Text.PadLeft(ServiceInfoRepository.KeyLength, '0');
-            }
             ShowCard();
         }
 
@@ -471,7 +467,7 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 見積NO 欄の番号で見積を開く (ゼロ詰め前の番号でもよい)
+        /// 見積NO 欄の番号で見積を開く
         /// </summary>
         private void topMenu_ClickSearch(object sender, EventArgsTopMenu e)
         {
@@ -482,7 +478,7 @@ namespace ServiceInfoClient
                 SimMes.Show(SimMes.MesCodes.NotInputQuoteKey, this);
                 return;
             }
-            if (!ShowRecord(RelatedRecordRepositoryA.SelectRecords(0, key.PadLeft(RelatedRecordRepositoryA.KeyLength, '0'))))
+            if (!ShowRecord(RelatedRecordRepositoryA.SelectRecords(0, key)))
             {
                 e.Result = DialogResult.Cancel;
                 SimMes.Show(SimMes.MesCodes.RecordNotFoundError, this);

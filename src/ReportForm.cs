@@ -114,9 +114,7 @@ namespace ServiceInfoClient
         /// </summary>
         private void ReadScreen()
         {
-            // 情報NO はゼロ詰め前の番号でもよい
-            string no = textBox情報NO.Text.Trim();
-            Record.情報NO = no == "" ? no : no.PadLeft(ServiceInfoRepository.KeyLength, '0');
+            Record.情報NO = textBox情報NO.Text;
             Record.報告担当.担当者CD = SelectedKey(comboBox報告担当);
             Record.着手日 = textBox着手日.Text;
             Record.完了日 = textBox完了日.Text;
@@ -305,7 +303,7 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 報告書NO 欄の番号で報告書を開く (ゼロ詰め前の番号でもよい)
+        /// 報告書NO 欄の番号で報告書を開く
         /// </summary>
         private void topMenu_ClickSearch(object sender, EventArgsTopMenu e)
         {
@@ -316,7 +314,7 @@ namespace ServiceInfoClient
                 SimMes.Show(SimMes.MesCodes.NotInputReportKey, this);
                 return;
             }
-            if (!ShowRecord(ServiceReportTable.SelectRecords(0, key.PadLeft(ServiceReportTable.KeyLength, '0'))))
+            if (!ShowRecord(ServiceReportTable.SelectRecords(0, key)))
             {
                 e.Result = DialogResult.Cancel;
                 SimMes.Show(SimMes.MesCodes.RecordNotFoundError, this);

@@ -286,7 +286,7 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 情報NO 欄の番号でカードを開く (ゼロ詰め前の番号でもよい)
+        /// 情報NO 欄の番号でカードを開く
         /// </summary>
         private void topMenu_ClickSearch(object sender, EventArgsTopMenu e)
         {
@@ -297,7 +297,7 @@ namespace ServiceInfoClient
                 SimMes.Show(SimMes.MesCodes.NotInputInfoKey, this);
                 return;
             }
-            if (!ShowRecord(ServiceInfoRepository.SelectRecords(0, key.PadLeft(ServiceInfoRepository.KeyLength, '0'))))
+            if (!ShowRecord(ServiceInfoRepository.SelectRecords(0, key)))
             {
                 e.Result = DialogResult.Cancel;
                 SimMes.Show(SimMes.MesCodes.RecordNotFoundError, this);

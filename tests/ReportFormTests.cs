@@ -25,7 +25,7 @@ namespace ServiceInfoClient.Tests
             DefectCategoryRepository.InsertRecords(new List<DefectCategory> { new DefectCategory { Key = "0001", Value = "破損" } });
         }
 
-        /// <summary>New report through the screen on the card typed (unpadded), saved by Regist.</summary>
+        /// <summary>New report through the screen on the card typed, saved by Regist.</summary>
         static void Register(Form f, string card, Action fill = null)
         {
             Click(f, "New");
@@ -50,7 +50,7 @@ namespace ServiceInfoClient.Tests
             using (var f = ReportForm.GetInstance())
             {
                 f.Show();
-                Register(f, "1", () =>
+                Register(f, "0000000001", () =>
                 {
                     var defect = Get<ComboBox>(f, "comboBox不良区分");
                     defect.SelectedIndex = defect.FindValue("0001");
@@ -65,7 +65,7 @@ namespace ServiceInfoClient.Tests
                     });
                     Get<Button>(f, "button原因").PerformClick();
                 });
-                Get<TextBox>(f, "textBox報告書NO").Text = "1";
+                Get<TextBox>(f, "textBox報告書NO").Text = "0000000001";
                 Click(f, "Search");
                 Assert.Equal("0000000001", Get<TextBox>(f, "textBox報告書NO").Text);
                 Assert.Equal("基板交換", Get<TextBox>(f, "textBox処置").Text);
@@ -88,7 +88,7 @@ namespace ServiceInfoClient.Tests
             using (var f = ReportForm.GetInstance())
             {
                 f.Show();
-                Register(f, "1");
+                Register(f, "0000000001");
                 Register(f, "");
                 Assert.Equal("", Print(f)["納品先"]);
             }

@@ -85,7 +85,7 @@ namespace ServiceInfoClient.Tests
             Click(card, "New");
             Find<TextBox>(card, "textBox依頼件名").Text = "点検";
             Click(card, "Regist");
-            Find<TextBox>(card, "textBox情報NO").Text = "1";
+            Find<TextBox>(card, "textBox情報NO").Text = "0000000001";
             Click(card, "Search");
             Click(card, "Edit");
             WhenShown<CustomerDetailForm>(detail => { PickPartner(detail, "button得意先", "C002"); Press(detail, "buttonキャンセル"); });
