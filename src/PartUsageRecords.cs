@@ -122,17 +122,20 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("t明細.ID={0} ", ID));
+                        SQLCmd.Append("t明細.ID=@ID ");
+                        Comm.Parameters.AddWithValue("@ID", ID);
                     }
                     if (Level > -1)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("階層={0} ", Level));
+                        SQLCmd.Append("階層=@Level ");
+                        Comm.Parameters.AddWithValue("@Level", Level);
                     }
                     if (行NO > -1)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("行NO={0} ", 行NO));
+                        SQLCmd.Append("行NO=@RowNo ");
+                        Comm.Parameters.AddWithValue("@RowNo", 行NO);
                     }
                     Like("作業管理NO", "@WorkNo", 作業管理NO);
                     Like("作業項目NO", "@ItemNo", 作業項目NO);
@@ -150,7 +153,8 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("t明細.削除={0} ", 削除));
+                        SQLCmd.Append("t明細.削除=@Del ");
+                        Comm.Parameters.AddWithValue("@Del", 削除);
                     }
                     SQLCmd.Append("order by 見積NO, 階層, 行NO");
                     #endregion
@@ -309,9 +313,11 @@ namespace ServiceInfoClient
                             SQLCmd.Append("作業項目NO=@ItemNo, 品番=@PartNo, 図番=@DrawingNo, 図面版数=@Revision, 型名=@Model, 品名=@Name, ");
                             SQLCmd.Append("品番種別CD=@TypeCd, メーカーCD=@MakerCd, 製品分類CD=@CategoryCd, 数量=@Quantity, 単位CD=@UnitCd, 単価=@Price, ");
                             SQLCmd.Append("更新日=getdate(), ");
-                            SQLCmd.Append(string.Format("削除={0} ", Common2.BoolToInt(Rec.削除)));
-                            SQLCmd.Append(string.Format("where ID={0}", Rec.ID));
+                            SQLCmd.Append("削除=@Del ");
+                            SQLCmd.Append("where ID=@ID");
                             SetParameters(Command, Rec);
+                            Command.Parameters.AddWithValue("@Del", Rec.削除);
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.CommandText = SQLCmd.ToString();
                             Command.ExecuteNonQuery();
                         }
@@ -358,7 +364,9 @@ namespace ServiceInfoClient
                         Command.Transaction = Tran;
                         foreach (EstimateDetail Rec in Targets)
                         {
-                            Command.CommandText = string.Format("delete from tbl見積明細 where ID={0}", Rec.ID);
+                            Command.CommandText = "delete from tbl見積明細 where ID=@ID";
+                            Command.Parameters.Clear();
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.ExecuteNonQuery();
                         }
                         Tran.Commit();

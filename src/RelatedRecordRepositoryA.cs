@@ -103,7 +103,8 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("t見積.ID={0} ", ID));
+                        SQLCmd.Append("t見積.ID=@ID ");
+                        Comm.Parameters.AddWithValue("@ID", ID);
                     }
                     if (!string.IsNullOrEmpty(見積NO))
                     {
@@ -138,7 +139,8 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("t見積.削除={0} ", 削除));
+                        SQLCmd.Append("t見積.削除=@Del ");
+                        Comm.Parameters.AddWithValue("@Del", 削除);
                     }
                     SQLCmd.Append("order by 見積NO desc");
                     #endregion
@@ -276,9 +278,11 @@ namespace ServiceInfoClient
                             SQLCmd.Append("サービスNO=@InfoNo, 見積担当者CD=@Staff, 見積日=@Date, 見積有効期限CD=@Validity, ");
                             SQLCmd.Append("見積有効期限日=@ValidityDate, 納期CD=@Delivery, 納期日=@DeliveryDate, 備考=@Note, ");
                             SQLCmd.Append("更新日=getdate(), ");
-                            SQLCmd.Append(string.Format("削除={0} ", Common2.BoolToInt(Rec.削除)));
-                            SQLCmd.Append(string.Format("where ID={0}", Rec.ID));
+                            SQLCmd.Append("削除=@Del ");
+                            SQLCmd.Append("where ID=@ID");
                             SetParameters(Command, Rec);
+                            Command.Parameters.AddWithValue("@Del", Rec.削除);
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.CommandText = SQLCmd.ToString();
                             Command.ExecuteNonQuery();
                         }
@@ -319,7 +323,9 @@ namespace ServiceInfoClient
                         Command.Transaction = Tran;
                         foreach (Estimate Rec in Records)
                         {
-                            Command.CommandText = string.Format("delete from tbl見積 where ID={0}", Rec.ID);
+                            Command.CommandText = "delete from tbl見積 where ID=@ID";
+                            Command.Parameters.Clear();
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.ExecuteNonQuery();
                         }
                         Tran.Commit();

@@ -119,7 +119,8 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("m取引先.ID={0} ", ID));
+                        SQLCmd.Append("m取引先.ID=@ID ");
+                        Comm.Parameters.AddWithValue("@ID", ID);
                     }
                     if (!string.IsNullOrEmpty(取引先CD))
                     {
@@ -136,7 +137,8 @@ namespace ServiceInfoClient
                     if (削除 > -1)
                     {
                         SQLCmd.Append(LocalDbConfig.ConcatWhereAnd(SQLCmd));
-                        SQLCmd.Append(string.Format("m取引先.削除={0} ", 削除));
+                        SQLCmd.Append("m取引先.削除=@Del ");
+                        Comm.Parameters.AddWithValue("@Del", 削除);
                     }
                     SQLCmd.Append("order by 取引先CD");
                     #endregion
@@ -296,9 +298,11 @@ namespace ServiceInfoClient
                             SQLCmd.Append("得意先=@Customer, 請求先=@Billing, 納品先=@Delivery, 仕入先=@Supplier, 支払先=@Payee, ");
                             SQLCmd.Append("納期CD=@DeliveryTime, 支払期限CD=@Deadline, 支払方法CD=@Method, 課税単位CD=@TaxUnit, 税端数処理CD=@TaxRound, ");
                             SQLCmd.Append("更新日=getdate(), ");
-                            SQLCmd.Append(string.Format("削除={0} ", Common2.BoolToInt(Rec.削除)));
-                            SQLCmd.Append(string.Format("where ID={0}", Rec.ID));
+                            SQLCmd.Append("削除=@Del ");
+                            SQLCmd.Append("where ID=@ID");
                             SetParameters(Command, Rec);
+                            Command.Parameters.AddWithValue("@Del", Rec.削除);
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.CommandText = SQLCmd.ToString();
                             Command.ExecuteNonQuery();
                         }
@@ -339,7 +343,9 @@ namespace ServiceInfoClient
                         Command.Transaction = Tran;
                         foreach (TradingPartner Rec in Records)
                         {
-                            Command.CommandText = string.Format("delete from mtbl取引先 where ID={0}", Rec.ID);
+                            Command.CommandText = "delete from mtbl取引先 where ID=@ID";
+                            Command.Parameters.Clear();
+                            Command.Parameters.AddWithValue("@ID", Rec.ID);
                             Command.ExecuteNonQuery();
                         }
                         Tran.Commit();
