@@ -72,14 +72,6 @@ namespace ServiceInfoClient
         #endregion
         #region データ処理 -----------------------------------------------------------------
         /// <summary>
-        /// tbl見積明細からレコードを取得します。
-        /// </summary>
-        public static List<EstimateDetail> SelectRecords()
-        {
-            return SelectRecords(0, "", false);
-        }
-
-        /// <summary>
         /// Keyは作業管理NO
         /// </summary>
         public static List<EstimateDetail> SelectRecords(int ID = 0, string Key = "", bool Strict = true)
