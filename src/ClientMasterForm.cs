@@ -50,25 +50,17 @@ namespace ServiceInfoClient
             this.ColumnFax.MaxInputLength = 16;
 
             // コンボボックス（自社マスタと同じ各テーブルから選択）
-            SetCombo(this.comboBox納期, DeliveryTimeRepository.SelectRecords());
-            SetCombo(this.comboBox支払期限, PaymentDeadlineRepository.SelectRecords());
-            SetCombo(this.comboBox支払方法, PaymentMethodDao.SelectRecords());
-            SetCombo(this.comboBox課税単位, TaxUnitTable.SelectRecords());
-            SetCombo(this.comboBox税端数処理, TaxRoundingTable.SelectRecords());
+            Common2.SetList(this.comboBox納期, DeliveryTimeRepository.SelectRecords());
+            Common2.SetList(this.comboBox支払期限, PaymentDeadlineRepository.SelectRecords());
+            Common2.SetList(this.comboBox支払方法, PaymentMethodDao.SelectRecords());
+            Common2.SetList(this.comboBox課税単位, TaxUnitTable.SelectRecords());
+            Common2.SetList(this.comboBox税端数処理, TaxRoundingTable.SelectRecords());
             this.codeColumns = new[] {
                 (this.comboBox納期, (DataGridViewColumn)this.ColumnDeliveryTimeCD, (DataGridViewColumn)this.ColumnDeliveryTime),
                 (this.comboBox支払期限, this.ColumnDeadlineCD, this.ColumnDeadline),
                 (this.comboBox支払方法, this.ColumnMethodCD, this.ColumnMethod),
                 (this.comboBox課税単位, this.ColumnTaxUnitCD, this.ColumnTaxUnit),
                 (this.comboBox税端数処理, this.ColumnTaxRoundCD, this.ColumnTaxRound) };
-        }
-
-        private void SetCombo(ComboBox combo, object records)
-        {
-            combo.ValueMember = "Key";
-            combo.DisplayMember = "Value";
-            combo.DataSource = records;
-            combo.SelectedIndex = -1;
         }
 
         #endregion

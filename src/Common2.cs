@@ -133,6 +133,34 @@ namespace ServiceInfoClient
             return i;
         }
 
+        public static void SetList(ComboBox cb, object list)
+        {
+            cb.ValueMember = "Key";
+            cb.DisplayMember = "Value";
+            cb.DataSource = list;
+            cb.SelectedIndex = -1;
+        }
+
+        public static string SelectedKey(ComboBox cb)
+        {
+            return (cb.SelectedItem as IKeyValue)?.Keys() ?? string.Empty;
+        }
+
+        /// <summary>
+        /// ボタンの下にカレンダーを出し、選んだ日付を短い日付形式で入れる。選べば true
+        /// </summary>
+        public static bool PickDate(Button bt, TextBox tb)
+        {
+            using (DatePickerForm form = new DatePickerForm())
+            {
+                DateTime? dt = tb.Text.ToDate();
+                if (dt.HasValue) form.Calendar.SetDate(dt.Value);
+                if (form.ShowDialog(bt) != DialogResult.OK) return false;
+                tb.Text = form.Calendar.SelectionStart.ToShortDateString();
+                return true;
+            }
+        }
+
         public static string Left(this string str, int length)
         {
             if (str.Length <= length) return str;

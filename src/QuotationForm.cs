@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static ServiceInfoClient.Common2;
 
 namespace ServiceInfoClient
 {
@@ -38,19 +39,6 @@ namespace ServiceInfoClient
             /// 最新の見積を表示 (見積NO の降順)
             ShowRecord(RelatedRecordRepositoryA.SelectRecords().Take(1).ToList());
             topMenu_EditStatusChanged(topMenu, new EventArgsTopMenu());
-        }
-
-        private static void SetList(ComboBox cb, object list)
-        {
-            cb.ValueMember = "Key";
-            cb.DisplayMember = "Value";
-            cb.DataSource = list;
-            cb.SelectedIndex = -1;
-        }
-
-        private static string SelectedKey(ComboBox cb)
-        {
-            return (cb.SelectedItem as IKeyValue)?.Keys() ?? string.Empty;
         }
 
         /// <summary>
@@ -154,21 +142,6 @@ namespace ServiceInfoClient
             if (PickDate((Button)sender, textBox納期日))
             {
                 comboBox納期.SelectedIndex = Common2.FindValue(comboBox納期, "9999");
-            }
-        }
-
-        /// <summary>
-        /// ボタンの下にカレンダーを出し、選んだ日付を短い日付形式で入れる
-        /// </summary>
-        private static bool PickDate(Button bt, TextBox tb)
-        {
-            using (DatePickerForm form = new DatePickerForm())
-            {
-                DateTime? dt = tb.Text.ToDate();
-                if (dt.HasValue) form.Calendar.SetDate(dt.Value);
-                if (form.ShowDialog(bt) != DialogResult.OK) return false;
-                tb.Text = form.Calendar.SelectionStart.ToShortDateString();
-                return true;
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static ServiceInfoClient.Common2;
 
 namespace ServiceInfoClient
 {
@@ -42,19 +43,6 @@ namespace ServiceInfoClient
             /// 最新の報告書を表示
             ShowRecord(ServiceReportTable.SelectLastRecord());
             topMenu_EditStatusChanged(topMenu, new EventArgsTopMenu());
-        }
-
-        private static void SetList(ComboBox cb, object list)
-        {
-            cb.ValueMember = "Key";
-            cb.DisplayMember = "Value";
-            cb.DataSource = list;
-            cb.SelectedIndex = -1;
-        }
-
-        private static string SelectedKey(ComboBox cb)
-        {
-            return (cb.SelectedItem as IKeyValue)?.Keys() ?? string.Empty;
         }
 
         /// <summary>
@@ -170,15 +158,7 @@ namespace ServiceInfoClient
         private void button日付_Click(object sender, EventArgs e)
         {
             TextBox tb = sender == button着手日 ? textBox着手日 : sender == button完了日 ? textBox完了日 : textBox出荷日;
-            using (DatePickerForm form = new DatePickerForm())
-            {
-                DateTime? dt = tb.Text.ToDate();
-                if (dt.HasValue) form.Calendar.SetDate(dt.Value);
-                if (form.ShowDialog((Button)sender) == DialogResult.OK)
-                {
-                    tb.Text = form.Calendar.SelectionStart.ToShortDateString();
-                }
-            }
+            PickDate((Button)sender, tb);
         }
 
         private void comboBox_KeyDown(object sender, KeyEventArgs e)

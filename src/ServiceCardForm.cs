@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using static ServiceInfoClient.Common2;
 
 namespace ServiceInfoClient
 {
@@ -43,19 +44,6 @@ namespace ServiceInfoClient
             /// 最新のカードを表示
             ShowRecord(ServiceInfoRepository.SelectLastRecord());
             topMenu_EditStatusChanged(topMenu, new EventArgsTopMenu());
-        }
-
-        private static void SetList(ComboBox cb, object list)
-        {
-            cb.ValueMember = "Key";
-            cb.DisplayMember = "Value";
-            cb.DataSource = list;
-            cb.SelectedIndex = -1;
-        }
-
-        private static string SelectedKey(ComboBox cb)
-        {
-            return (cb.SelectedItem as IKeyValue)?.Keys() ?? string.Empty;
         }
 
         /// <summary>
@@ -166,22 +154,6 @@ namespace ServiceInfoClient
         private void button修理契約日_Click(object sender, EventArgs e)
         {
             PickDate((Button)sender, textBox修理契約日);
-        }
-
-        /// <summary>
-        /// ボタンの下にカレンダーを出し、選んだ日付を短い日付形式で入れる
-        /// </summary>
-        private static void PickDate(Button bt, TextBox tb)
-        {
-            using (DatePickerForm form = new DatePickerForm())
-            {
-                DateTime? dt = tb.Text.ToDate();
-                if (dt.HasValue) form.Calendar.SetDate(dt.Value);
-                if (form.ShowDialog(bt) == DialogResult.OK)
-                {
-                    tb.Text = form.Calendar.SelectionStart.ToShortDateString();
-                }
-            }
         }
 
         private void comboBox_KeyDown(object sender, KeyEventArgs e)
