@@ -566,8 +566,22 @@ namespace ServiceInfoClient
             this.onEditStatusChanged( this.NewEventArgs( status ) );
         }
 
+        /// <summary>
+        /// Ends the parent form's current grid edit, as Enter would, before a click acts on the cells:
+        /// the ToolStrip takes no focus, so the grid would not end it itself. False where the cell refuses the value.
+        /// </summary>
+        private bool EndParentEdit()
+        {
+            Control control = this.ParentForm == null ? null : this.ParentForm.ActiveControl;
+            while ( control != null && !( control is DataGridView ) )
+                control = control.Parent;
+            return control == null || ( (DataGridView)control ).EndEdit();
+        }
+
         private void toolStripButtonEdit_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             EventArgsTopMenu args = this.NewEventArgs( this.EditState );
             this.onClickEdit( args );
             this.EditStatusChange( args, EditStates.Edit );
@@ -575,6 +589,8 @@ namespace ServiceInfoClient
 
         private void toolStripButtonRegist_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             EventArgsTopMenu args = this.NewEventArgs( this.EditState );
             this.onClickRegist( args );
             this.EditStatusChange( args, EditStates.Refference );
@@ -582,6 +598,8 @@ namespace ServiceInfoClient
 
         private void toolStripButtonCansel_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             EventArgsTopMenu args = this.NewEventArgs( this.EditState );
             this.onClickCansel( args );
             this.EditStatusChange( args, EditStates.Refference );
@@ -589,21 +607,29 @@ namespace ServiceInfoClient
 
         private void toolStripButtonRemove_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickRemove( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonReflesh_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickReflesh( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonPrint_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickPrint( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonNew_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             EventArgsTopMenu args = this.NewEventArgs( this.EditState );
             this.onClickNew( args );
             this.EditStatusChange( args, EditStates.New );
@@ -611,26 +637,36 @@ namespace ServiceInfoClient
 
         private void toolStripButtonSearch_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickSearch( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonFirst_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickFirst( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonPrev_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickPrev( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonNext_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickNext( this.NewEventArgs( this.EditState ) );
         }
 
         private void toolStripButtonLast_Click( object sender, EventArgs e )
         {
+            if ( !this.EndParentEdit() )
+                return;
             this.onClickLast( this.NewEventArgs( this.EditState ) );
         }
     }

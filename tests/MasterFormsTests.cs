@@ -51,6 +51,19 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void RegistSavesValueStillBeingTyped()
+        {
+            TestDb.Use(DepartmentDb.CreateTable);
+            using (var f = PersonMasterForm.GetInstance())
+            {
+                var row = AddRow(f, ("ColumnKey", "1003"));
+                Typing(row.Cells["ColumnValue"], "鈴木");
+                Regist(f);
+            }
+            Assert.Equal("鈴木", StaffTable.SelectRecords(0, "1003").Single().担当者);
+        }
+
+        [Fact]
         public void FaultCauseScreenAddsCauseAndOpensAgainAfterClose()
         {
             TestDb.Use(FailureCauseRepository.CreateTable);

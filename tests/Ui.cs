@@ -24,13 +24,19 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(EditStates.Refference, State(f));
         }
 
-        public static void Type(DataGridViewCell cell, string text)
+        /// <summary>Types text into a cell and leaves it in edit mode, as before Enter is pressed.</summary>
+        public static void Typing(DataGridViewCell cell, string text)
         {
             var grid = cell.DataGridView;
             grid.CurrentCell = cell;
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
-            grid.EndEdit();
+        }
+
+        public static void Type(DataGridViewCell cell, string text)
+        {
+            Typing(cell, text);
+            cell.DataGridView.EndEdit();
         }
 
         /// <summary>Shows a master screen and puts it in edit mode; returns its grid.</summary>
