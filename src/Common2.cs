@@ -139,6 +139,15 @@ namespace ServiceInfoClient
             cb.DisplayMember = "Value";
             cb.DataSource = list;
             cb.SelectedIndex = -1;
+            // Mono の ComboBox は -1 を一覧の位置にも渡し、位置 0 に丸めて先頭を選び直すので、位置を 0 にしてから空にする
+            cb.SelectedValueChanged += (s, e) =>
+            {
+                if (cb.SelectedIndex == -1 && cb.BindingContext[cb.DataSource].Position > 0)
+                {
+                    cb.SelectedIndex = 0;
+                    cb.SelectedIndex = -1;
+                }
+            };
         }
 
         public static string SelectedKey(ComboBox cb)

@@ -113,7 +113,8 @@ namespace ServiceInfoClient
             Record.装置分類CD = SelectedKey(comboBox装置分類);
             Record.ユニット分類CD = SelectedKey(comboBoxユニット分類);
             Record.受注NO = textBox受注NO.Text;
-            Record.台数 = Common2.ToInt(textBox台数.Text);
+            // 空欄 (数字でない) は 0 台
+            Record.台数 = Math.Max(Common2.ToInt(textBox台数.Text), 0);
             Record.依頼件名 = textBox依頼件名.Text;
             Record.依頼内容 = textBox依頼内容.Text;
             Record.依頼備考 = textBox依頼備考.Text;

@@ -82,6 +82,22 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void NewAfterReportWithSecondItemsShowsAndSavesNoCodes()
+        {
+            CreateDbWithCard();
+            DefectCategoryRepository.InsertRecords(new List<DefectCategory> { new DefectCategory { Key = "0002", Value = "摩耗" } });
+            using (var f = ReportForm.GetInstance())
+            {
+                f.Show();
+                var boxes = new[] { Get<ComboBox>(f, "comboBox報告担当"), Get<ComboBox>(f, "comboBox不良区分") };
+                Register(f, "0000000001", () => { foreach (var box in boxes) box.SelectedIndex = 1; });
+                Register(f, "", () => Assert.All(boxes, box => Assert.Equal(-1, box.SelectedIndex)));
+            }
+            var report = ServiceReportTable.SelectLastRecord().Single();
+            Assert.Equal(new[] { "", "" }, new[] { report.報告担当.担当者CD, report.不良区分CD });
+        }
+
+        [Fact]
         public void OneReportPerCardNoCardPrintsNoCustomerAndDeleteTakesWorkRows()
         {
             CreateDbWithCard();

@@ -61,8 +61,10 @@ namespace ServiceInfoClient.Tests
 
             Click(card, "New");
             Find<TextBox>(card, "textBox依頼件名").Text = "二件目";
+            Find<TextBox>(card, "textBox台数").Text = "";
             Click(card, "Regist");
             Assert.Equal("0000000002", Text(card, "textBox情報NO"));
+            Assert.Equal(0, ServiceInfoRepository.SelectRecords(0, "0000000002").Single().台数);
 
             Click(card, "Prev");
             Assert.Equal("0000000001", Text(card, "textBox情報NO"));
