@@ -150,6 +150,22 @@ namespace ServiceInfoClient
             };
         }
 
+        /// <summary>
+        /// 現在のセルが入力で変わったか。Mono は入力中も IsCurrentCellDirty を false のままにし、編集コントロールにだけ変更を残す
+        /// </summary>
+        public static bool IsCurrentCellEdited(this DataGridView dgv)
+        {
+            return dgv.IsCurrentCellDirty || (dgv.EditingControl as IDataGridViewEditingControl)?.EditingControlValueChanged == true;
+        }
+
+        /// <summary>
+        /// 列の型に変換できない入力 (数字でない数量・単価) を数値の入力確認で拒む。Mono はこれを CellValidating の前に DataError にする
+        /// </summary>
+        public static void RefuseUnparsed(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) SimMes.Show(SimMes.MesCodes.ValidateNumber, ((Control)sender).FindForm());
+        }
+
         public static string SelectedKey(ComboBox cb)
         {
             return (cb.SelectedItem as IKeyValue)?.Keys() ?? string.Empty;

@@ -120,6 +120,7 @@ namespace ServiceInfoClient
             this.dataGridViewItem.CellToolTipTextNeeded += new System.Windows.Forms.DataGridViewCellToolTipTextNeededEventHandler(this.dataGridViewItem_CellToolTipTextNeeded);
             this.dataGridViewItem.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItem_CellValidated);
             this.dataGridViewItem.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewItem_CellValidating);
+            this.dataGridViewItem.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(Common2.RefuseUnparsed);
             this.dataGridViewItem.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItems_CellValueChanged);
             this.dataGridViewItem.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridViewItems_KeyDown);
             // 

@@ -304,7 +304,7 @@ namespace ServiceInfoClient
             DataGridView dgv = sender as DataGridView;
             // Validation is skipped for the new-row placeholder, for header cells, and for cells
             // the user has not changed.
-            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty || e.RowIndex < 0)
+            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellEdited() || e.RowIndex < 0)
             {
                 return;
             }
@@ -407,7 +407,8 @@ namespace ServiceInfoClient
         private void dataGridViewItem_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            object value = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? string.Empty;
+            // 入力された文字 (Mono はこの後でセルに値を入れる)
+            object value = dgv.EditingControl?.Text ?? string.Empty;
             // Values are copied into Items only when the cell was being edited. This skips
             // validation raised merely by focus moving across cells.
             if (dgv.EditingControl != null)

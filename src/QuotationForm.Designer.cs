@@ -375,6 +375,7 @@ namespace ServiceInfoClient
             this.dataGridViewItem.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridViewItem_CellPainting);
             this.dataGridViewItem.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItem_CellValidated);
             this.dataGridViewItem.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewItem_CellValidating);
+            this.dataGridViewItem.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(Common2.RefuseUnparsed);
             this.dataGridViewItem.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItem_CellValueChanged);
             // 
             // ColumnSubJectNo

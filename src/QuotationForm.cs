@@ -234,7 +234,7 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewItem_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (e.RowIndex < 0 || !dataGridViewItem.IsCurrentCellDirty) return;
+            if (e.RowIndex < 0 || !dataGridViewItem.IsCurrentCellEdited()) return;
             string value = string.Format("{0}", e.FormattedValue);
             SimMes.MesCodes? code = null;
             switch (dataGridViewItem.Columns[e.ColumnIndex].Name)
@@ -267,8 +267,9 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewItem_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            string value = string.Format("{0}", dataGridViewItem.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-            if (dataGridViewItem.EditingControl == null || value.Length == 0) return;
+            // 入力された文字 (Mono はこの後でセルに値を入れる)
+            string value = string.Format("{0}", dataGridViewItem.EditingControl?.Text);
+            if (value.Length == 0) return;
             var itm = Items[e.RowIndex];
             switch (dataGridViewItem.Columns[e.ColumnIndex].Name)
             {
@@ -630,14 +631,15 @@ namespace ServiceInfoClient
         private void MoveRow(int step)
         {
             var cell = dataGridViewItem.CurrentCell;
-            int index = cell?.RowIndex ?? -1;
+            // 列は再表示の前に取る (差し替えた後のセルは列を持たない)
+            int index = cell?.RowIndex ?? -1, column = cell?.ColumnIndex ?? -1;
             if (index < 0 || index + step < 0 || index + step >= Items.Count) return;
             Items[index].行NO = index + step;
             Items[index + step].行NO = index;
             Items[index].更新 = Items[index + step].更新 = true;
             Items = Items.OrderBy(itm => itm.行NO).ToList();
             ShowItems();
-            dataGridViewItem.CurrentCell = dataGridViewItem[cell.ColumnIndex, index + step];
+            dataGridViewItem.CurrentCell = dataGridViewItem[column, index + step];
         }
 
         #endregion BottomMenuイベント

@@ -46,6 +46,34 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void TypedPartNumberFillsLineUnknownOneAndTextQuantityAreRefused()
+        {
+            TestDb.CreateDb();
+            PartNumberRepository.InsertRecords(new List<PartNumber> { new PartNumber { 品番 = "A100", 品名 = "ポンプ", 単価 = 1200, 登録者CD = "9999" } });
+            using (var f = QuotationForm.GetInstance())
+            {
+                f.Show();
+                Click(f, "New");
+                ClickBottom(f, "Insert");
+                var grid = Get<DataGridView>(f, "dataGridViewItem");
+                var row = grid.Rows[0];
+                Type(row.Cells["ColumnItem"], "A100");
+                Assert.Equal("ポンプ", row.Cells["ColumnName"].Value);
+                Assert.Equal(1200m, row.Cells["ColumnPrice"].Value);
+
+                foreach (var (column, text) in new[] { ("ColumnItem", "ZZZ9"), ("ColumnQuantity", "abc") })
+                {
+                    Form box = null;
+                    WhenShown<Form>(b => { box = b; b.Close(); }, b => b.GetType().Name == "MessageBoxForm");
+                    Typing(row.Cells[column], text);
+                    Assert.False(grid.EndEdit());
+                    Assert.NotNull(box);
+                    grid.CancelEdit();
+                }
+            }
+        }
+
+        [Fact]
         public void QuotationWithTwoLinesAndASubLineIsKeptPrintedAndDeletedWithItsLines()
         {
             TestDb.CreateDb();
