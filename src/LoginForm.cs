@@ -30,6 +30,8 @@ namespace ServiceInfoClient
             if (string.IsNullOrEmpty(code) || string.IsNullOrEmpty(password))
                 throw new SimMesException(MesCodes.NotInputPassword);
 
+            // 担当者マスタと同じく右寄せ4桁 (空白埋め) のコードで照合する
+            code = Common2.AlignRight(code, StaffTable.KeyLength, ' ');
             List<StaffRecord> staff = StaffTable.SelectRecords(0, code).FindAll(s => s.担当者CD == code);
             if (staff.Count == 0)
                 throw new SimMesException(MesCodes.UserUnregist);

@@ -367,9 +367,11 @@ namespace ServiceInfoClient
             this.ColumnPrice,
             this.ColumnSum});
             this.dataGridViewItem.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewItem.Location = new System.Drawing.Point(3, 15);
             this.dataGridViewItem.MultiSelect = false;
             this.dataGridViewItem.Name = "dataGridViewItem";
             this.dataGridViewItem.RowTemplate.Height = 21;
+            this.dataGridViewItem.Size = new System.Drawing.Size(858, 298);
             this.dataGridViewItem.TabIndex = 0;
             this.dataGridViewItem.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItem_CellContentClick);
             this.dataGridViewItem.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridViewItem_CellPainting);

@@ -22,6 +22,11 @@ namespace ServiceInfoClient.Tests
 
                 Assert.Equal(MesCodes.None, form.Login("0000", "password"));
                 Assert.Equal("demo", form.担当者);
+
+                StaffTable.InsertRecords(new List<StaffRecord> { new StaffRecord { 担当者CD = "  77", 担当者 = "七七" } });
+                Assert.Equal(MesCodes.LoginPasswordRegist, form.Login("77", "seven"));
+                Assert.Equal(MesCodes.None, form.Login("77", "seven"));
+                Assert.Equal("  77", form.担当CD);
             }
         }
 
