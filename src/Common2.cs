@@ -159,11 +159,19 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// 列の型に変換できない入力 (数字でない数量・単価) を数値の入力確認で拒む。Mono はこれを CellValidating の前に DataError にする
+        /// 列の型に変換できない入力 (数字でない数量・単価・税率) を数値の入力確認で拒む。Mono はこれを CellValidating の前に DataError にする
         /// </summary>
         public static void RefuseUnparsed(object sender, DataGridViewDataErrorEventArgs e)
         {
             if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) SimMes.Show(SimMes.MesCodes.ValidateNumber, ((Control)sender).FindForm());
+        }
+
+        /// <summary>
+        /// 編集中のセルに列の最大入力長を与える。Mono は MaxInputLength を編集コントロールに渡さない
+        /// </summary>
+        public static void LimitInputLength(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is TextBox tb && ((DataGridView)sender).CurrentCell.OwningColumn is DataGridViewTextBoxColumn column) tb.MaxLength = column.MaxInputLength;
         }
 
         public static string SelectedKey(ComboBox cb)

@@ -122,6 +122,7 @@ namespace ServiceInfoClient
             this.dataGridViewItem.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewItem_CellValidating);
             this.dataGridViewItem.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(Common2.RefuseUnparsed);
             this.dataGridViewItem.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewItems_CellValueChanged);
+            this.dataGridViewItem.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(Common2.LimitInputLength);
             this.dataGridViewItem.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridViewItems_KeyDown);
             // 
             // ColumnKey

@@ -380,6 +380,14 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
+        /// 単価に数値で読めない入力 (Mono はセルの decimal で読めない文字を CellValidating の前にここへ回す)
+        /// </summary>
+        private void dataGridViewMaster_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0) SimMes.Show(SimMes.MesCodes.ValidateMoney, this);
+        }
+
+        /// <summary>
         /// 検索ボタン押下（品番種別・メーカー・製品分類・単位をマスタから選択）
         /// </summary>
         private void dataGridViewMaster_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -481,6 +481,7 @@ namespace ServiceInfoClient
             this.dataGridViewMaster.CellContentClick += this.dataGridViewMaster_CellContentClick;
             this.dataGridViewMaster.CellEndEdit += this.dataGridViewMaster_CellEndEdit;
             this.dataGridViewMaster.CellValueChanged += this.dataGridViewMaster_CellValueChanged;
+            this.dataGridViewMaster.EditingControlShowing += Common2.LimitInputLength;
             // 
             // ColumnID
             // 

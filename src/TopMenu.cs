@@ -567,14 +567,16 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// Ends the parent form's current grid edit, as Enter would, before a click acts on the cells:
-        /// the ToolStrip takes no focus, so the grid would not end it itself. False where the cell refuses the value.
+        /// Ends the parent form's current grid edit, as Enter would (or drops it, as Esc would, where cancel), before a click
+        /// acts on the cells: the ToolStrip takes no focus, so the grid would not end it itself. False where the cell refuses the value.
         /// </summary>
-        private bool EndParentEdit()
+        private bool EndParentEdit( bool cancel = false )
         {
             Control control = this.ParentForm == null ? null : this.ParentForm.ActiveControl;
             while ( control != null && !( control is DataGridView ) )
                 control = control.Parent;
+            if ( cancel && control != null )
+                ( (DataGridView)control ).CancelEdit();
             return control == null || ( (DataGridView)control ).EndEdit();
         }
 
@@ -598,7 +600,7 @@ namespace ServiceInfoClient
 
         private void toolStripButtonCansel_Click( object sender, EventArgs e )
         {
-            if ( !this.EndParentEdit() )
+            if ( !this.EndParentEdit( true ) )
                 return;
             EventArgsTopMenu args = this.NewEventArgs( this.EditState );
             this.onClickCansel( args );

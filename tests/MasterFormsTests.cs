@@ -64,6 +64,19 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void CellTakesNoMoreCharactersThanItsColumnAllows()
+        {
+            TestDb.Use(DepartmentDb.CreateTable);
+            using (var f = PersonMasterForm.GetInstance())
+            {
+                var row = AddRow(f, ("ColumnValue", "佐藤"));
+                KeyIn(row.Cells["ColumnKey"], "12345");
+                Regist(f);
+            }
+            Assert.Equal("佐藤", StaffTable.SelectRecords(0, "1234").Single().担当者);
+        }
+
+        [Fact]
         public void FaultCauseScreenAddsCauseAndOpensAgainAfterClose()
         {
             TestDb.Use(FailureCauseRepository.CreateTable);

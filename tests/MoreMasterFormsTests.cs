@@ -66,6 +66,25 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(10m, TaxRateRepository.SelectRecords(適用日E: "2019/10/01").First().Value);
         }
 
+        [Fact]
+        public void TextRateIsRefusedWithItsMessageAndCanselDropsItThenAsks()
+        {
+            TestDb.Use(TaxRateRepository.CreateTable);
+            using (var f = ConsumptionTaxMasterForm.GetInstance())
+            {
+                var grid = ShowAndEdit(f);
+                var rate = grid.Rows[0].Cells["ColumnValue"].Value;
+                var seen = new List<string>();
+                WhenMessage(DialogResult.OK, seen.Add);
+                Typing(grid.Rows[0].Cells["ColumnValue"], "abc");
+                Assert.False(grid.EndEdit());
+                WhenMessage(DialogResult.OK, seen.Add);
+                Click(f, "Cansel");
+                Assert.Equal(new[] { "半角[数字]を入力してください", "現在のデータは破棄されます\nよろしいですか？\n\nOK[破棄する]\nCansel[中止する]" }, seen);
+                Assert.Equal((EditStates.Refference, false, rate), (State(f), grid.IsCurrentCellInEditMode, grid.Rows[0].Cells["ColumnValue"].Value));
+            }
+        }
+
         // Clicks a magnifier button of the grid; the first row of the search dialog it opens is picked.
         static void Pick<TDialog>(DataGridViewRow row, string quoteColumn) where TDialog : Form
         {
@@ -87,6 +106,25 @@ namespace ServiceInfoClient.Tests
             }
             var p = PartNumberRepository.SelectRecords(0, "P-100", "", true).Single();
             Assert.Equal(("製品", "PM01", "部品メーカー", 1500m), (p.品番種別, p.メーカーCD, p.メーカー, p.単価));
+        }
+
+        [Fact]
+        public void TextPriceIsRefusedWithItsMessageUntilCorrected()
+        {
+            TestDb.Use(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable, PartNumberRepository.CreateTable);
+            PartNumberRepository.InsertRecords(new List<PartNumber> { new PartNumber { 品番 = "P-300", 品名 = "軸", 単価 = 100m, 登録者CD = "9999" } });
+            using (var f = PartNumberMasterForm.GetInstance())
+            {
+                var row = ShowAndEdit(f).Rows[0];
+                string text = null;
+                WhenMessage(DialogResult.OK, t => text = t);
+                Typing(row.Cells["ColumnPrice"], "x9");
+                Click(f, "Regist");
+                Assert.Equal(("半角[\\,数字]を入力してください", EditStates.Edit), (text, State(f)));
+                row.DataGridView.EditingControl.Text = "2000";
+                Regist(f);
+            }
+            Assert.Equal(2000m, PartNumberRepository.SelectRecords(0, "P-300", "", true).Single().単価);
         }
 
         [Fact]

@@ -33,6 +33,15 @@ namespace ServiceInfoClient.Tests
             grid.EditingControl.Text = text;
         }
 
+        /// <summary>Types text into a cell key by key, as the keyboard does (WM_CHAR), so the editing box's limits apply.</summary>
+        public static void KeyIn(DataGridViewCell cell, string text)
+        {
+            Typing(cell, "");
+            var box = cell.DataGridView.EditingControl;
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char c in text) wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+        }
+
         public static void Type(DataGridViewCell cell, string text)
         {
             Typing(cell, text);
@@ -66,6 +75,10 @@ namespace ServiceInfoClient.Tests
         public static void ContentClick(DataGridViewRow row, string column) =>
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(row.DataGridView, new object[] { new DataGridViewCellEventArgs(row.Cells[column].ColumnIndex, row.Index) });
+
+        /// <summary>Answers the next message box (SimMes.Show) with the result given; its text is handed to seen.</summary>
+        public static void WhenMessage(DialogResult answer, Action<string> seen) =>
+            WhenShown<Form>(b => { seen(Get<string>(b, "msgbox_text")); b.DialogResult = answer; }, b => b.GetType().Name == "MessageBoxForm");
 
         /// <summary>
         /// Acts on the next modal dialog of type T once it shows (and is ready, if asked), from inside its message loop.
