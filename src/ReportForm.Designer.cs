@@ -393,7 +393,7 @@ namespace ServiceInfoClient
             // checkBox診断
             // 
             this.checkBox診断.AutoSize = true;
-            this.checkBox診断.Location = new System.Drawing.Point(82, 18);
+            this.checkBox診断.Location = new System.Drawing.Point(75, 18);
             this.checkBox診断.Name = "checkBox診断";
             this.checkBox診断.Text = "診断";
             this.checkBox診断.UseVisualStyleBackColor = true;
@@ -402,7 +402,7 @@ namespace ServiceInfoClient
             // checkBox交換
             // 
             this.checkBox交換.AutoSize = true;
-            this.checkBox交換.Location = new System.Drawing.Point(154, 18);
+            this.checkBox交換.Location = new System.Drawing.Point(140, 18);
             this.checkBox交換.Name = "checkBox交換";
             this.checkBox交換.Text = "交換";
             this.checkBox交換.UseVisualStyleBackColor = true;
@@ -411,7 +411,7 @@ namespace ServiceInfoClient
             // checkBox調整
             // 
             this.checkBox調整.AutoSize = true;
-            this.checkBox調整.Location = new System.Drawing.Point(226, 18);
+            this.checkBox調整.Location = new System.Drawing.Point(205, 18);
             this.checkBox調整.Name = "checkBox調整";
             this.checkBox調整.Text = "調整";
             this.checkBox調整.UseVisualStyleBackColor = true;
@@ -420,7 +420,7 @@ namespace ServiceInfoClient
             // checkBox確認
             // 
             this.checkBox確認.AutoSize = true;
-            this.checkBox確認.Location = new System.Drawing.Point(298, 18);
+            this.checkBox確認.Location = new System.Drawing.Point(270, 18);
             this.checkBox確認.Name = "checkBox確認";
             this.checkBox確認.Text = "確認";
             this.checkBox確認.UseVisualStyleBackColor = true;
@@ -429,7 +429,7 @@ namespace ServiceInfoClient
             // checkBox校正
             // 
             this.checkBox校正.AutoSize = true;
-            this.checkBox校正.Location = new System.Drawing.Point(370, 18);
+            this.checkBox校正.Location = new System.Drawing.Point(335, 18);
             this.checkBox校正.Name = "checkBox校正";
             this.checkBox校正.Text = "校正";
             this.checkBox校正.UseVisualStyleBackColor = true;
@@ -438,7 +438,7 @@ namespace ServiceInfoClient
             // checkBoxエージング
             // 
             this.checkBoxエージング.AutoSize = true;
-            this.checkBoxエージング.Location = new System.Drawing.Point(442, 18);
+            this.checkBoxエージング.Location = new System.Drawing.Point(400, 18);
             this.checkBoxエージング.Name = "checkBoxエージング";
             this.checkBoxエージング.Text = "エージング";
             this.checkBoxエージング.UseVisualStyleBackColor = true;
@@ -447,7 +447,7 @@ namespace ServiceInfoClient
             // checkBox温度試験
             // 
             this.checkBox温度試験.AutoSize = true;
-            this.checkBox温度試験.Location = new System.Drawing.Point(514, 18);
+            this.checkBox温度試験.Location = new System.Drawing.Point(498, 18);
             this.checkBox温度試験.Name = "checkBox温度試験";
             this.checkBox温度試験.Text = "温度試験";
             this.checkBox温度試験.UseVisualStyleBackColor = true;
@@ -456,7 +456,7 @@ namespace ServiceInfoClient
             // checkBoxその他
             // 
             this.checkBoxその他.AutoSize = true;
-            this.checkBoxその他.Location = new System.Drawing.Point(586, 18);
+            this.checkBoxその他.Location = new System.Drawing.Point(585, 18);
             this.checkBoxその他.Name = "checkBoxその他";
             this.checkBoxその他.Text = "その他";
             this.checkBoxその他.UseVisualStyleBackColor = true;
@@ -489,7 +489,7 @@ namespace ServiceInfoClient
             // checkBox調査
             // 
             this.checkBox調査.AutoSize = true;
-            this.checkBox調査.Location = new System.Drawing.Point(82, 18);
+            this.checkBox調査.Location = new System.Drawing.Point(75, 18);
             this.checkBox調査.Name = "checkBox調査";
             this.checkBox調査.Text = "調査";
             this.checkBox調査.UseVisualStyleBackColor = true;
@@ -498,7 +498,7 @@ namespace ServiceInfoClient
             // checkBox増設
             // 
             this.checkBox増設.AutoSize = true;
-            this.checkBox増設.Location = new System.Drawing.Point(154, 18);
+            this.checkBox増設.Location = new System.Drawing.Point(140, 18);
             this.checkBox増設.Name = "checkBox増設";
             this.checkBox増設.Text = "増設";
             this.checkBox増設.UseVisualStyleBackColor = true;
@@ -507,7 +507,7 @@ namespace ServiceInfoClient
             // checkBox改造
             // 
             this.checkBox改造.AutoSize = true;
-            this.checkBox改造.Location = new System.Drawing.Point(226, 18);
+            this.checkBox改造.Location = new System.Drawing.Point(205, 18);
             this.checkBox改造.Name = "checkBox改造";
             this.checkBox改造.Text = "改造";
             this.checkBox改造.UseVisualStyleBackColor = true;
@@ -516,7 +516,7 @@ namespace ServiceInfoClient
             // checkBox校正1
             // 
             this.checkBox校正1.AutoSize = true;
-            this.checkBox校正1.Location = new System.Drawing.Point(298, 18);
+            this.checkBox校正1.Location = new System.Drawing.Point(270, 18);
             this.checkBox校正1.Name = "checkBox校正1";
             this.checkBox校正1.Text = "校正";
             this.checkBox校正1.UseVisualStyleBackColor = true;
@@ -525,7 +525,7 @@ namespace ServiceInfoClient
             // checkBoxその他1
             // 
             this.checkBoxその他1.AutoSize = true;
-            this.checkBoxその他1.Location = new System.Drawing.Point(370, 18);
+            this.checkBoxその他1.Location = new System.Drawing.Point(335, 18);
             this.checkBoxその他1.Name = "checkBoxその他1";
             this.checkBoxその他1.Text = "その他";
             this.checkBoxその他1.UseVisualStyleBackColor = true;

@@ -44,6 +44,22 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void WorkCheckBoxesEachShowInsideTheirGroupWithoutCovering()
+        {
+            TestDb.CreateDb();
+            using (var f = ReportForm.GetInstance())
+            {
+                f.Show();
+                foreach (var group in new[] { "groupBox作業内容", "groupBox作業分類" })
+                {
+                    var boxes = Get<GroupBox>(f, group).Controls.OfType<CheckBox>().OrderBy(c => c.Left).ToList();
+                    Assert.All(boxes.Zip(boxes.Skip(1), (a, b) => (a, b)), p => Assert.True(p.a.Right < p.b.Left, p.b.Text));
+                    Assert.True(boxes.Last().Right < boxes.Last().Parent.ClientSize.Width);
+                }
+            }
+        }
+
+        [Fact]
         public void ReportRegisteredWithEditorTextsAndTicksPrintsWithItsCard()
         {
             CreateDbWithCard();
