@@ -63,11 +63,11 @@ namespace ServiceInfoClient.Tests
 
                 foreach (var (column, text) in new[] { ("ColumnItem", "ZZZ9"), ("ColumnQuantity", "abc") })
                 {
-                    Form box = null;
-                    WhenShown<Form>(b => { box = b; b.Close(); }, b => b.GetType().Name == "MessageBoxForm");
+                    string shown = null;
+                    WhenMessage(DialogResult.OK, m => shown = m);
                     Typing(row.Cells[column], text);
                     Assert.False(grid.EndEdit());
-                    Assert.NotNull(box);
+                    Assert.NotNull(shown);
                     grid.CancelEdit();
                 }
             }
