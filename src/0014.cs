@@ -261,6 +261,7 @@ namespace ServiceInfoClient {
                             d_.登録者 = $"{dr["登録者"]}";
                             d_.登録日 = (DateTime)dr["登録日"];
                             d_.更新日 = (DateTime)dr["更新日"];
+                            d_.削除 = (bool)dr["削除"];
                             list.Add(d_);
                         }
                     }

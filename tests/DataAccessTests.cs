@@ -42,5 +42,17 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(new DateTime(2019, 10, 1), found.Single().適用日);
             Assert.Empty(TaxRateRepository.SelectRecords(適用日S: new DateTime(2019, 10, 2).ToShortDateString()));
         }
+
+        [Fact]
+        public void TaxRateKeepsItsDeletedFlagThroughLoadAndSave()
+        {
+            TestDb.Use(TaxRateRepository.CreateTable);
+            var rate = TaxRateRepository.SelectRecords(0, "03", true).Single();
+            rate.削除 = true;
+            TaxRateRepository.UpdateRecords(new List<TaxRate> { rate });
+            var loaded = TaxRateRepository.SelectRecords(0, "03", true).Single();
+            TaxRateRepository.UpdateRecords(new List<TaxRate> { loaded });
+            Assert.True(TaxRateRepository.SelectRecords(0, "03", true).Single().削除);
+        }
     }
 }
