@@ -223,6 +223,7 @@ namespace ServiceInfoClient
                             row_.口座種別CD = reader_["口座種別CD"].ToString();
                             row_.口座種別 = reader_["口座種別"].ToString();
                             row_.登録者CD = reader_["登録者CD"].ToString();
+                            row_.登録者 = reader_["登録者"].ToString();
                             row_.登録日 = (DateTime)reader_["登録日"];
                             row_.更新日 = (DateTime)reader_["更新日"];
                             row_.削除 = (bool)reader_["削除"];

@@ -225,6 +225,7 @@ namespace ServiceInfoClient
                             row_.税端数処理CD = reader_["税端数処理CD"].ToString();
                             row_.税端数処理 = reader_["税端数処理"].ToString();
                             row_.登録者CD = reader_["登録者CD"].ToString();
+                            row_.登録者 = reader_["登録者"].ToString();
                             row_.登録日 = (DateTime)reader_["登録日"];
                             row_.更新日 = (DateTime)reader_["更新日"];
                             row_.削除 = (bool)reader_["削除"];

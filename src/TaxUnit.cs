@@ -220,6 +220,7 @@ namespace ServiceInfoClient
                             row_.課税単位CD = reader_["課税単位CD"].ToString();
                             row_.課税単位 = reader_["課税単位"].ToString();
                             row_.登録者CD = reader_["登録者CD"].ToString();
+                            row_.登録者 = reader_["登録者"].ToString();
                             row_.登録日 = (DateTime)reader_["登録日"];
                             row_.更新日 = (DateTime)reader_["更新日"];
                             row_.削除 = (bool)reader_["削除"];

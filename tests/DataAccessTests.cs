@@ -54,5 +54,12 @@ namespace ServiceInfoClient.Tests
             TaxRateRepository.UpdateRecords(new List<TaxRate> { loaded });
             Assert.True(TaxRateRepository.SelectRecords(0, "03", true).Single().削除);
         }
+
+        [Fact]
+        public void AccountTypeRowsNameTheirRegistrant()
+        {
+            TestDb.Use(AccountTypeTable.CreateTable);
+            Assert.All(AccountTypeTable.SelectRecords(), a => Assert.Equal("Administrator", a.登録者));
+        }
     }
 }
