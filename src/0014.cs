@@ -73,8 +73,8 @@ namespace ServiceInfoClient {
         }
 
         /// <summary>
-        /// Returns the index of the first item whose Key equals s, or -1 when a non-null list has
-        /// no match. The comparison is exact and case-sensitive.
+        /// Returns the index of the first item whose Key equals s, or -1 when the list is null or
+        /// has no match. The comparison is exact and case-sensitive.
         /// </summary>
         public static int IndexOf(List<TaxRate> list, string s) {
             int i = 0;
@@ -84,7 +84,7 @@ namespace ServiceInfoClient {
                 }
                 i++;
             }
-            if (i == list?.Count) {
+            if (i == (list?.Count ?? 0)) {
                 i = -1;
             }
             return i;

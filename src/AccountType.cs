@@ -70,7 +70,7 @@ namespace ServiceInfoClient
             }
 
             // Completing the loop without a break means no match, so the result is -1.
-            if (i == list?.Count)
+            if (i == (list?.Count ?? 0))
             {
                 i = -1;
             }

@@ -44,8 +44,7 @@ namespace ServiceInfoClient {
 		}
 
 		/// <summary>
-		/// Exact ordinal key match; a null list yields -1 because the lifted comparisons with a
-		/// null Count are false.
+		/// Exact ordinal key match; a null list yields -1, as its Count is taken as 0.
 		/// </summary>
 		public static int IndexOf(List<StaffRecord> list, string s) {
 			int index;
@@ -53,7 +52,7 @@ namespace ServiceInfoClient {
 				if(list[index].Key == s) { break; }
 			}
 			// A full loop without a break leaves index equal to Count, which becomes -1.
-			if(index == list?.Count) { index = -1; }
+			if(index == (list?.Count ?? 0)) { index = -1; }
 			return index;
 		}
 		public static StaffRecord Match(List<StaffRecord> list, string s) {

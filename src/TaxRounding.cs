@@ -70,7 +70,7 @@ namespace ServiceInfoClient
             }
 
             // Reaching the end of the list means nothing matched, which is reported as -1.
-            if (i == list?.Count)
+            if (i == (list?.Count ?? 0))
             {
                 i = -1;
             }

@@ -70,7 +70,7 @@ namespace ServiceInfoClient
             }
 
             // The loop ran to the end without breaking, so no key matched and the result is -1.
-            if (i == list?.Count)
+            if (i == (list?.Count ?? 0))
             {
                 i = -1;
             }
