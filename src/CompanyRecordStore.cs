@@ -241,6 +241,7 @@ namespace ServiceInfoClient
                 catch (SqlCeException e)
                 {
                     Common2.LoggedMessage(e);
+                    throw new SimMesException(MesCodes.DBAccessError);
                 }
                 finally
                 {
@@ -409,8 +410,7 @@ namespace ServiceInfoClient
                 {
                     // Positional call resolves to the (ID, Key, Value, Strict) overload, which
                     // reorders into the strict search; an item passes only when exactly one row
-                    // has its key. A null result from a swallowed database error makes .Count
-                    // throw here.
+                    // has its key.
                     if (CompanyRecordStore.SelectRecords(0, item.Key, "", true).Count != 1)
                     {
                         throw new SimMesException(MesCodes.DbcUnSpecifiedCode);

@@ -171,8 +171,8 @@ namespace ServiceInfoClient
 
                     using (SqlCeDataReader reader = cmd.ExecuteReader())
                     {
-                        // The list is created only after the query runs, so when a SqlCeException
-                        // is caught and logged, callers get null rather than an empty list.
+                        // The list is created only after the query runs; a SqlCeException is logged
+                        // and raised as DBAccessError, so callers never get null.
                         ret = new List<PaymentDeadlineRecord>();
                         while (reader.Read())
                         {
@@ -193,6 +193,7 @@ namespace ServiceInfoClient
                 catch (SqlCeException sqlex)
                 {
                     Common2.LoggedMessage(sqlex);
+                    throw new SimMesException(MesCodes.DBAccessError);
                 }
                 finally
                 {

@@ -240,9 +240,8 @@ namespace ServiceInfoClient
 				}
 				catch (SqlCeException ex)
 				{
-					// On a database error the error is only logged and null is returned instead of
-					// a list.
 					Common2.LoggedMessage(ex);
+					throw new SimMesException(MesCodes.DBAccessError);
 				}
 				finally
 				{

@@ -61,5 +61,15 @@ namespace ServiceInfoClient.Tests
             TestDb.Use(AccountTypeTable.CreateTable);
             Assert.All(AccountTypeTable.SelectRecords(), a => Assert.Equal("Administrator", a.登録者));
         }
+
+        [Fact]
+        public void ChecksReportDatabaseErrorWhenTableCannotBeRead()
+        {
+            TestDb.Use();
+            Assert.Equal(SimMes.MesCodes.DBAccessError, TestDb.Refused(() =>
+                PaymentDeadlineRepository.ValidateInsert(new List<PaymentDeadlineRecord> { new PaymentDeadlineRecord { Key = "05" } })));
+            Assert.Equal(SimMes.MesCodes.DBAccessError, TestDb.Refused(() =>
+                PaymentMethodDao.ValidateInsert(new List<PaymentMethod> { new PaymentMethod { Key = "05" } })));
+        }
     }
 }
