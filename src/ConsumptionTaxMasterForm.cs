@@ -126,7 +126,7 @@ namespace ServiceInfoClient
                         }
                         else if ((bool)row.Cells[this.ColumnNew.Name].Value)
                         {
-                            if (string.IsNullOrEmpty((string)row.Cells[this.ColumnKey.Name].Value) == false)
+                            if (string.IsNullOrEmpty(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value)) == false)
                             {
                                 insertCollection.Add(ToRecord(row));
                             }

@@ -101,7 +101,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)row.Cells["ColumnNew"].Value)
                     {
-                        if (!(String.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value)))
+                        if (!(String.IsNullOrEmpty(String.Format("{0}", row.Cells["ColumnKey"].Value))))
                         {
                             DepartmentRecord record = new DepartmentRecord();
                             record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');

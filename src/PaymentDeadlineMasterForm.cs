@@ -141,7 +141,7 @@ namespace ServiceInfoClient
                     else if ((bool)r.Cells["ColumnNew"].Value == true)
                     {
                         //Insert
-                        if (!string.IsNullOrEmpty((string)r.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", r.Cells["ColumnKey"].Value)))
                         {
                             var item4I = new PaymentDeadlineRecord();
                             // New rows get the same two-character right alignment as deletes and

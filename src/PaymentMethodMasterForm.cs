@@ -125,7 +125,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)dgr.Cells["ColumnNew"].Value)
                     {
-                        if (!string.IsNullOrEmpty((string)dgr.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", dgr.Cells["ColumnKey"].Value)))
                         {
                             var ins = new PaymentMethod();
                             ins.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),2,' ');

@@ -166,7 +166,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)dgvr.Cells["ColumnNew"].Value)
                     {
-                        if (!string.IsNullOrEmpty((String)dgvr.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", dgvr.Cells["ColumnKey"].Value)))
                         {
                             var rec = new StaffRecord(Common2.ToInt(dgvr.Cells["ColumnID"].Value));
                             rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), 4, ' ');

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -116,6 +117,19 @@ namespace ServiceInfoClient.Tests
             }
             Assert.Empty(PaymentDeadlineRepository.SelectRecords(0, "03"));
             Assert.Single(PaymentDeadlineRepository.SelectRecords(0, "02"));
+        }
+
+        [Fact]
+        public void PaymentDeadlineScreenSkipsNewRowWhoseKeyWasCleared()
+        {
+            TestDb.Use(PaymentDeadlineRepository.CreateTable);
+            using (var f = PaymentDeadlineMasterForm.GetInstance())
+            {
+                // A key typed and then cleared holds DBNull on .NET (Mono keeps ""), so it is set as .NET leaves it.
+                AddRow(f, ("ColumnKey", "05"), ("ColumnValue", "月末"), ("ColumnKey", DBNull.Value));
+                Regist(f);
+            }
+            Assert.Equal(3, PaymentDeadlineRepository.SelectRecords().Count);
         }
 
         [Fact]
