@@ -394,7 +394,7 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             //背景を既定色に戻す
-            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.Empty;
         }
 
         #endregion

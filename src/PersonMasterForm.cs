@@ -387,7 +387,7 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellEndEdit(System.Object sender, DataGridViewCellEventArgs e)
         {
             // 背景色を戻す
-            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.Empty;
         }
 
         //引用ボタン押下
