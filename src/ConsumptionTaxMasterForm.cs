@@ -126,7 +126,7 @@ namespace ServiceInfoClient
                         }
                         else if ((bool)row.Cells[this.ColumnNew.Name].Value)
                         {
-                            if (string.IsNullOrEmpty((string)row.Cells[this.ColumnKey.Name].Value) == false)
+                            if (string.IsNullOrEmpty(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value)) == false)
                             {
                                 insertCollection.Add(ToRecord(row));
                             }
@@ -352,7 +352,7 @@ namespace ServiceInfoClient
         /// </summary>
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.Empty;
         }
 
         #endregion

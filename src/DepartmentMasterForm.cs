@@ -101,7 +101,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)row.Cells["ColumnNew"].Value)
                     {
-                        if (!(String.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value)))
+                        if (!(String.IsNullOrEmpty(String.Format("{0}", row.Cells["ColumnKey"].Value))))
                         {
                             DepartmentRecord record = new DepartmentRecord();
                             record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
@@ -268,7 +268,7 @@ namespace ServiceInfoClient
         }
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.SystemColors.Control;
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.Color.Empty;
         }
         #endregion
     }

@@ -141,7 +141,7 @@ namespace ServiceInfoClient
                     else if ((bool)r.Cells["ColumnNew"].Value == true)
                     {
                         //Insert
-                        if (!string.IsNullOrEmpty((string)r.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", r.Cells["ColumnKey"].Value)))
                         {
                             var item4I = new PaymentDeadlineRecord();
                             // New rows get the same two-character right alignment as deletes and
@@ -394,7 +394,7 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             //背景を既定色に戻す
-            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.Empty;
         }
 
         #endregion

@@ -125,7 +125,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)dgr.Cells["ColumnNew"].Value)
                     {
-                        if (!string.IsNullOrEmpty((string)dgr.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", dgr.Cells["ColumnKey"].Value)))
                         {
                             var ins = new PaymentMethod();
                             ins.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),2,' ');
@@ -335,7 +335,7 @@ namespace ServiceInfoClient
 
         private void dataGridViewMaster_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.Color.Empty;
         }
         #endregion
     }

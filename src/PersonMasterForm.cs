@@ -166,7 +166,7 @@ namespace ServiceInfoClient
                     }
                     else if ((bool)dgvr.Cells["ColumnNew"].Value)
                     {
-                        if (!string.IsNullOrEmpty((String)dgvr.Cells["ColumnKey"].Value))
+                        if (!string.IsNullOrEmpty(string.Format("{0}", dgvr.Cells["ColumnKey"].Value)))
                         {
                             var rec = new StaffRecord(Common2.ToInt(dgvr.Cells["ColumnID"].Value));
                             rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), 4, ' ');
@@ -387,7 +387,7 @@ namespace ServiceInfoClient
         private void dataGridViewMaster_CellEndEdit(System.Object sender, DataGridViewCellEventArgs e)
         {
             // 背景色を戻す
-            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = SystemColors.Control;
+            dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.Empty;
         }
 
         //引用ボタン押下
