@@ -48,6 +48,19 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void DefectCategoriesReadBackAreUpdatedAndDeletedByTheirID()
+        {
+            TestDb.Use(DefectCategoryRepository.CreateTable);
+            DefectCategoryRepository.InsertRecords(new List<DefectCategory> { new DefectCategory { Key = "D001", Value = "破損" }, new DefectCategory { Key = "D002", Value = "摩耗" } });
+            var read = DefectCategoryRepository.SelectRecords();
+            read[1].Value = "腐食";
+            DefectCategoryRepository.UpdateRecords(read.GetRange(1, 1));
+            Assert.Equal("腐食", DefectCategoryRepository.SelectRecords(0, "D002").Single().Value);
+            DefectCategoryRepository.DeleteRecords(read.GetRange(0, 1));
+            Assert.Equal(new[] { "D002" }, DefectCategoryRepository.SelectRecords().Select(r => r.Key));
+        }
+
+        [Fact]
         public void DeleteRefusedWhileReportOrCardUsesCode()
         {
             TestDb.CreateDb();

@@ -145,6 +145,24 @@ namespace ServiceInfoClient.Tests
             Assert.Equal("電源ユニット", UnitCategoryTable.SelectRecords(0, "0100").Single().Value);
         }
 
+        [Fact]
+        public void UnitClassCanselDropsEdits()
+        {
+            TestDb.Use(UnitCategoryTable.CreateTable);
+            UnitCategoryTable.InsertRecords(new List<UnitCategory> { new UnitCategory { Key = "0100", Value = "電源ユニット" } });
+            using (var f = UnitClassMasterForm.GetInstance())
+            {
+                var grid = ShowAndEdit(f);
+                Type(grid.Rows[RowOf(grid, "0100")].Cells["ColumnValue"], "変更");
+                string seen = null;
+                WhenMessage(DialogResult.OK, text => seen = text);
+                Click(f, "Cansel");
+                Assert.NotNull(seen);
+                Assert.Equal("電源ユニット", grid.Rows[RowOf(grid, "0100")].Cells["ColumnValue"].Value);
+                Assert.False(Get<BottomMenu>(f, "bottomMenu").EnabledInsert);
+            }
+        }
+
         static CompanyInfoForm EditCompany(string box, string text)
         {
             TestDb.Use(CompanyRecordStore.CreateTable, AccountTypeTable.CreateTable, DeliveryTimeRepository.CreateTable,
