@@ -85,7 +85,7 @@ namespace ServiceInfoClient
 					if (ID > 0)
 					{
 						sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-						sb.Append(string.Format("m不良区分.ID={0}", ID));
+						sb.Append(string.Format("m不良区分.ID={0} ", ID));
 					}
 					if (string.IsNullOrEmpty(不良区分CD) != true)
 					{

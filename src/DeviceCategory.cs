@@ -55,9 +55,7 @@ namespace ServiceInfoClient
 		public static int IndexOf(List<DeviceCategory> list,string s){
 			int found = 0;
 			while(found < list?.Count && list[found].Key!=s)found++;
-			// For a null list found stays 0 and does not equal null, so 0 is returned rather than
-			// -1.
-			if(found == list?.Count)found = -1;
+			if(found == (list?.Count ?? 0))found = -1;
 			return found;
 		}
 		//---------------------------------------------------

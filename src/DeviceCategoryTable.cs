@@ -72,7 +72,7 @@ namespace ServiceInfoClient
 						sb.Append( LocalDbConfig.ConcatWhereAnd(sb) );
 						// No trailing space here, so a following clause relies on ConcatWhereAnd
 						// adding its own separator.
-						sb.Append( string.Format("m装置分類.ID={0}", ID));
+						sb.Append( string.Format("m装置分類.ID={0} ", ID));
 					}
 					if (!string.IsNullOrEmpty(装置分類CD)) {
 						sb.Append( LocalDbConfig.ConcatWhereAnd(sb) );

@@ -126,7 +126,7 @@ namespace ServiceInfoClient
                         // Each condition gets its joining prefix from ConcatWhereAnd, based on
                         // what the builder already holds.
                         strSQL.Append(LocalDbConfig.ConcatWhereAnd(strSQL));
-                        strSQL.Append(string.Format("m故障原因.ID={0}", ID));
+                        strSQL.Append(string.Format("m故障原因.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(故障原因CD))
                     {

@@ -52,8 +52,7 @@ namespace ServiceInfoClient
 		public static int IndexOf(List<FailurePart> list,string s){
 			int found = 0;
 			while(found < list?.Count && list[found].Key!=s)found++;
-			// A null list leaves found at 0, which is returned instead of -1.
-			if(found == list?.Count)found = -1;
+			if(found == (list?.Count ?? 0))found = -1;
 			return found;
 		}
 		//---------------------------------------------------

@@ -57,14 +57,13 @@ namespace ServiceInfoClient {
 
 		public static int IndexOf(List<FaultCause> list, string s) {
 			int i = 0;
-			// With a null list, i stays 0 and 0 == null is false, so the method returns 0.
 			while (i < list?.Count) {
 				if (list[i].Key == s) {
 					break;
 				}
 				i++;
 			}
-			if (i == list?.Count) { i = -1; }
+			if (i == (list?.Count ?? 0)) { i = -1; }
 			return i;
 		}
 

@@ -59,15 +59,13 @@ namespace ServiceInfoClient {
 
 		public static int IndexOf(List<FaultPart> list, string s) {
 			int i = 0;
-			// A null list makes the lifted comparison false, so the loop does not run and the
-			// method returns 0, not -1.
 			while (i < list?.Count) {
 				if (list[i].Key == s) {
 					break;
 				}
 				i++;
 			}
-			if (i == list?.Count) { i = -1; }
+			if (i == (list?.Count ?? 0)) { i = -1; }
 			return i;
 		}
 

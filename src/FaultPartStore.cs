@@ -68,9 +68,7 @@ namespace ServiceInfoClient {
 					sb.Append("left join mtbl担当者 m担当者 on m故障部品.登録者CD = m担当者.担当者CD ");
 					if (ID > 0) {
 						sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-						// There is no trailing space here, so the SQL relies on ConcatWhereAnd to
-						// separate the next condition.
-						sb.Append(string.Format("m故障部品.ID={0}", ID));
+						sb.Append(string.Format("m故障部品.ID={0} ", ID));
 					}
 					if (!string.IsNullOrEmpty(故障部品CD)) {
 						sb.Append(LocalDbConfig.ConcatWhereAnd(sb));

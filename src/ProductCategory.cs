@@ -75,9 +75,7 @@ namespace ServiceInfoClient
             {
                 if (list[i].Key == s) break;
             }
-            // With a null list, the comparisons against null are false, so 0 is returned rather
-            // than -1.
-            if (i == list?.Count) i = -1;
+            if (i == (list?.Count ?? 0)) i = -1;
 
             return i;
         }

@@ -107,7 +107,7 @@ namespace ServiceInfoClient
             while ((i < list?.Count) && (list[i].Key != s))
                 i++;
 
-            if (i == list?.Count)
+            if (i == (list?.Count ?? 0))
                 i = -1;
 
             return i;
@@ -253,7 +253,7 @@ namespace ServiceInfoClient
                         sql.Append(LocalDbConfig.ConcatWhereAnd(sql));
                         // ID is an int, so it goes into the text directly; code and name are
                         // passed as parameters.
-                        sql.Append(string.Format("m検査結果.ID={0}", ID));
+                        sql.Append(string.Format("m検査結果.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(検査結果CD))
                     {

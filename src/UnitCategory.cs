@@ -129,12 +129,12 @@ namespace ServiceInfoClient
         public static int IndexOf(List<UnitCategory> list, string s)
         {
             // Compares Key with ==, an exact ordinal match, and stops at the first hit. Running
-            // off the end leaves idx equal to Count, so an empty list also gives -1.
+            // off the end leaves idx equal to Count, so an empty or null list also gives -1.
             int idx = 0;
             for (; idx < list?.Count; idx++)
                 if (list[idx].Key == s)
                     break;
-            if (idx == list?.Count)
+            if (idx == (list?.Count ?? 0))
                 idx = -1;
             return idx;
         }
