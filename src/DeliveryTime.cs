@@ -93,9 +93,8 @@ namespace ServiceInfoClient
                     break;
             }
 
-            // With a null list, 0 == null is false, so i stays 0 and a null list yields 0 instead
-            // of -1; Match would then index a null list.
-            if (i == list?.Count)
+            // A null list counts as empty, so it yields -1 like a list with no match.
+            if (i == (list?.Count ?? 0))
                 i = -1;
 
             return i;

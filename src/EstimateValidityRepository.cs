@@ -55,7 +55,7 @@ namespace ServiceInfoClient
         {
             int i = 0;
             while ((i < list?.Count) && (list[i].Key != s)) i++;
-            if (i == list?.Count) i = -1;
+            if (i == (list?.Count ?? 0)) i = -1;
             return i;
         }
 

@@ -52,14 +52,13 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// Linear search by exact key. Returns -1 for no match, an empty list or a null list,
-        /// because null Count makes both comparisons false.
+        /// Linear search by exact key. Returns -1 for no match, an empty list or a null list.
         /// </summary>
         public static int IndexOf(List<InventoryCategory> list, string s)
         {
             int index = 0;
             while (index < list?.Count && list[index].Key != s) index++;
-            if (index == list?.Count) index = -1;
+            if (index == (list?.Count ?? 0)) index = -1;
             return index;
         }
 

@@ -76,9 +76,7 @@ namespace ServiceInfoClient
             {
                 if (list[i].Key == s) break;
             }
-            // With a null list, list?.Count is null, so both comparisons are false and i stays 0;
-            // the result is then 0 rather than -1.
-            if (i == list?.Count) i = -1;
+            if (i == (list?.Count ?? 0)) i = -1;
 
             return i;
         }

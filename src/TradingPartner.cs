@@ -162,7 +162,7 @@ namespace ServiceInfoClient
                 idx++;
             }
             // When the loop runs to the end with no match, idx equals Count and becomes -1.
-            if (idx == list?.Count) idx = -1;
+            if (idx == (list?.Count ?? 0)) idx = -1;
             return idx;
         }
 

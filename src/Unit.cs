@@ -65,8 +65,8 @@ namespace ServiceInfoClient
         }
 
         /// <summary>
-        /// Returns the index of the first exact Key match, or -1 when the list is empty or has no
-        /// match.
+        /// Returns the index of the first exact Key match, or -1 when the list is null, empty or
+        /// has no match.
         /// </summary>
         public static int IndexOf(List<Unit> list, string s)
         {
@@ -75,8 +75,7 @@ namespace ServiceInfoClient
             {
                 if (list[i].Key == s) break;
             }
-            // A null list leaves i at 0, and the method returns 0 instead of -1.
-            if (i == list?.Count) i = -1;
+            if (i == (list?.Count ?? 0)) i = -1;
 
             return i;
         }

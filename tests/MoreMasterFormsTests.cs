@@ -27,6 +27,15 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void CodeLookupsFindNothingInANullList()
+        {
+            Assert.Equal((-1, null), (InventoryCategory.IndexOf(null, "00"), InventoryCategory.Match(null, "00")));
+            Assert.Equal((-1, null), (ResponseCategory.IndexOf(null, "01"), ResponseCategory.Match(null, "01")));
+            Assert.Equal((-1, null), (DeliveryTime.IndexOf(null, "0001"), DeliveryTime.Match(null, "0001")));
+            Assert.Equal((-1, null), (EstimateValidity.IndexOf(null, "0001"), EstimateValidity.Match(null, "0001")));
+        }
+
+        [Fact]
         public void UnitScreenListsSeedsAndAddsUnit()
         {
             TestDb.Use(UnitRepository.CreateTable);
