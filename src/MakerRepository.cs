@@ -114,9 +114,9 @@ namespace ServiceInfoClient
                     if (!string.IsNullOrEmpty(メーカーCD))
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append("メーカーCD like @MakerCode ");
-                        // When Strict, the code is passed as the like pattern unchanged. Otherwise
-                        // it is wrapped, so "AB" becomes "%AB%" and matches "XABY".
+                        sb.Append(Strict ? "メーカーCD = @MakerCode " : "メーカーCD like @MakerCode ");
+                        // When Strict, the code is compared as it is, so a '_' or '%' in it is no
+                        // wildcard. Otherwise it is wrapped, so "AB" becomes "%AB%" and matches "XABY".
                         cm.Parameters.AddWithValue("@MakerCode", Strict ? メーカーCD : $"%{メーカーCD}%");
                     }
                     if (!string.IsNullOrEmpty(メーカー))
