@@ -268,7 +268,7 @@ namespace ServiceInfoClient
 
         private void dataGridViewMaster_CellEndEdit(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.SystemColors.Control;
+            this.dataGridViewMaster.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = System.Drawing.Color.Empty;
         }
 
         #endregion
