@@ -23,6 +23,8 @@ namespace System.Data.SqlServerCe
             (new Regex(@"\bgetdate\s*\(\s*\)", Options), "(datetime('now','localtime'))"),
             // convert(nvarchar(10), col, 111): the date as yyyy/mm/dd text.
             (new Regex(@"\bconvert\s*\(\s*nvarchar\s*\(\s*10\s*\)\s*,\s*([^,()]+?)\s*,\s*111\s*\)", Options), "strftime('%Y/%m/%d', $1)"),
+            // A text column compares without regard to case, as under SQL CE's default collation.
+            (new Regex(@"\b(nvarchar\s*\(\s*\d+\s*\))", Options), "$1 collate nocase"),
             // The one view src reads; sqlite_sequence is SQLite's own table for autoincrement.
             (new Regex(@"\binformation_schema\s*\.\s*tables\b", Options),
                 "(select name as TABLE_NAME from sqlite_master where type = 'table' and name <> 'sqlite_sequence')"),
