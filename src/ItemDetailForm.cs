@@ -422,12 +422,12 @@ namespace ServiceInfoClient
                 //品番
                 else if (e.ColumnIndex == dgv.Columns[@"ColumnItem"].Index)
                 {
-                    if (value.ToString().Length > 0)
+                    // CellValidating has rejected a changed part number that matches zero or
+                    // several records. An unchanged one was not checked and may have left the
+                    // master; it then finds nothing here and the row is left as stored.
+                    var mis = value.ToString().Length > 0 ? PartNumberRepository.SelectRecords(0, value.ToString(), @"", true).FirstOrDefault() : null;
+                    if (mis != null)
                     {
-                        // First() relies on CellValidating having already rejected any part number
-                        // that matches zero or several records. It therefore finds exactly one
-                        // match here.
-                        var mis = PartNumberRepository.SelectRecords(0, value.ToString(), @"", true).First();
                         Items[e.RowIndex].品番 = mis.品番;
                         Items[e.RowIndex].図番 = mis.図番;
                         Items[e.RowIndex].図面版数 = mis.図面版数;
@@ -770,11 +770,16 @@ namespace ServiceInfoClient
             e.Result = SimMes.Show(SimMes.MesCodes.ConfirmDelete, this);
             if (e.Result == DialogResult.OK)
             {
-                // Only New mode discards the rows. In other modes Items is just redisplayed as
-                // held in memory and is not reloaded.
+                // New mode discards the rows. Edit mode reloads the children as stored, so no
+                // edited value or flag is left for a later register.
                 if (topMenu.EditState == EditStates.New)
                 {
                     Items = new List<EstimateDetail>();
+                }
+                else
+                {
+                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
+                        @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
                 }
                 OnShown(new EventArgs());
             }

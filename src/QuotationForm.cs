@@ -149,6 +149,7 @@ namespace ServiceInfoClient
 
         private static void SetPart(EstimateDetail itm, PartNumber p)
         {
+            if (p == null) return;
             itm.品番 = p.品番;
             itm.図番 = p.図番;
             itm.図面版数 = p.図面版数;
@@ -274,7 +275,7 @@ namespace ServiceInfoClient
             switch (dataGridViewItem.Columns[e.ColumnIndex].Name)
             {
                 case "ColumnItem":
-                    SetPart(itm, PartNumberRepository.SelectRecords(0, value, @"", true).First());
+                    SetPart(itm, PartNumberRepository.SelectRecords(0, value, @"", true).FirstOrDefault());
                     break;
                 case "ColumnMakerCD":
                     SetMaker(itm, MakerRepository.SelectRecords(0, value, @"", true).FirstOrDefault());

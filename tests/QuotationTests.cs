@@ -45,6 +45,90 @@ namespace ServiceInfoClient.Tests
             return card;
         }
 
+        /// <summary>A quotation with the lines A and B; A has the sub-lines a1 (part GONE, not in the master) and a2. Returns A.</summary>
+        static EstimateDetail LinesWithSubLines()
+        {
+            TestDb.CreateDb();
+            var estimate = new Estimate();
+            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            var lines = new[] { "A", "B" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 行NO = i, 作業項目NO = "000" + (i + 1), 品名 = n }).ToList();
+            PartUsageRecords.InsertRecords(lines);
+            PartUsageRecords.InsertRecords(new[] { "a1", "a2" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = lines[0].作業管理NO,
+                Level = 1, 行NO = i, 作業項目NO = "000" + (i + 1), 品番 = i == 0 ? "GONE" : "", 品名 = n, 数量 = 1 }).ToList());
+            return lines[0];
+        }
+
+        static IEnumerable<string> SubLines(EstimateDetail line) =>
+            PartUsageRecords.SelectRecords(Strict: true, Level: line.Level + 1, 親作業管理NO: line.作業管理NO, 見積NO: line.見積NO).Select(d => d.品名);
+
+        [Fact]
+        public void SubLineMovedUpIsSavedSoAndAnEditCancelledIsNot()
+        {
+            var line = LinesWithSubLines();
+            using (var d = new ItemDetailForm(line))
+            {
+                d.Show();
+                var grid = Get<DataGridView>(d, "dataGridViewItem");
+                Click(d, "Edit");
+                grid.CurrentCell = grid.Rows[1].Cells["ColumnName"];
+                ClickBottom(d, "MoveUp");
+                Regist(d);
+                Assert.Equal(new[] { "a2", "a1" }, SubLines(line));
+
+                Click(d, "Edit");
+                Type(grid.Rows[0].Cells["ColumnName"], "取消す");
+                WhenMessage(DialogResult.OK, m => { });
+                Click(d, "Cansel");
+                Assert.Equal("a2", grid.Rows[0].Cells["ColumnName"].Value);
+                Click(d, "Edit");
+                Regist(d);
+                Assert.Equal(new[] { "a2", "a1" }, SubLines(line));
+            }
+        }
+
+        [Fact]
+        public void SubLineAddedAfterPickingAnotherLineIsSavedUnderThatLine()
+        {
+            var line = LinesWithSubLines();
+            using (var d = new ItemDetailForm(line))
+            {
+                d.Show();
+                Get<ComboBox>(d, "comboBox項目No").SelectedIndex = 1;
+                Click(d, "Edit");
+                AddLine(d, "b1", "1", "10");
+                Regist(d);
+                Assert.Equal(new[] { "b1" }, Get<DataGridView>(d, "dataGridViewItem").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColumnName"].Value));
+            }
+            Assert.Equal(new[] { "a1", "a2" }, SubLines(line));
+            Assert.Equal(new[] { "b1" }, SubLines(PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: line.見積NO)[1]));
+        }
+
+        /// <summary>Enters and leaves the part number cell of the first line without changing it: no message, the line is kept.</summary>
+        static void PartNumberLeftUnchanged(Form f)
+        {
+            f.Show();
+            Click(f, "Edit");
+            string shown = null;
+            using (WhenMessage(DialogResult.OK, m => shown = m))
+                Type(Get<DataGridView>(f, "dataGridViewItem").Rows[0].Cells["ColumnItem"], "GONE");
+            Assert.Null(shown);
+            Regist(f);
+        }
+
+        [Fact]
+        public void PartNumberLeftUnchangedThatIsNoLongerInTheMasterKeepsTheLine()
+        {
+            var line = LinesWithSubLines();
+            using (var d = new ItemDetailForm(line))
+                PartNumberLeftUnchanged(d);
+            line = PartUsageRecords.SelectRecords(0, line.作業管理NO).Single();
+            line.品番 = "GONE";
+            PartUsageRecords.UpdateRecords(new List<EstimateDetail> { line });
+            using (var f = QuotationForm.GetInstance())
+                PartNumberLeftUnchanged(f);
+            Assert.Equal(new[] { "A", "a1" }, PartUsageRecords.SelectRecords(Strict: true, 品番: "GONE").Select(d => d.品名));
+        }
+
         [Fact]
         public void TypedPartNumberFillsLineUnknownOneAndTextQuantityAreRefused()
         {

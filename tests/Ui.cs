@@ -76,14 +76,17 @@ namespace ServiceInfoClient.Tests
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(row.DataGridView, new object[] { new DataGridViewCellEventArgs(row.Cells[column].ColumnIndex, row.Index) });
 
-        /// <summary>Answers the next message box (SimMes.Show) with the result given; its text is handed to seen.</summary>
-        public static void WhenMessage(DialogResult answer, Action<string> seen) =>
+        /// <summary>
+        /// Answers the next message box (SimMes.Show) with the result given; its text is handed to seen. Disposing the timer
+        /// returned stops the wait where no box may show.
+        /// </summary>
+        public static Timer WhenMessage(DialogResult answer, Action<string> seen) =>
             WhenShown<Form>(b => { seen(Get<string>(b, "msgbox_text")); b.DialogResult = answer; }, b => b.GetType().Name == "MessageBoxForm");
 
         /// <summary>
         /// Acts on the next modal dialog of type T once it shows (and is ready, if asked), from inside its message loop.
         /// </summary>
-        public static void WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        public static Timer WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -94,6 +97,7 @@ namespace ServiceInfoClient.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
     }
 }
