@@ -55,16 +55,15 @@ namespace ServiceInfoClient
         {
             try
             {
-                // Only SimMesException is caught below, so other exceptions from these lookups,
-                // such as First() finding no rows, leave this method.
                 // An empty 情報NO would match every card, so a report with no card looks none up.
                 var records = string.IsNullOrEmpty(this.report.情報NO) ? null : ServiceInfoRepository.SelectRecords(0, this.report.情報NO, "", true);
                 // With no matching service request, an empty record stands in so the rows can
                 // still be built.
                 var record = records?.Count > 0 ? records.First() : new ServiceInfoRecord();
-                // First() throws when no work content row exists for this report number.
-                this.workContent = WorkContentRepository.SelectRecords(0, true, false, false, false, false, false, false, false, false, false, "", this.report.報告書NO, -1).First();
-                this.workClassification = WorkClassificationStore.SelectRecords(0, true, false, false, false, false, false, false, "", this.report.報告書NO, -1).First();
+                // With no work content or classification row stored for the report, empty ones
+                // stand in and print unticked, as the report screen shows them.
+                this.workContent = WorkContentRepository.SelectRecords(0, true, false, false, false, false, false, false, false, false, false, "", this.report.報告書NO, -1).FirstOrDefault() ?? new WorkContentItem();
+                this.workClassification = WorkClassificationStore.SelectRecords(0, true, false, false, false, false, false, false, "", this.report.報告書NO, -1).FirstOrDefault() ?? new WorkClassificationItem();
 
                 var tab = new ds0001サービス情報.報告書DataTable();
                 // Values are positional and must follow the column order of 報告書DataTable.

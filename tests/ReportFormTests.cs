@@ -114,6 +114,20 @@ namespace ServiceInfoClient.Tests
         }
 
         [Fact]
+        public void ReportWithoutWorkRowsPrintsWithNoTicks()
+        {
+            CreateDbWithCard();
+            ServiceReportTable.InsertRecords(new ServiceReport { 情報NO = "0000000001" });
+            using (var f = ReportForm.GetInstance())
+            {
+                f.Show();
+                var row = Print(f);
+                Assert.Equal("異音", row["依頼件名"]);
+                Assert.Equal(new object[] { false, false }, new[] { row["清掃"], row["修理"] });
+            }
+        }
+
+        [Fact]
         public void OneReportPerCardNoCardPrintsNoCustomerAndDeleteTakesWorkRows()
         {
             CreateDbWithCard();
