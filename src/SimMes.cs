@@ -96,7 +96,8 @@ namespace ServiceInfoClient
         {
             MessageEntry mes = null;
 
-            if (!Enum.IsDefined(typeof(MesCodes), mscode))
+            // None has no message entry either, so it shows the Undefined one as an undefined code does.
+            if (!Enum.IsDefined(typeof(MesCodes), mscode) || mscode == MesCodes.None)
             {
                 mscode = MesCodes.Undefined;
                 mes = Messages[(int)mscode - 1];

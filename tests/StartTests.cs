@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Xunit;
 using static ServiceInfoClient.SimMes;
 
@@ -27,6 +28,18 @@ namespace ServiceInfoClient.Tests
                 Assert.Equal(MesCodes.LoginPasswordRegist, form.Login("77", "seven"));
                 Assert.Equal(MesCodes.None, form.Login("77", "seven"));
                 Assert.Equal("  77", form.担当CD);
+            }
+        }
+
+        [Fact]
+        public void CodeWithNoMessageShowsTheUndefinedOne()
+        {
+            foreach (var code in new[] { MesCodes.None, (MesCodes)99 })
+            {
+                string shown = null;
+                using (Ui.WhenMessage(DialogResult.OK, m => shown = m))
+                    SimMes.Show(code, null);
+                Assert.Equal("未定義のエラーです", shown);
             }
         }
 
