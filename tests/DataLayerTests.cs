@@ -44,6 +44,11 @@ namespace ServiceInfoClient.Tests
             Assert.Equal("得意先株式会社", found.得意先.取引先);
             Assert.Equal("請求先株式会社", found.請求先.取引先);
             Assert.Equal(new DateTime(2024, 1, 5).ToShortDateString(), found.修理品受入日);
+
+            // found by the number of its quotation
+            var estimate = new Estimate { 情報NO = card.情報NO };
+            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            Assert.Equal(card.情報NO, ServiceInfoRepository.SelectRecords(Strict: true, 見積NO: estimate.見積NO).Single().情報NO);
         }
 
         [Fact]
