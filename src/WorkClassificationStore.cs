@@ -339,13 +339,14 @@ namespace ServiceInfoClient
                 {
                     try
                     {
-                        // Updates run without a transaction. Each row is saved as it executes, so
-                        // an error stops the loop, keeps the rows already updated and returns
-                        // false.
+                        // Updates share one transaction. An error stops the loop and returns
+                        // false, and closing the connection rolls back the rows already updated.
                         dbCn.Open();
+                        SqlCeTransaction trun = dbCn.BeginTransaction();
 
                         SqlCeCommand cmd = new SqlCeCommand();
                         cmd.Connection = dbCn;
+                        cmd.Transaction = trun;
 
                         foreach (WorkClassificationItem item in list)
                         {
@@ -373,6 +374,7 @@ namespace ServiceInfoClient
                             cmd.Parameters.AddWithValue("@reportNo", string.Format("{0}", item.報告書NO));
                             cmd.ExecuteNonQuery();
                         }
+                        trun.Commit();
                     }
                     catch (SqlCeException sqlCeEx)
                     {

@@ -511,12 +511,14 @@ namespace ServiceInfoClient {
             bool complete = true;
             if (list.Count > 0) {
                 using (SqlCeConnection conn = new SqlCeConnection(LocalDbConfig.ConnectionString)) {
-                    // Each row is updated on its own with no transaction. A failure part way
-                    // leaves earlier rows in the list updated while the method returns false.
+                    // All updates share one transaction. A failure part way returns false, and
+                    // closing the connection rolls back the rows already updated.
                     try {
                         conn.Open();
+                        SqlCeTransaction tran = conn.BeginTransaction();
                         SqlCeCommand cmd = new SqlCeCommand();
                         cmd.Connection = conn;
+                        cmd.Transaction = tran;
                         foreach (WorkContentItem item in list) {
                             cmd.Parameters.Clear();
                             StringBuilder sql = new StringBuilder();
@@ -544,6 +546,7 @@ namespace ServiceInfoClient {
                             cmd.CommandText = sql.ToString();
                             cmd.ExecuteNonQuery();
                         }
+                        tran.Commit();
                     } catch (SqlCeException e) {
                         Common2.LoggedMessage(e);
                         complete = false;
