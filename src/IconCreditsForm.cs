@@ -63,6 +63,11 @@ namespace ServiceInfoClient
             {
                 components.Dispose();
             }
+            // A picture box does not dispose its image: the icons loaded in Form_Load are released here.
+            if (disposing)
+            {
+                foreach (PictureBox picbox in flowLayoutPanel.Controls) picbox.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
