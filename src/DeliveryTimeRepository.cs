@@ -127,7 +127,7 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(String.Format("m納期.ID={0}", ID));
+                        sb.Append(String.Format("m納期.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(納期CD))
                     {

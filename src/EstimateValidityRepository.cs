@@ -211,7 +211,7 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(string.Format("m見積有効期限.ID={0}", ID));
+                        sb.Append(string.Format("m見積有効期限.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(見積有効期限CD))
                     {

@@ -229,7 +229,7 @@ namespace ServiceInfoClient
                     if (ID > 0)
                     {
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(String.Format("t情報.ID={0}", ID));
+                        sb.Append(String.Format("t情報.ID={0} ", ID));
                     }
 
                     if (!String.IsNullOrEmpty(情報NO))

@@ -108,7 +108,7 @@ namespace ServiceInfoClient
                         // Each condition is preceded by whatever ConcatWhereAnd returns for the
                         // text built so far, so conditions can be added in any combination.
                         sb.Append(LocalDbConfig.ConcatWhereAnd(sb));
-                        sb.Append(string.Format("t分類.ID={0}", ID));
+                        sb.Append(string.Format("t分類.ID={0} ", ID));
                     }
 
                     if (!string.IsNullOrEmpty(作業分類NO))

@@ -307,7 +307,7 @@ namespace ServiceInfoClient {
                     // Only positive IDs filter. ID 0 or the -1 of a new item selects every row.
                     if (ID > 0) {
                         sql.Append(LocalDbConfig.ConcatWhereAnd(sql));
-                        sql.Append(string.Format("t内容.ID={0}", ID));
+                        sql.Append(string.Format("t内容.ID={0} ", ID));
                     }
                     if (!string.IsNullOrEmpty(作業内容NO)) {
                         sql.Append(LocalDbConfig.ConcatWhereAnd(sql));
