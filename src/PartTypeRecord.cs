@@ -68,8 +68,8 @@ namespace ServiceInfoClient
         {
             int i = 0;
 
-            // A null list makes the comparison false, so the loop is skipped, i stays 0 and is
-            // returned as 0 rather than -1.
+            // A null list makes the comparison false, so the loop is skipped; its Count is taken
+            // as 0, so -1 is returned.
             while (i < list?.Count)
             {
                 // Comparison is exact and case-sensitive; the first match wins when keys repeat.
@@ -81,7 +81,7 @@ namespace ServiceInfoClient
             }
             // Reaching Count means no key matched, e.g. 4 items scanned without a hit leaves i at
             // 4 and returns -1.
-            if (i == list?.Count)
+            if (i == (list?.Count ?? 0))
             {
                 i = -1;
             }

@@ -168,7 +168,7 @@ namespace ServiceInfoClient {
             // wins when keys repeat.
             while (num < list?.Count && list[num].Key != s) { num++; }
             // If no element matches, the scan runs to the end of the list and -1 is returned.
-            if (num == list?.Count) { num = -1; }
+            if (num == (list?.Count ?? 0)) { num = -1; }
             return num;
         }
 

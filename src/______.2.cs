@@ -190,7 +190,7 @@ namespace ServiceInfoClient
             // comparing case-sensitively; when no entry matches, the index runs up to Count.
             while ((rlt < list?.Count) && (list[rlt].Key != s)) { rlt++; }
             // An index equal to Count means no entry matched, and -1 is returned in its place.
-            if (rlt == list?.Count) { rlt = -1; }
+            if (rlt == (list?.Count ?? 0)) { rlt = -1; }
             return rlt;
         }
 
