@@ -7,8 +7,6 @@ namespace ServiceInfoClient
 {
     public partial class MainForm : Form
     {
-		SimMes ERRORS = new SimMes();
-
 		/// <summary>
 		/// 担当CD
 		/// </summary>
