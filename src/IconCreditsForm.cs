@@ -38,7 +38,7 @@ namespace ServiceInfoClient
             }
         }
 
-        private void linkLabelLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelCC_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ((LinkLabel)sender).LinkVisited = true;
             System.Diagnostics.Process.Start("http://creativecommons.org/licenses/by/3.0/us/");
@@ -104,7 +104,7 @@ namespace ServiceInfoClient
             this.linkLabelCC.Text = "本ソフトウェアで使用する以下のアイコンはCreative Commmons Attribution 3.0 (英文)によって保護されています。";
             this.linkLabelCC.TextAlign = ContentAlignment.MiddleLeft;
             this.linkLabelCC.UseCompatibleTextRendering = true;
-            this.linkLabelCC.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelLink_LinkClicked);
+            this.linkLabelCC.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelCC_LinkClicked);
             // 
             // linkLabelLisence
             // 
