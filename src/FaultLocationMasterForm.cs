@@ -32,7 +32,7 @@ namespace ServiceInfoClient
         protected override void OnShown(EventArgs e)
         {
             this.dataGridViewMaster.Rows.Clear();
-            foreach (FailurePart item in FaultLocationStore.SelectRecords())
+            foreach (FaultLocation item in FaultLocationStore.SelectRecords())
             {
                 var row = new DataGridViewRow();
                 row.CreateCells(this.dataGridViewMaster);
@@ -68,9 +68,9 @@ namespace ServiceInfoClient
         }
 
         // グリッドの1行から登録用のレコードを作る
-        private FailurePart NewRecord(DataGridViewRow row)
+        private FaultLocation NewRecord(DataGridViewRow row)
         {
-            return new FailurePart(Common2.ToInt(row.Cells["ColumnID"].Value))
+            return new FaultLocation(Common2.ToInt(row.Cells["ColumnID"].Value))
             {
                 Key = Common2.AlignRight($"{row.Cells["ColumnKey"].Value}", FaultLocationStore.KeyLength),
                 Value = $"{row.Cells["ColumnValue"].Value}",
@@ -80,9 +80,9 @@ namespace ServiceInfoClient
 
         private void topMenu_ClickRegist(object sender, EventArgsTopMenu e)
         {
-            var _insertRecords = new List<FailurePart>();
-            var _updateRecords = new List<FailurePart>();
-            var _deleteRecords = new List<FailurePart>();
+            var _insertRecords = new List<FaultLocation>();
+            var _updateRecords = new List<FaultLocation>();
+            var _deleteRecords = new List<FaultLocation>();
 
             if (this.dataGridViewMaster.Rows.Count > 0)
             {

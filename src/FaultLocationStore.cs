@@ -47,7 +47,7 @@ namespace ServiceInfoClient {
 			}
 		}
 
-		public static List<FailurePart> SelectRecords() {
+		public static List<FaultLocation> SelectRecords() {
 			// Passes Strict false explicitly, so the parameterless call matches codes and names by
 			// substring.
 			return FaultLocationStore.SelectRecords(0, "", "", false);
@@ -57,7 +57,7 @@ namespace ServiceInfoClient {
 		/// With C# overload resolution, a call that passes only an int picks this overload, whose
 		/// Strict defaults to true, not the one below with Strict false.
 		/// </summary>
-		public static List<FailurePart> SelectRecords(int ID = 0, string Key = "", string Value = "", bool Strict = true) {
+		public static List<FaultLocation> SelectRecords(int ID = 0, string Key = "", string Value = "", bool Strict = true) {
 			return FaultLocationStore.SelectRecords(ID, Strict, Key, Value, -1);
 		}
 
@@ -66,8 +66,8 @@ namespace ServiceInfoClient {
 		/// failure from no matches. 削除 of -1 means no filter on the deleted flag; 0 or 1 filters on
 		/// it.
 		/// </summary>
-		public static List<FailurePart> SelectRecords(int ID = 0, bool Strict = false, string 故障部位CD = "", string 故障部位 = "", int 削除 = -1) {
-			List<FailurePart> list = new List<FailurePart>();
+		public static List<FaultLocation> SelectRecords(int ID = 0, bool Strict = false, string 故障部位CD = "", string 故障部位 = "", int 削除 = -1) {
+			List<FaultLocation> list = new List<FaultLocation>();
 			using (var connection = new SqlCeConnection(LocalDbConfig.ConnectionString)) {
 				try {
 					StringBuilder sb = new StringBuilder();
@@ -112,7 +112,7 @@ namespace ServiceInfoClient {
 
 					using (SqlCeDataReader reader = command.ExecuteReader()) {
 						while (reader.Read()) {
-							FailurePart data = new FailurePart((int)reader["ID"]);
+							FaultLocation data = new FaultLocation((int)reader["ID"]);
 							data.故障部位CD = string.Format("{0}", reader["故障部位CD"]);
 							data.故障部位 = string.Format("{0}", reader["故障部位"]);
 							data.登録者CD = string.Format("{0}", reader["登録者CD"]);
@@ -134,7 +134,7 @@ namespace ServiceInfoClient {
 			return list;
 		}
 
-		public static bool InsertRecords(List<FailurePart> Records) {
+		public static bool InsertRecords(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
 				using (var connection = new SqlCeConnection(LocalDbConfig.ConnectionString)) {
@@ -146,7 +146,7 @@ namespace ServiceInfoClient {
 						var command = new SqlCeCommand();
 						command.Connection = connection;
 						command.Transaction = transaction;
-						foreach (FailurePart data in Records) {
+						foreach (FaultLocation data in Records) {
 							StringBuilder sb = new StringBuilder();
 							sb.Append("insert into mtbl故障部位 (故障部位CD,故障部位,登録者CD) values(");
 							sb.Append("@code,");
@@ -176,7 +176,7 @@ namespace ServiceInfoClient {
 			return status;
 		}
 
-		public static bool UpdateRecords(List<FailurePart> Records) {
+		public static bool UpdateRecords(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
 				using (var connection = new SqlCeConnection(LocalDbConfig.ConnectionString)) {
@@ -186,7 +186,7 @@ namespace ServiceInfoClient {
 						var command = new SqlCeCommand();
 						command.Connection = connection;
 						command.Transaction = transaction;
-						foreach (FailurePart data in Records) {
+						foreach (FaultLocation data in Records) {
 							StringBuilder sb = new StringBuilder();
 							sb.Append("update mtbl故障部位 set ");
 							sb.Append("故障部位=@name, ");
@@ -216,7 +216,7 @@ namespace ServiceInfoClient {
 			return status;
 		}
 
-		public static bool DeleteRecords(List<FailurePart> Records) {
+		public static bool DeleteRecords(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
 				using (var connection = new SqlCeConnection(LocalDbConfig.ConnectionString)) {
@@ -226,7 +226,7 @@ namespace ServiceInfoClient {
 						var command = new SqlCeCommand();
 						command.Connection = connection;
 						command.Transaction = transaction;
-						foreach (FailurePart data in Records) {
+						foreach (FaultLocation data in Records) {
 							// A row whose ID no longer exists deletes nothing and does not raise
 							// an error.
 							command.CommandText = string.Format("delete from mtbl故障部位 where ID={0}", data.ID);
@@ -246,13 +246,13 @@ namespace ServiceInfoClient {
 			return status;
 		}
 
-		public static bool ValidateInsert(List<FailurePart> Records) {
+		public static bool ValidateInsert(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
-				foreach (FailurePart data in Records) {
+				foreach (FaultLocation data in Records) {
 					// Strict lookup on the code; any existing row, deleted or not, blocks the
 					// insert.
-					List<FailurePart> existsThisname = FaultLocationStore.SelectRecords(0, data.Key, "", true);
+					List<FaultLocation> existsThisname = FaultLocationStore.SelectRecords(0, data.Key, "", true);
 					if (existsThisname.Count > 0) {
 						throw new SimMesException(MesCodes.DbcExistCode);
 					}
@@ -261,11 +261,11 @@ namespace ServiceInfoClient {
 			return status;
 		}
 
-		public static bool ValidateUpdate(List<FailurePart> Records) {
+		public static bool ValidateUpdate(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
-				foreach (FailurePart data in Records) {
-					List<FailurePart> existsThisname = FaultLocationStore.SelectRecords(0, data.Key, "", true);
+				foreach (FaultLocation data in Records) {
+					List<FaultLocation> existsThisname = FaultLocationStore.SelectRecords(0, data.Key, "", true);
 					// Exactly one row must match the code; zero means it is unknown.
 					if (existsThisname.Count != 1) {
 						throw new SimMesException(MesCodes.DbcUnSpecifiedCode);
@@ -275,10 +275,10 @@ namespace ServiceInfoClient {
 			return status;
 		}
 
-		public static bool ValidateDelete(List<FailurePart> Records) {
+		public static bool ValidateDelete(List<FaultLocation> Records) {
 			bool status = true;
 			if (Records.Count > 0) {
-				foreach (FailurePart data in Records) {
+				foreach (FaultLocation data in Records) {
 					// Positional arguments: the code goes in the fault-location slot of
 					// ServiceReportTable.SelectRecords, and any report using it blocks the delete.
 					// Shifting an argument silently checks a different column.

@@ -70,7 +70,7 @@ namespace ServiceInfoClient.Tests
             var checks = new Action[]
             {
                 () => DefectCategoryRepository.ValidateDelete(new List<DefectCategory> { new DefectCategory { Key = "D001" } }),
-                () => FaultLocationStore.ValidateDelete(new List<FailurePart> { new FailurePart { Key = "L001" } }),
+                () => FaultLocationStore.ValidateDelete(new List<FaultLocation> { new FaultLocation { Key = "L001" } }),
                 () => FaultPartStore.ValidateDelete(new List<FaultPart> { new FaultPart { Key = "F001" } }),
                 () => TestResultRepository.ValidateDelete(new List<TestResult> { new TestResult { Key = "T001" } }),
                 () => ResponseCategoryRepository.ValidateDelete(new List<ResponseCategory> { new ResponseCategory { Key = "01" } }),

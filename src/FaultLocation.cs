@@ -5,12 +5,12 @@ using System.Data.SqlServerCe;
 namespace ServiceInfoClient
 {
 	//---------------------------------------------------------------------------------
-	public class FailurePart : IKeyValue
+	public class FaultLocation : IKeyValue
 	{
-		//======IKeyValueで継承が必要なメソッド（個々に実装が必要。以下の"FailurePart"に限らない）
+		//======IKeyValueで継承が必要なメソッド（個々に実装が必要。以下の"FaultLocation"に限らない）
 		public string Keys() {return Key;}
 		/// <summary>
-		/// Key and Value are the failure-part code and name, read and written through.
+		/// Key and Value are the fault-location code and name, read and written through.
 		/// </summary>
 		public string Values() {return Value;}
 		//======フィールド定義
@@ -34,7 +34,7 @@ namespace ServiceInfoClient
 		}
 
 		//---------------------------------------------------
-		public FailurePart(){
+		public FaultLocation(){
 			// ID -1 marks a new object; 登録者 is not initialised here and stays null.
 			ID = -1;
 			故障部位CD = string.Empty;
@@ -45,18 +45,18 @@ namespace ServiceInfoClient
 			削除 = false;
 		}
 		//---------------------------------------------------
-		public FailurePart(int id) : this() {
+		public FaultLocation(int id) : this() {
 			ID = id;
 		}
 		//---------------------------------------------------
-		public static int IndexOf(List<FailurePart> list,string s){
+		public static int IndexOf(List<FaultLocation> list,string s){
 			int found = 0;
 			while(found < list?.Count && list[found].Key!=s)found++;
 			if(found == (list?.Count ?? 0))found = -1;
 			return found;
 		}
 		//---------------------------------------------------
-		public static FailurePart Match(List<FailurePart> list, string s){
+		public static FaultLocation Match(List<FaultLocation> list, string s){
 			int found = IndexOf(list,s);
 			// Returns the first exact, case-sensitive key match, or null.
 			return (found <= -1)?null:list[found];
