@@ -30,8 +30,8 @@ namespace ServiceInfoClient
         private FaultCauseMasterForm()
         {
             InitializeComponent();
-            ColumnKey.MaxInputLength = 4;
-            ColumnValue.MaxInputLength = 50;
+            ColumnKey.MaxInputLength = FailureCauseRepository.KeyLength;
+            ColumnValue.MaxInputLength = FailureCauseRepository.ValueLength;
         }
         #endregion
 
@@ -96,7 +96,7 @@ namespace ServiceInfoClient
                         {
                             _deleteRecords.Add(new FaultCause(Common2.ToInt(row.Cells["ColumnID"].Value))
                             {
-                                Key = Common2.AlignRight($"{row.Cells["ColumnKey"].Value}", 4),
+                                Key = Common2.AlignRight($"{row.Cells["ColumnKey"].Value}", FailureCauseRepository.KeyLength),
                             });
                         }
                     }
@@ -106,7 +106,7 @@ namespace ServiceInfoClient
                         {
                             _insertRecords.Add(new FaultCause(Common2.ToInt(row.Cells["ColumnID"].Value))
                             {
-                                Key = Common2.AlignRight($"{ row.Cells["ColumnKey"].Value}", 4),
+                                Key = Common2.AlignRight($"{ row.Cells["ColumnKey"].Value}", FailureCauseRepository.KeyLength),
                                 Value = $"{ row.Cells["ColumnValue"].Value}",
                                 登録者CD = Common2.LoginUserCD,
                             });
@@ -118,7 +118,7 @@ namespace ServiceInfoClient
                         {
                             _updateRecords.Add(new FaultCause(Common2.ToInt(row.Cells["ColumnID"].Value))
                             {
-                                Key = Common2.AlignRight($"{ row.Cells["ColumnKey"].Value}", 4),
+                                Key = Common2.AlignRight($"{ row.Cells["ColumnKey"].Value}", FailureCauseRepository.KeyLength),
                                 Value = $"{ row.Cells["ColumnValue"].Value}",
                                 登録者CD = Common2.LoginUserCD,
                             });
