@@ -34,9 +34,9 @@ namespace ServiceInfoClient
             this.InitializeComponent();
 
             // 固有桁数
-            this.ColumnKey.MaxInputLength = 4;
+            this.ColumnKey.MaxInputLength = UnitCategoryTable.KeyLength;
             // 内容
-            this.ColumnValue.MaxInputLength = 20;
+            this.ColumnValue.MaxInputLength = UnitCategoryTable.ValueLength;
 
         }
 
@@ -116,7 +116,7 @@ namespace ServiceInfoClient
                         if (!(bool)row.Cells["ColumnNew"].Value && !string.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value))
                         {
                             var record = new UnitCategory(Common2.ToInt(row.Cells["ColumnID"].Value));
-                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), UnitCategoryTable.KeyLength, ' ');
                             deleteRecords.Add(record);
                         }
                     }
@@ -126,7 +126,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value))
                         {
                             var record = new UnitCategory(Common2.ToInt(row.Cells["ColumnID"].Value));
-                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), UnitCategoryTable.KeyLength, ' ');
                             record.Value = string.Format("{0}", row.Cells["ColumnValue"].Value);
                             record.登録者CD = Common2.LoginUserCD;
                             insertRecords.Add(record);
@@ -138,7 +138,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value))
                         {
                             var record = new UnitCategory(Common2.ToInt(row.Cells["ColumnID"].Value));
-                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                            record.Key = Common2.AlignRight(string.Format("{0}", row.Cells["ColumnKey"].Value), UnitCategoryTable.KeyLength, ' ');
                             record.Value = string.Format("{0}", row.Cells["ColumnValue"].Value);
                             record.登録者CD = Common2.LoginUserCD;
                             updateRecords.Add(record);
