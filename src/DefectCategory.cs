@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace ServiceInfoClient
 {
-#pragma warning disable
 	public class DefectCategory : IKeyValue
 	{
 		public int ID { get; private set; }
