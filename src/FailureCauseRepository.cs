@@ -333,11 +333,9 @@ namespace ServiceInfoClient
 
                         foreach (FaultCause rec in Records)
                         {
-                            string strSQL = string.Empty;
                             // Rows are deleted by ID alone, inside one transaction; ValidateDelete
                             // is the place that checks for service reports still using the code.
-                            strSQL = string.Format("delete from mtbl故障原因 where ID={0} ", rec.ID);
-                            cmd.CommandText = strSQL;
+                            cmd.CommandText = string.Format("delete from mtbl故障原因 where ID={0} ", rec.ID);
                             cmd.ExecuteNonQuery();
                         }
                         tran.Commit();
