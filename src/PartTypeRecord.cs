@@ -62,8 +62,8 @@ namespace ServiceInfoClient
             return Value;
         }
 
-        /// <summary>List0007から引数Keysに一致するレコードのIndexを返す</summary>
-        /// <returns>List0007のIndex -1=一致なし</returns>
+        /// <summary>listから引数Keysに一致するレコードのIndexを返す</summary>
+        /// <returns>listのIndex -1=一致なし</returns>
         public static int IndexOf(List<PartTypeRecord> list, string s)
         {
             int i = 0;
@@ -88,8 +88,8 @@ namespace ServiceInfoClient
             return i;
         }
 
-        /// <summary>List0007から引数Keysに一致するレコードを返す</summary>
-        /// <returns>Key0007 null=一致なし</returns>
+        /// <summary>listから引数Keysに一致するレコードを返す</summary>
+        /// <returns>PartTypeRecord null=一致なし</returns>
         public static PartTypeRecord Match(List<PartTypeRecord> list, string s)
         {
             // Any index below zero means no match, so null is returned instead of indexing the

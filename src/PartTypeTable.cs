@@ -86,7 +86,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<PartTypeRecord> SelectRecords(bool Strict=false, string 品番種別CD = "", string 品番種別 = "")
         {
-            List<PartTypeRecord> List0007 = new List<PartTypeRecord>();
+            List<PartTypeRecord> records = new List<PartTypeRecord>();
 
             using (SqlCeConnection cn = new SqlCeConnection(LocalDbConfig.ConnectionString))
             {
@@ -140,7 +140,7 @@ namespace ServiceInfoClient
                             record.登録日 = (DateTime)dr["登録日"];
                             record.更新日 = (DateTime)dr["更新日"];
                             record.削除 = (bool)dr["削除"];
-                            List0007.Add(record);
+                            records.Add(record);
                         }
                     }
                 }
@@ -156,7 +156,7 @@ namespace ServiceInfoClient
                 }
 
             }//using sqlconnection
-            return List0007;
+            return records;
         }
 
         private static string ToLikePattern(string s, bool Strict)
