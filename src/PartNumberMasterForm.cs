@@ -410,34 +410,34 @@ namespace ServiceInfoClient
             }
             else if (e.ColumnIndex == this.ColumnMakerQuote.Index)
             {
-                using (MakerSearchDialog s0012 = new MakerSearchDialog())
+                using (MakerSearchDialog dialog = new MakerSearchDialog())
                 {
-                    if (s0012.ShowDialog() == DialogResult.OK)
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        row.Cells[this.ColumnMakerCD.Name].Value = s0012.SelectItem.メーカーCD;
-                        row.Cells[this.ColumnMaker.Name].Value = s0012.SelectItem.メーカー;
+                        row.Cells[this.ColumnMakerCD.Name].Value = dialog.SelectItem.メーカーCD;
+                        row.Cells[this.ColumnMaker.Name].Value = dialog.SelectItem.メーカー;
                     }
                 }
             }
             else if (e.ColumnIndex == this.ColumnProductQuote.Index)
             {
-                using (ProductCategorySearchDialog s0004 = new ProductCategorySearchDialog())
+                using (ProductCategorySearchDialog dialog = new ProductCategorySearchDialog())
                 {
-                    if (s0004.ShowDialog() == DialogResult.OK)
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        row.Cells[this.ColumnProductCD.Name].Value = s0004.SelectItem.製品分類CD;
-                        row.Cells[this.ColumnProduct.Name].Value = s0004.SelectItem.製品分類;
+                        row.Cells[this.ColumnProductCD.Name].Value = dialog.SelectItem.製品分類CD;
+                        row.Cells[this.ColumnProduct.Name].Value = dialog.SelectItem.製品分類;
                     }
                 }
             }
             else if (e.ColumnIndex == this.ColumnUnitQuote.Index)
             {
-                using (UnitSearchDialog s0011 = new UnitSearchDialog())
+                using (UnitSearchDialog dialog = new UnitSearchDialog())
                 {
-                    if (s0011.ShowDialog() == DialogResult.OK)
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        row.Cells[this.ColumnUnitCD.Name].Value = s0011.SelectItem.単位CD;
-                        row.Cells[this.ColumnUnit.Name].Value = s0011.SelectItem.単位;
+                        row.Cells[this.ColumnUnitCD.Name].Value = dialog.SelectItem.単位CD;
+                        row.Cells[this.ColumnUnit.Name].Value = dialog.SelectItem.単位;
                     }
                 }
             }
