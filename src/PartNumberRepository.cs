@@ -238,7 +238,7 @@ namespace ServiceInfoClient
                         v.品番種別           = $"{dr["品番種別"           ]}";
                         // 単価 is a nullable money column; a null reads as an empty string, fails
                         // the parse and becomes 0.
-                        v.単価               = decimal.TryParse($"{dr["単価"]}", out decimal caption) ? caption : 0;
+                        v.単価               = decimal.TryParse($"{dr["単価"]}", out decimal price) ? price : 0;
                         v.登録者CD           = $"{dr["登録者CD"           ]}";
                         v.登録者             = $"{dr["登録者"             ]}";
                         // 登録日, 更新日 and 削除 are not null in the table, so a direct cast is used for
