@@ -148,9 +148,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<InventoryCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            var key = Key;
-            var value = Value;
-            return SelectRecords(Strict, key, value);
+            return SelectRecords(Strict, Key, Value);
         }
 
         public static List<InventoryCategory> SelectRecords(bool Strict = false, string 在庫区分CD = "", string 在庫区分 = "")

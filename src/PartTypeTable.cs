@@ -75,10 +75,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<PartTypeRecord> SelectRecords(string Key = "", string Value = "",bool Strict = true)
         {
-            var 品番種別CD = Key;
-            var 品番種別 = Value;
-
-            return SelectRecords(Strict, 品番種別CD, 品番種別);
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>
