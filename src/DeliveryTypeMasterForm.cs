@@ -240,7 +240,6 @@ namespace ServiceInfoClient
                 else
                 { 
                     row.Cells[this.ColumnDel.Name].Value = stat;
-                    var text = (string)row.HeaderCell.Value;
                     row.HeaderCell.Value = stat ? "D" : "";
                 }
             }
