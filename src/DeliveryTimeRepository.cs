@@ -224,11 +224,11 @@ namespace ServiceInfoClient
                             // One command is reused for every row, so parameters from the previous
                             // row must be cleared before adding new ones.
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@code", (object)record.納期CD ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", (object)record.納期 ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@code", record.納期CD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@name", record.納期 ?? string.Empty);
                             // The registrant is always the logged-in user, not record.登録者CD; dates
                             // come from the column defaults.
-                            cmd.Parameters.AddWithValue("@user", (object)Common2.LoginUserCD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@user", Common2.LoginUserCD ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();
@@ -284,8 +284,8 @@ namespace ServiceInfoClient
 
                             cmd.CommandText = sb.ToString();
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@code", (object)record.納期CD ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", (object)record.納期 ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@code", record.納期CD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@name", record.納期 ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();
