@@ -35,8 +35,8 @@ namespace ServiceInfoClient
             InitializeComponent();
 
             // 最大文字数
-            this.ColumnKey.MaxInputLength = 4;
-            this.ColumnValue.MaxInputLength = 50;
+            this.ColumnKey.MaxInputLength = EstimateValidityRepository.KeyLength;
+            this.ColumnValue.MaxInputLength = EstimateValidityRepository.ValueLength;
         }
 
         #endregion
@@ -116,7 +116,7 @@ namespace ServiceInfoClient
                         {
                             EstimateValidity record = new EstimateValidity(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                             {
-                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 4, ' '),
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), EstimateValidityRepository.KeyLength, ' '),
                             };
                             deleteCollection.Add(record);
                         }
@@ -127,7 +127,7 @@ namespace ServiceInfoClient
                         {
                             EstimateValidity record = new EstimateValidity(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                             {
-                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 4, ' '),
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), EstimateValidityRepository.KeyLength, ' '),
                                 Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
                                 登録者CD = Common2.LoginUserCD
                             };
@@ -139,7 +139,7 @@ namespace ServiceInfoClient
                     {
                         EstimateValidity record = new EstimateValidity(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                         {
-                            Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 4, ' '),
+                            Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), EstimateValidityRepository.KeyLength, ' '),
                             Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
                             登録者CD = Common2.LoginUserCD
                         };

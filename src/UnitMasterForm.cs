@@ -35,8 +35,8 @@ namespace ServiceInfoClient
             InitializeComponent();
 
             // 最大文字数
-            this.ColumnKey.MaxInputLength = 2;
-            this.ColumnValue.MaxInputLength = 4;
+            this.ColumnKey.MaxInputLength = UnitRepository.KeyLength;
+            this.ColumnValue.MaxInputLength = UnitRepository.ValueLength;
         }
 
         #endregion
@@ -116,7 +116,7 @@ namespace ServiceInfoClient
                         {
                             Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                             {
-                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), UnitRepository.KeyLength, ' '),
                             };
                             deleteCollection.Add(record);
                         }
@@ -127,7 +127,7 @@ namespace ServiceInfoClient
                         {
                             Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                             {
-                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), UnitRepository.KeyLength, ' '),
                                 Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
                                 登録者CD = Common2.LoginUserCD
                             };
@@ -139,7 +139,7 @@ namespace ServiceInfoClient
                     {
                         Unit record = new Unit(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                         {
-                            Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                            Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), UnitRepository.KeyLength, ' '),
                             Value = string.Format("{0}", row.Cells[this.ColumnValue.Name].Value),
                             登録者CD = Common2.LoginUserCD
                         };
