@@ -44,7 +44,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("納期 nvarchar({0}) not null,", ValueLength));
                     // The registrant code column is fixed at four characters, and rows seeded
                     // below get '9999' as their registrant.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");

@@ -101,7 +101,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("在庫区分CD nvarchar({0}) not null unique,", KeyLength));
                     sb.Append(string.Format("在庫区分 nvarchar({0}) not null,", ValueLength));
                     // New rows without a registrant default to system account 9999.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");

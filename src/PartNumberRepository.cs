@@ -59,12 +59,12 @@ namespace ServiceInfoClient
                     sb.Append($"図面版数 nvarchar({RevisionLength}) null,");
                     sb.Append($"型名 nvarchar({ValueLength}) null,");
                     sb.Append($"品名 nvarchar({ValueLength}) not null,");
-                    sb.Append($"メーカーCD nvarchar(4) null,");
-                    sb.Append($"製品分類CD nvarchar(4) null,");
-                    sb.Append($"品番種別CD nvarchar(2) null,");
-                    sb.Append($"単位CD nvarchar(2) null,");
+                    sb.Append($"メーカーCD nvarchar({MakerRepository.KeyLength}) null,");
+                    sb.Append($"製品分類CD nvarchar({ProductCategoryTable.KeyLength}) null,");
+                    sb.Append($"品番種別CD nvarchar({PartTypeTable.KeyLength}) null,");
+                    sb.Append($"単位CD nvarchar({UnitRepository.KeyLength}) null,");
                     sb.Append($" 単価 money null default 0,");
-                    sb.Append($"登録者CD nvarchar(4) not null default '9999',");
+                    sb.Append($"登録者CD nvarchar({StaffTable.KeyLength}) not null default '9999',");
                     sb.Append($" 登録日 datetime not null default getdate(),");
                     sb.Append($" 更新日 datetime not null default getdate(),");
                     sb.Append($" 削除 bit not null default 0");

@@ -27,7 +27,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("品番種別CD nvarchar({0}) not null unique,", KeyLength));
                     sb.Append(string.Format("品番種別 nvarchar({0}) not null,", ValueLength));
                     // Seed rows omit 登録者CD, so they take the default registrant code.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");

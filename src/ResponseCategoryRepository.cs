@@ -38,7 +38,7 @@ namespace ServiceInfoClient
                         + String.Format("対応区分 nvarchar({0}) not null,", ValueLength)
 
                         // 登録者βで追加
-                        + String.Format("登録者CD nvarchar({0}) not null default '9999',", 4)
+                        + String.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength)
 
                         // その他共通βで追加
                         + " 登録日 datetime not null default getdate(),"

@@ -34,7 +34,7 @@ namespace ServiceInfoClient
                         + String.Format("単位 nvarchar({0}) not null,", ValueLength)
 
                         // 登録者アナライザβで追加
-                        + String.Format("登録者CD nvarchar({0}) not null default '9999',", 4)
+                        + String.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength)
 
                         // その他共通アナライザβで追加
                         + " 登録日 datetime not null default getdate(),"
