@@ -44,7 +44,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("納期 nvarchar({0}) not null,", ValueLength));
                     // The registrant code column is fixed at four characters, and rows seeded
                     // below get '9999' as their registrant.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");
@@ -224,11 +224,11 @@ namespace ServiceInfoClient
                             // One command is reused for every row, so parameters from the previous
                             // row must be cleared before adding new ones.
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@code", (object)record.納期CD ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", (object)record.納期 ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@code", record.納期CD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@name", record.納期 ?? string.Empty);
                             // The registrant is always the logged-in user, not record.登録者CD; dates
                             // come from the column defaults.
-                            cmd.Parameters.AddWithValue("@user", (object)Common2.LoginUserCD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@user", Common2.LoginUserCD ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();
@@ -284,8 +284,8 @@ namespace ServiceInfoClient
 
                             cmd.CommandText = sb.ToString();
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@code", (object)record.納期CD ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", (object)record.納期 ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@code", record.納期CD ?? string.Empty);
+                            cmd.Parameters.AddWithValue("@name", record.納期 ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();

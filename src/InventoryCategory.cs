@@ -101,7 +101,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("在庫区分CD nvarchar({0}) not null unique,", KeyLength));
                     sb.Append(string.Format("在庫区分 nvarchar({0}) not null,", ValueLength));
                     // New rows without a registrant default to system account 9999.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");
@@ -148,9 +148,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<InventoryCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            var key = Key;
-            var value = Value;
-            return SelectRecords(Strict, key, value);
+            return SelectRecords(Strict, Key, Value);
         }
 
         public static List<InventoryCategory> SelectRecords(bool Strict = false, string 在庫区分CD = "", string 在庫区分 = "")

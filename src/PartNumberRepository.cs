@@ -59,12 +59,12 @@ namespace ServiceInfoClient
                     sb.Append($"図面版数 nvarchar({RevisionLength}) null,");
                     sb.Append($"型名 nvarchar({ValueLength}) null,");
                     sb.Append($"品名 nvarchar({ValueLength}) not null,");
-                    sb.Append($"メーカーCD nvarchar(4) null,");
-                    sb.Append($"製品分類CD nvarchar(4) null,");
-                    sb.Append($"品番種別CD nvarchar(2) null,");
-                    sb.Append($"単位CD nvarchar(2) null,");
+                    sb.Append($"メーカーCD nvarchar({MakerRepository.KeyLength}) null,");
+                    sb.Append($"製品分類CD nvarchar({ProductCategoryTable.KeyLength}) null,");
+                    sb.Append($"品番種別CD nvarchar({PartTypeTable.KeyLength}) null,");
+                    sb.Append($"単位CD nvarchar({UnitRepository.KeyLength}) null,");
                     sb.Append($" 単価 money null default 0,");
-                    sb.Append($"登録者CD nvarchar(4) not null default '9999',");
+                    sb.Append($"登録者CD nvarchar({StaffTable.KeyLength}) not null default '9999',");
                     sb.Append($" 登録日 datetime not null default getdate(),");
                     sb.Append($" 更新日 datetime not null default getdate(),");
                     sb.Append($" 削除 bit not null default 0");
@@ -238,7 +238,7 @@ namespace ServiceInfoClient
                         v.品番種別           = $"{dr["品番種別"           ]}";
                         // 単価 is a nullable money column; a null reads as an empty string, fails
                         // the parse and becomes 0.
-                        v.単価               = decimal.TryParse($"{dr["単価"]}", out decimal caption) ? caption : 0;
+                        v.単価               = decimal.TryParse($"{dr["単価"]}", out decimal price) ? price : 0;
                         v.登録者CD           = $"{dr["登録者CD"           ]}";
                         v.登録者             = $"{dr["登録者"             ]}";
                         // 登録日, 更新日 and 削除 are not null in the table, so a direct cast is used for

@@ -27,7 +27,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("品番種別CD nvarchar({0}) not null unique,", KeyLength));
                     sb.Append(string.Format("品番種別 nvarchar({0}) not null,", ValueLength));
                     // Seed rows omit 登録者CD, so they take the default registrant code.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");
@@ -75,10 +75,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<PartTypeRecord> SelectRecords(string Key = "", string Value = "",bool Strict = true)
         {
-            var 品番種別CD = Key;
-            var 品番種別 = Value;
-
-            return SelectRecords(Strict, 品番種別CD, 品番種別);
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>
@@ -86,7 +83,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<PartTypeRecord> SelectRecords(bool Strict=false, string 品番種別CD = "", string 品番種別 = "")
         {
-            List<PartTypeRecord> List0007 = new List<PartTypeRecord>();
+            List<PartTypeRecord> records = new List<PartTypeRecord>();
 
             using (SqlCeConnection cn = new SqlCeConnection(LocalDbConfig.ConnectionString))
             {
@@ -140,7 +137,7 @@ namespace ServiceInfoClient
                             record.登録日 = (DateTime)dr["登録日"];
                             record.更新日 = (DateTime)dr["更新日"];
                             record.削除 = (bool)dr["削除"];
-                            List0007.Add(record);
+                            records.Add(record);
                         }
                     }
                 }
@@ -156,7 +153,7 @@ namespace ServiceInfoClient
                 }
 
             }//using sqlconnection
-            return List0007;
+            return records;
         }
 
         private static string ToLikePattern(string s, bool Strict)
