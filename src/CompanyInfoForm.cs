@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using VB = Microsoft.VisualBasic;
-using sCmpAmounts = ServiceInfoClient.TaxUnit;
 
 namespace ServiceInfoClient
 {
@@ -44,10 +43,10 @@ namespace ServiceInfoClient
         {
             /// コンボボックス
             // 課税単位
-            comboBox課税単位.ValueMember = nameof(sCmpAmounts.Key);
-            // Member names come from sCmpAmounts, so every table bound below must expose members
+            comboBox課税単位.ValueMember = nameof(TaxUnit.Key);
+            // Member names come from TaxUnit, so every table bound below must expose members
             // with those same names.
-            comboBox課税単位.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox課税単位.DisplayMember = nameof(TaxUnit.Value);
             // Binding a DataSource selects an item and raises SelectedIndexChanged before Record
             // is assigned further down, which is why every change handler checks Record for null.
             comboBox課税単位.DataSource = TaxUnitTable.SelectRecords();
@@ -55,28 +54,28 @@ namespace ServiceInfoClient
             // applied.
             comboBox課税単位.SelectedIndex = -1;
             // 税端数処理
-            comboBox税端数処理.ValueMember = nameof(sCmpAmounts.Key);
-            comboBox税端数処理.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox税端数処理.ValueMember = nameof(TaxUnit.Key);
+            comboBox税端数処理.DisplayMember = nameof(TaxUnit.Value);
             comboBox税端数処理.DataSource = TaxRoundingTable.SelectRecords();
             comboBox税端数処理.SelectedIndex = -1;
             // 口座種別
-            comboBox口座種別.ValueMember = nameof(sCmpAmounts.Key);
-            comboBox口座種別.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox口座種別.ValueMember = nameof(TaxUnit.Key);
+            comboBox口座種別.DisplayMember = nameof(TaxUnit.Value);
             comboBox口座種別.DataSource = AccountTypeTable.SelectRecords();
             comboBox口座種別.SelectedIndex = -1;
             // 納期
-            comboBox納期.ValueMember = nameof(sCmpAmounts.Key);
-            comboBox納期.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox納期.ValueMember = nameof(TaxUnit.Key);
+            comboBox納期.DisplayMember = nameof(TaxUnit.Value);
             comboBox納期.DataSource = DeliveryTimeRepository.SelectRecords();
             comboBox納期.SelectedIndex = -1;
             // 支払期限
-            comboBox支払期限.ValueMember = nameof(sCmpAmounts.Key);
-            comboBox支払期限.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox支払期限.ValueMember = nameof(TaxUnit.Key);
+            comboBox支払期限.DisplayMember = nameof(TaxUnit.Value);
             comboBox支払期限.DataSource = PaymentDeadlineRepository.SelectRecords();
             comboBox支払期限.SelectedIndex = -1;
             // 支払方法
-            comboBox支払方法.ValueMember = nameof(sCmpAmounts.Key);
-            comboBox支払方法.DisplayMember = nameof(sCmpAmounts.Value);
+            comboBox支払方法.ValueMember = nameof(TaxUnit.Key);
+            comboBox支払方法.DisplayMember = nameof(TaxUnit.Value);
             comboBox支払方法.DataSource = PaymentMethodDao.SelectRecords();
             comboBox支払方法.SelectedIndex = -1;
 
