@@ -35,8 +35,8 @@ namespace ServiceInfoClient
             InitializeComponent();
 
             // 最大文字数
-            this.ColumnKey.MaxInputLength = 2;
-            this.ColumnValue.MaxInputLength = 5;
+            this.ColumnKey.MaxInputLength = TaxRateRepository.KeyLength;
+            this.ColumnValue.MaxInputLength = TaxRateRepository.ValueLength;
         }
 
         #endregion
@@ -119,7 +119,7 @@ namespace ServiceInfoClient
                             {
                                 TaxRate record = new TaxRate(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
                                 {
-                                    Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                                    Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), TaxRateRepository.KeyLength, ' '),
                                 };
                                 deleteCollection.Add(record);
                             }
@@ -180,7 +180,7 @@ namespace ServiceInfoClient
             }
             return new TaxRate(Common2.ToInt(row.Cells[this.ColumnID.Name].Value))
             {
-                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), 2, ' '),
+                Key = Common2.AlignRight(string.Format("{0}", row.Cells[this.ColumnKey.Name].Value), TaxRateRepository.KeyLength, ' '),
                 Value = rate,
                 適用日 = date,
                 登録者CD = Common2.LoginUserCD

@@ -30,8 +30,8 @@ namespace ServiceInfoClient
         private DepartmentMasterForm()
         {
             InitializeComponent();
-            ColumnKey.MaxInputLength = 4;
-            ColumnValue.MaxInputLength = 100;
+            ColumnKey.MaxInputLength = DepartmentDb.KeyLength;
+            ColumnValue.MaxInputLength = DepartmentDb.ValueLength;
         }
         #endregion
         #region event
@@ -94,7 +94,7 @@ namespace ServiceInfoClient
                                 DepartmentRecord record = new DepartmentRecord(Common2.ToInt(row.Cells["ColumnID"].Value));
                                 // The key goes through Common2.AlignRight with width 4, the same
                                 // as for inserts and updates, matching ColumnKey.MaxInputLength.
-                                record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                                record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), DepartmentDb.KeyLength, ' ');
                                 lstDelete.Add(record);
                             }
                         }
@@ -104,7 +104,7 @@ namespace ServiceInfoClient
                         if (!(String.IsNullOrEmpty(String.Format("{0}", row.Cells["ColumnKey"].Value))))
                         {
                             DepartmentRecord record = new DepartmentRecord();
-                            record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                            record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), DepartmentDb.KeyLength, ' ');
                             record.Value = String.Format("{0}", row.Cells["ColumnValue"].Value);
                             record.登録者CD = Common2.LoginUserCD;
                             lstInsert.Add(record);
@@ -115,7 +115,7 @@ namespace ServiceInfoClient
                         if (!(String.IsNullOrEmpty((string)row.Cells["ColumnKey"].Value)))
                         {
                             DepartmentRecord record = new DepartmentRecord(Common2.ToInt(row.Cells["ColumnID"].Value));
-                            record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), 4, ' ');
+                            record.Key = Common2.AlignRight(String.Format("{0}", row.Cells["ColumnKey"].Value), DepartmentDb.KeyLength, ' ');
                             record.Value = String.Format("{0}", row.Cells["ColumnValue"].Value);
                             record.登録者CD = Common2.LoginUserCD;
                             lstUpdate.Add(record);

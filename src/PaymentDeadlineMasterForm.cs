@@ -36,8 +36,8 @@ namespace ServiceInfoClient
         {
             InitializeComponent();
             // Two characters matches the padding width used when keys are saved.
-            this.ColumnKey.MaxInputLength = 2;
-            this.ColumnValue.MaxInputLength = 50;
+            this.ColumnKey.MaxInputLength = PaymentDeadlineRepository.KeyLength;
+            this.ColumnValue.MaxInputLength = PaymentDeadlineRepository.ValueLength;
         }
         #endregion
 
@@ -134,7 +134,7 @@ namespace ServiceInfoClient
                             // Keys are padded on the left with spaces to two characters, e.g. "5"
                             // becomes " 5", to match the two-character input limit set in the
                             // constructor.
-                            item4D.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), 2, ' ');
+                            item4D.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
                             DList分類.Add(item4D);
                         }
                     }
@@ -146,7 +146,7 @@ namespace ServiceInfoClient
                             var item4I = new PaymentDeadlineRecord();
                             // New rows get the same two-character right alignment as deletes and
                             // updates, e.g. "7" is sent as " 7".
-                            item4I.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), 2, ' ');
+                            item4I.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
                             item4I.Value = string.Format("{0}", r.Cells["ColumnValue"].Value);
                             item4I.登録者CD = Common2.LoginUserCD;
                             IList分類.Add(item4I);
@@ -158,7 +158,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty((string)r.Cells["ColumnKey"].Value))
                         {
                             var item4U = new PaymentDeadlineRecord(Common2.ToInt(r.Cells["ColumnID"].Value));
-                            item4U.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), 2, ' ');
+                            item4U.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
                             item4U.Value = string.Format("{0}", r.Cells["ColumnValue"].Value);
                             item4U.登録者CD = Common2.LoginUserCD;
                             UList分類.Add(item4U);

@@ -35,8 +35,8 @@ namespace ServiceInfoClient
         {
             InitializeComponent();
 
-            this.ColumnKey.MaxInputLength = 2;
-            this.ColumnValue.MaxInputLength = 50;
+            this.ColumnKey.MaxInputLength = PaymentMethodDao.KeyLength;
+            this.ColumnValue.MaxInputLength = PaymentMethodDao.ValueLength;
 
         }
         #endregion
@@ -118,7 +118,7 @@ namespace ServiceInfoClient
                             // Keys are formatted with the same AlignRight call, width 2, in all
                             // three branches. ColumnKey.MaxInputLength is also 2, so keep these in
                             // step.
-                            del.Key = Common2.AlignRight(string.Format("{0}",dgr.Cells["ColumnKey"].Value),2,' ');
+                            del.Key = Common2.AlignRight(string.Format("{0}",dgr.Cells["ColumnKey"].Value),PaymentMethodDao.KeyLength,' ');
                             deleteItems.Add(del);
                             }
                         }
@@ -128,7 +128,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty(string.Format("{0}", dgr.Cells["ColumnKey"].Value)))
                         {
                             var ins = new PaymentMethod();
-                            ins.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),2,' ');
+                            ins.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),PaymentMethodDao.KeyLength,' ');
                             ins.Value = string.Format("{0}", dgr.Cells["ColumnValue"].Value);
                             ins.登録者CD = Common2.LoginUserCD;
                             insertItems.Add(ins);
@@ -139,7 +139,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty((string)dgr.Cells["ColumnKey"].Value))
                         {
                             var upd = new PaymentMethod(Common2.ToInt(dgr.Cells["ColumnID"].Value));
-                            upd.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),2,' ');
+                            upd.Key = Common2.AlignRight(string.Format("{0}", dgr.Cells["ColumnKey"].Value),PaymentMethodDao.KeyLength,' ');
 
                             upd.Value = string.Format("{0}", dgr.Cells["ColumnValue"].Value);
                             upd.登録者CD = Common2.LoginUserCD;

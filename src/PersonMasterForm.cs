@@ -48,8 +48,8 @@ namespace ServiceInfoClient
         {
             InitializeComponent();
             // Code is limited to 4 characters and name to 20.
-            ColumnKey.MaxInputLength = 4;
-            ColumnValue.MaxInputLength = 20;
+            ColumnKey.MaxInputLength = StaffTable.KeyLength;
+            ColumnValue.MaxInputLength = StaffTable.ValueLength;
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace ServiceInfoClient
                                 // The code is normalised to width 4 with AlignRight. This is the
                                 // same width as the ColumnKey MaxInputLength set in the
                                 // constructor.
-                                rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), 4, ' ');
+                                rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), StaffTable.KeyLength, ' ');
                                 _deList.Add(rec);
                             }
                         }
@@ -169,7 +169,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty(string.Format("{0}", dgvr.Cells["ColumnKey"].Value)))
                         {
                             var rec = new StaffRecord(Common2.ToInt(dgvr.Cells["ColumnID"].Value));
-                            rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), 4, ' ');
+                            rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), StaffTable.KeyLength, ' ');
                             rec.Value = string.Format("{0}", dgvr.Cells["ColumnValue"].Value);
                             rec.部署CD = string.Format("{0}", dgvr.Cells["ColumnSubKey"].Value);
                             rec.部署 = string.Format("{0}", dgvr.Cells["ColumnSubValue"].Value);
@@ -182,7 +182,7 @@ namespace ServiceInfoClient
                         if (!string.IsNullOrEmpty((String)dgvr.Cells["ColumnKey"].Value))
                         {
                             StaffRecord rec = new StaffRecord(Common2.ToInt(dgvr.Cells["ColumnID"].Value));
-                            rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), 4, ' ');
+                            rec.Key = Common2.AlignRight(string.Format("{0}", dgvr.Cells["ColumnKey"].Value), StaffTable.KeyLength, ' ');
                             rec.Value = string.Format("{0}", dgvr.Cells["ColumnValue"].Value);
                             rec.部署CD = string.Format("{0}", dgvr.Cells["ColumnSubKey"].Value);
                             rec.部署 = string.Format("{0}", dgvr.Cells["ColumnSubValue"].Value);
