@@ -46,17 +46,17 @@ namespace ServiceInfoClient
                     // The lookup codes default to '00' so a new row carries a value in every code
                     // column; the left joins in the select give an empty name when '00' has no
                     // matching lookup entry.
-                    sbSql.Append(string.Format("口座種別CD nvarchar({0}) null default '00',", 2));
+                    sbSql.Append(string.Format("口座種別CD nvarchar({0}) null default '00',", AccountTypeTable.KeyLength));
                     sbSql.Append("口座番号 nvarchar(10) null,");
                     sbSql.Append("口座名義 nvarchar(50) null,");
-                    sbSql.Append(string.Format("納期CD nvarchar({0}) null default '00',", 4));
-                    sbSql.Append(string.Format("支払期限CD nvarchar({0}) null default '00',", 2));
-                    sbSql.Append(string.Format("支払方法CD nvarchar({0}) null default '00',", 2));
-                    sbSql.Append(string.Format("課税単位CD nvarchar({0}) null default '00',", 2));
-                    sbSql.Append(string.Format("税端数処理CD nvarchar({0}) null default '00',", 2));
+                    sbSql.Append(string.Format("納期CD nvarchar({0}) null default '00',", DeliveryTimeRepository.KeyLength));
+                    sbSql.Append(string.Format("支払期限CD nvarchar({0}) null default '00',", PaymentDeadlineRepository.KeyLength));
+                    sbSql.Append(string.Format("支払方法CD nvarchar({0}) null default '00',", PaymentMethodDao.KeyLength));
+                    sbSql.Append(string.Format("課税単位CD nvarchar({0}) null default '00',", TaxUnitTable.KeyLength));
+                    sbSql.Append(string.Format("税端数処理CD nvarchar({0}) null default '00',", TaxRoundingTable.KeyLength));
 
                     //共通フィールド
-                    sbSql.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sbSql.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     sbSql.Append(" 登録日 datetime not null default getdate(),");
                     sbSql.Append(" 更新日 datetime not null default getdate(),");
                     sbSql.Append(" 削除 bit not null default 0");

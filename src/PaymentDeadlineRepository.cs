@@ -42,7 +42,7 @@ namespace ServiceInfoClient
                     sb.Append(string.Format("支払期限 nvarchar({0}) not null,", ValueLength));
 
                     //基本項目
-                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     // Both dates start at insert time; only updates move 更新日 afterwards.
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");

@@ -131,7 +131,7 @@ namespace ServiceInfoClient
 					sb.Append(" ID int IDENTITY not null primary key,");
 					sb.Append(string.Format("支払方法CD nvarchar({0}) not null unique,", KeyLength));
 					sb.Append(string.Format("支払方法 nvarchar({0}) not null,", ValueLength));
-					sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+					sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
 					sb.Append(" 登録日 datetime not null default getdate(),");
 					sb.Append(" 更新日 datetime not null default getdate(),");
 					sb.Append(" 削除 bit not null default 0");

@@ -121,7 +121,7 @@ namespace ServiceInfoClient
                     definitions_.Append("(");
                     definitions_.Append(string.Format("税端数処理CD nvarchar({0}) not null unique,", KeyLength));
                     definitions_.Append(string.Format("税端数処理 nvarchar({0}) not null,", ValueLength));
-                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     definitions_.Append(" 登録日 datetime not null default getdate(),");
                     definitions_.Append(" 更新日 datetime not null default getdate(),");
                     definitions_.Append(" 削除 bit not null default 0");

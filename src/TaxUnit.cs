@@ -120,7 +120,7 @@ namespace ServiceInfoClient
                     definitions_.Append("(");
                     definitions_.Append(string.Format("課税単位CD nvarchar({0}) not null unique,", KeyLength));
                     definitions_.Append(string.Format("課税単位 nvarchar({0}) not null,", ValueLength));
-                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     definitions_.Append(" 登録日 datetime not null default getdate(),");
                     definitions_.Append(" 更新日 datetime not null default getdate(),");
                     definitions_.Append(" 削除 bit not null default 0");
