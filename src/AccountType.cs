@@ -162,9 +162,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<AccountType> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            string 口座種別CD = Key;
-            string 口座種別 = Value;
-            return SelectRecords(Strict, 口座種別CD, 口座種別);
+            return SelectRecords(Strict, Key, Value);
         }
         public static List<AccountType> SelectRecords(bool Strict = false, string 口座種別CD = "", string 口座種別 = "")
         {

@@ -105,11 +105,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<CompanyInfo> SelectRecords(int ID = 0, string Key = "", string Value = "", bool Strict = true)
         {
-            int _ID = ID;
-            string _Key = Key;
-            string _Value = Value;
-
-            return CompanyRecordStore.SelectRecords(_ID, Strict, _Key, _Value);
+            return CompanyRecordStore.SelectRecords(ID, Strict, Key, Value);
         }
 
         /// <summary>

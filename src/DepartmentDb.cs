@@ -82,11 +82,8 @@ namespace ServiceInfoClient
 
         public static List<DepartmentRecord> SelectRecords(int ID = 0, string Key = "", string Value = "", bool Strict = true)
         {
-            int ID2 = ID;
-            string 部署CD = Key;
-            string 部署 = Value;
             // Passing -1 for 削除 means the deletion flag is not filtered.
-            return SelectRecords(ID2, Strict, 部署CD, 部署, -1);
+            return SelectRecords(ID, Strict, Key, Value, -1);
         }
 
         public static List<DepartmentRecord> SelectRecords(int ID = 0, bool Strict = false

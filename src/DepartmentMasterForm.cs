@@ -193,7 +193,6 @@ namespace ServiceInfoClient
                 else
                 {
                     row.Cells["ColumnDel"].Value = state;
-                    string val = (string)row.HeaderCell.Value;
                     row.HeaderCell.Value = state ? "D" : "";
                 }
             }

@@ -271,7 +271,6 @@ namespace ServiceInfoClient
                     r.Cells["ColumnDel"].Value = b;
 
                     //B-82-84
-                    var header = (string)r.HeaderCell.Value;
                     // The "D" row header is the only visible sign of the mark, because ColumnDel
                     // is hidden. CellValueChanged is detached around this loop so that setting
                     // ColumnDel does not also flag the row as updated.

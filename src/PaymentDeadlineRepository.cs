@@ -99,13 +99,9 @@ namespace ServiceInfoClient
         /// <returns></returns>
         public static List<PaymentDeadlineRecord> SelectRecords(int ID = 0, string Key = "", string Value = "", bool Strict = true)
         {
-            int _ID = ID;
-            string _Key = Key;
-            string _Value = Value;
-
             // Reorders the arguments to reach the overload that takes Strict second; both
             // overloads share one query path.
-            return SelectRecords(_ID, Strict, _Key, _Value);
+            return SelectRecords(ID, Strict, Key, Value);
         }
 
         /// <summary>

@@ -400,7 +400,6 @@ namespace ServiceInfoClient
 		}
 		public static bool ValidateUpdate(List<PaymentMethod> list)
 		{
-			bool b = true;
 			if (list.Count > 0)
 			{
 				foreach (PaymentMethod m in list)
@@ -410,7 +409,7 @@ namespace ServiceInfoClient
 					if (SelectRecords(0, m.Key).Count != 1) throw new SimMesException(MesCodes.DbcUnSpecifiedCode);
 				}
 			}
-			return b;
+			return true;
 		}
 		public static bool ValidateDelete(List<PaymentMethod> list)
 		{

@@ -235,7 +235,6 @@ namespace ServiceInfoClient
 
 
                 dgr.Cells["ColumnDel"].Value = delete;
-                string headerCell = (string)dgr.HeaderCell.Value;
                 dgr.HeaderCell.Value = delete ? "D" : "";
 
 

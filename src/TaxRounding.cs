@@ -164,9 +164,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<TaxRounding> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            string 税端数処理CD = Key;
-            string 税端数処理 = Value;
-            return SelectRecords(Strict, 税端数処理CD, 税端数処理);
+            return SelectRecords(Strict, Key, Value);
         }
         public static List<TaxRounding> SelectRecords(bool Strict = false, string 税端数処理CD = "", string 税端数処理 = "")
         {

@@ -159,9 +159,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<TaxUnit> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            string 課税単位CD = Key;
-            string 課税単位 = Value;
-            return SelectRecords(Strict, 課税単位CD, 課税単位);
+            return SelectRecords(Strict, Key, Value);
         }
         public static List<TaxUnit> SelectRecords(bool Strict = false, string 課税単位CD = "", string 課税単位 = "")
         {
