@@ -371,7 +371,7 @@ namespace ServiceInfoClient
             var dgv = (DataGridView)sender;
 
             //編集中背景色
-            if ((byte)topMenu.EditState != (byte)EditStates.Refference)
+            if (topMenu.EditState != EditStates.Refference)
             {
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Common2.EditColor;
             }
@@ -397,7 +397,7 @@ namespace ServiceInfoClient
             {
                 var dgv = (DataGridView)sender;
                 // Only clicks on the 引用 button column open the selection dialog.
-                if (e.ColumnIndex == (Int32)dgv.Rows[e.RowIndex].Cells["ColumnQuote"].ColumnIndex)
+                if (e.ColumnIndex == dgv.Rows[e.RowIndex].Cells["ColumnQuote"].ColumnIndex)
                 {
                     using (var frm = new ItemSelectionDialog() { })
                     {
