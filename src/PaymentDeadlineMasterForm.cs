@@ -267,10 +267,9 @@ namespace ServiceInfoClient
                 }
                 else
                 {
-                    //Flug設定[E-84]
+                    //Flug設定
                     r.Cells["ColumnDel"].Value = b;
 
-                    //B-82-84
                     // The "D" row header is the only visible sign of the mark, because ColumnDel
                     // is hidden. CellValueChanged is detached around this loop so that setting
                     // ColumnDel does not also flag the row as updated.
