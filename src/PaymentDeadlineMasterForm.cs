@@ -111,9 +111,9 @@ namespace ServiceInfoClient
         /// <param name="e"></param>
         private void topMenu_ClickRegist(object sender, EventArgsTopMenu e)
         {
-            var IList分類 = new List<PaymentDeadlineRecord>();
-            var UList分類 = new List<PaymentDeadlineRecord>();
-            var DList分類 = new List<PaymentDeadlineRecord>();
+            var insertList = new List<PaymentDeadlineRecord>();
+            var updateList = new List<PaymentDeadlineRecord>();
+            var deleteList = new List<PaymentDeadlineRecord>();
             // With an empty grid nothing is validated or saved, and the grid is not reloaded.
             if (this.dataGridViewMaster.Rows.Count > 0)
             {
@@ -135,7 +135,7 @@ namespace ServiceInfoClient
                             // becomes " 5", to match the two-character input limit set in the
                             // constructor.
                             item4D.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
-                            DList分類.Add(item4D);
+                            deleteList.Add(item4D);
                         }
                     }
                     else if ((bool)r.Cells["ColumnNew"].Value == true)
@@ -149,7 +149,7 @@ namespace ServiceInfoClient
                             item4I.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
                             item4I.Value = string.Format("{0}", r.Cells["ColumnValue"].Value);
                             item4I.登録者CD = Common2.LoginUserCD;
-                            IList分類.Add(item4I);
+                            insertList.Add(item4I);
                         }
                     }
                     else if ((bool)r.Cells["ColumnUpd"].Value == true)
@@ -161,7 +161,7 @@ namespace ServiceInfoClient
                             item4U.Key = Common2.AlignRight(string.Format("{0}", r.Cells["ColumnKey"].Value), PaymentDeadlineRepository.KeyLength, ' ');
                             item4U.Value = string.Format("{0}", r.Cells["ColumnValue"].Value);
                             item4U.登録者CD = Common2.LoginUserCD;
-                            UList分類.Add(item4U);
+                            updateList.Add(item4U);
                         }
                     }
                 }
@@ -171,12 +171,12 @@ namespace ServiceInfoClient
                     // All three validations run before any write, so a validation exception stops
                     // the save before anything is inserted, updated or deleted. The writes then go
                     // insert, update, delete.
-                    PaymentDeadlineRepository.ValidateDelete(DList分類);
-                    PaymentDeadlineRepository.ValidateInsert(IList分類);
-                    PaymentDeadlineRepository.ValidateUpdate(UList分類);
-                    PaymentDeadlineRepository.InsertRecords(IList分類);
-                    PaymentDeadlineRepository.UpdateRecords(UList分類);
-                    PaymentDeadlineRepository.DeleteRecords(DList分類);
+                    PaymentDeadlineRepository.ValidateDelete(deleteList);
+                    PaymentDeadlineRepository.ValidateInsert(insertList);
+                    PaymentDeadlineRepository.ValidateUpdate(updateList);
+                    PaymentDeadlineRepository.InsertRecords(insertList);
+                    PaymentDeadlineRepository.UpdateRecords(updateList);
+                    PaymentDeadlineRepository.DeleteRecords(deleteList);
                     // Reloading from the repository clears all New/Upd/Del flags and the "D"
                     // headers, and locks the key column again.
                     OnShown(new EventArgs());
