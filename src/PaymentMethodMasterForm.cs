@@ -58,11 +58,11 @@ namespace ServiceInfoClient
             }
 
             // Keys of stored rows are locked. Only rows added with Insert get an editable key.
-            foreach (DataGridViewRow al in dataGridViewMaster.Rows)
+            foreach (DataGridViewRow row in dataGridViewMaster.Rows)
             {
 
-                al.Cells["ColumnKey"].Style = Common2.ProtectedCellStyle();
-                al.Cells["ColumnKey"].ReadOnly = true;
+                row.Cells["ColumnKey"].Style = Common2.ProtectedCellStyle();
+                row.Cells["ColumnKey"].ReadOnly = true;
             }
 
 
