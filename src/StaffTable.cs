@@ -146,20 +146,20 @@ namespace ServiceInfoClient {
 					conn.Open();
 					SqlCeTransaction trans = conn.BeginTransaction();
 					try {
-						SqlCeCommand adapter = new SqlCeCommand();
-						adapter.Connection = conn;
-						adapter.Transaction = trans;
+						SqlCeCommand cmnd = new SqlCeCommand();
+						cmnd.Connection = conn;
+						cmnd.Transaction = trans;
 						foreach(var record in Records) {
 							// ID, 登録日, 更新日 and 削除 are left to the column defaults; the record's
 							// own dates are ignored.
 							string sql = "insert into mtbl担当者 (担当者CD,担当者,部署CD,登録者CD) values (@cd,@name,@deptcd,@regcd);";
-							adapter.CommandText = sql;
-							adapter.Parameters.Clear();
-							adapter.Parameters.AddWithValue("@cd", record.担当者CD ?? "");
-							adapter.Parameters.AddWithValue("@name", record.担当者 ?? "");
-							adapter.Parameters.AddWithValue("@deptcd", record.部署CD ?? "");
-							adapter.Parameters.AddWithValue("@regcd", record.登録者CD ?? "");
-							adapter.ExecuteNonQuery();
+							cmnd.CommandText = sql;
+							cmnd.Parameters.Clear();
+							cmnd.Parameters.AddWithValue("@cd", record.担当者CD ?? "");
+							cmnd.Parameters.AddWithValue("@name", record.担当者 ?? "");
+							cmnd.Parameters.AddWithValue("@deptcd", record.部署CD ?? "");
+							cmnd.Parameters.AddWithValue("@regcd", record.登録者CD ?? "");
+							cmnd.ExecuteNonQuery();
 						}
 						trans.Commit();
 					} catch(SqlCeException e) {
@@ -183,9 +183,9 @@ namespace ServiceInfoClient {
 					conn.Open();
 					SqlCeTransaction trans = conn.BeginTransaction();
 					try {
-						SqlCeCommand adapter = new SqlCeCommand();
-						adapter.Connection = conn;
-						adapter.Transaction = trans;
+						SqlCeCommand cmnd = new SqlCeCommand();
+						cmnd.Connection = conn;
+						cmnd.Transaction = trans;
 						foreach(var record in Records) {
 							StringBuilder sb = new StringBuilder();
 							sb.Append("update mtbl担当者 set ");
@@ -195,12 +195,12 @@ namespace ServiceInfoClient {
 							sb.Append($"更新日=getdate(), ");
 							sb.Append($"削除={Common2.BoolToInt(record.削除)} ");
 							sb.Append($"where ID={record.ID}");
-							adapter.CommandText = sb.ToString();
-							adapter.Parameters.Clear();
-							adapter.Parameters.AddWithValue("@cd", record.担当者CD ?? "");
-							adapter.Parameters.AddWithValue("@name", record.担当者 ?? "");
-							adapter.Parameters.AddWithValue("@deptcd", record.部署CD ?? "");
-							adapter.ExecuteNonQuery();
+							cmnd.CommandText = sb.ToString();
+							cmnd.Parameters.Clear();
+							cmnd.Parameters.AddWithValue("@cd", record.担当者CD ?? "");
+							cmnd.Parameters.AddWithValue("@name", record.担当者 ?? "");
+							cmnd.Parameters.AddWithValue("@deptcd", record.部署CD ?? "");
+							cmnd.ExecuteNonQuery();
 						}
 						trans.Commit();
 					} catch(SqlCeException e) {
@@ -224,12 +224,12 @@ namespace ServiceInfoClient {
 					conn.Open();
 					SqlCeTransaction trans = conn.BeginTransaction();
 					try {
-						SqlCeCommand adapter = new SqlCeCommand();
-						adapter.Connection = conn;
-						adapter.Transaction = trans;
+						SqlCeCommand cmnd = new SqlCeCommand();
+						cmnd.Connection = conn;
+						cmnd.Transaction = trans;
 						foreach(var record in Records) {
-							adapter.CommandText = $"delete from mtbl担当者 where ID={record.ID};";
-							adapter.ExecuteNonQuery();
+							cmnd.CommandText = $"delete from mtbl担当者 where ID={record.ID};";
+							cmnd.ExecuteNonQuery();
 						}
 						trans.Commit();
 					} catch(SqlCeException e) {
