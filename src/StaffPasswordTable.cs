@@ -186,8 +186,7 @@ namespace ServiceInfoClient
 
                         foreach (var r in Records)
                         {
-                            var sql = "insert into stblパスワード (担当者CD,PSS) values(@code,@pss);";
-                            cmd.CommandText = sql;
+                            cmd.CommandText = "insert into stblパスワード (担当者CD,PSS) values(@code,@pss);";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@code", r.担当者CD ?? string.Empty);
                             cmd.Parameters.AddWithValue("@pss", r.Password ?? string.Empty);
@@ -280,8 +279,7 @@ namespace ServiceInfoClient
 
                         foreach (var r in Records)
                         {
-                            var sql = "delete from stblパスワード where 担当者CD=@code;";
-                            cmd.CommandText = sql;
+                            cmd.CommandText = "delete from stblパスワード where 担当者CD=@code;";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@code", r.担当者CD ?? string.Empty);
                             cmd.ExecuteNonQuery();

@@ -152,8 +152,7 @@ namespace ServiceInfoClient {
 						foreach(var record in Records) {
 							// ID, 登録日, 更新日 and 削除 are left to the column defaults; the record's
 							// own dates are ignored.
-							string sql = "insert into mtbl担当者 (担当者CD,担当者,部署CD,登録者CD) values (@cd,@name,@deptcd,@regcd);";
-							cmnd.CommandText = sql;
+							cmnd.CommandText = "insert into mtbl担当者 (担当者CD,担当者,部署CD,登録者CD) values (@cd,@name,@deptcd,@regcd);";
 							cmnd.Parameters.Clear();
 							cmnd.Parameters.AddWithValue("@cd", record.担当者CD ?? "");
 							cmnd.Parameters.AddWithValue("@name", record.担当者 ?? "");
