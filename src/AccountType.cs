@@ -121,7 +121,7 @@ namespace ServiceInfoClient
                     definitions_.Append("(");
                     definitions_.Append(string.Format("口座種別CD nvarchar({0}) not null unique,", KeyLength));
                     definitions_.Append(string.Format("口座種別 nvarchar({0}) not null,", ValueLength));
-                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+                    definitions_.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
                     definitions_.Append(" 登録日 datetime not null default getdate(),");
                     definitions_.Append(" 更新日 datetime not null default getdate(),");
                     definitions_.Append(" 削除 bit not null default 0");
@@ -162,9 +162,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<AccountType> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            string 口座種別CD = Key;
-            string 口座種別 = Value;
-            return SelectRecords(Strict, 口座種別CD, 口座種別);
+            return SelectRecords(Strict, Key, Value);
         }
         public static List<AccountType> SelectRecords(bool Strict = false, string 口座種別CD = "", string 口座種別 = "")
         {

@@ -131,7 +131,7 @@ namespace ServiceInfoClient
 					sb.Append(" ID int IDENTITY not null primary key,");
 					sb.Append(string.Format("支払方法CD nvarchar({0}) not null unique,", KeyLength));
 					sb.Append(string.Format("支払方法 nvarchar({0}) not null,", ValueLength));
-					sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", 4));
+					sb.Append(string.Format("登録者CD nvarchar({0}) not null default '9999',", StaffTable.KeyLength));
 					sb.Append(" 登録日 datetime not null default getdate(),");
 					sb.Append(" 更新日 datetime not null default getdate(),");
 					sb.Append(" 削除 bit not null default 0");
@@ -400,7 +400,6 @@ namespace ServiceInfoClient
 		}
 		public static bool ValidateUpdate(List<PaymentMethod> list)
 		{
-			bool b = true;
 			if (list.Count > 0)
 			{
 				foreach (PaymentMethod m in list)
@@ -410,7 +409,7 @@ namespace ServiceInfoClient
 					if (SelectRecords(0, m.Key).Count != 1) throw new SimMesException(MesCodes.DbcUnSpecifiedCode);
 				}
 			}
-			return b;
+			return true;
 		}
 		public static bool ValidateDelete(List<PaymentMethod> list)
 		{
