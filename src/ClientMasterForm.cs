@@ -39,8 +39,8 @@ namespace ServiceInfoClient
             InitializeComponent();
 
             // 最大文字数
-            this.ColumnKey.MaxInputLength = m0009C.KeyLength;
-            this.ColumnValue.MaxInputLength = m0009C.ValueLength;
+            this.ColumnKey.MaxInputLength = TradingPartnerRepository.KeyLength;
+            this.ColumnValue.MaxInputLength = TradingPartnerRepository.ValueLength;
             this.ColumnDept.MaxInputLength = 100;
             this.ColumnPerson.MaxInputLength = 20;
             this.ColumnZip.MaxInputLength = 8;
@@ -74,7 +74,7 @@ namespace ServiceInfoClient
         {
             this.dataGridViewMaster.Rows.Clear();
 
-            foreach (var row in m0009C.SelectRecords())
+            foreach (var row in TradingPartnerRepository.SelectRecords())
             {
                 DataGridViewRow dgvRow = new DataGridViewRow();
                 dgvRow.CreateCells(this.dataGridViewMaster);
@@ -185,13 +185,13 @@ namespace ServiceInfoClient
                 try
                 {
                     // 登録チェック処理
-                    m0009C.ValidateDelete(deleteCollection);
-                    m0009C.ValidateInsert(insertCollection);
-                    m0009C.ValidateUpdate(updateCollection);
+                    TradingPartnerRepository.ValidateDelete(deleteCollection);
+                    TradingPartnerRepository.ValidateInsert(insertCollection);
+                    TradingPartnerRepository.ValidateUpdate(updateCollection);
                     // 登録処理
-                    m0009C.InsertRecords(insertCollection);
-                    m0009C.UpdateRecords(updateCollection);
-                    m0009C.DeleteRecords(deleteCollection);
+                    TradingPartnerRepository.InsertRecords(insertCollection);
+                    TradingPartnerRepository.UpdateRecords(updateCollection);
+                    TradingPartnerRepository.DeleteRecords(deleteCollection);
 
                     // フォームの再表示
                     OnShown(new EventArgs());

@@ -48,7 +48,7 @@ namespace ServiceInfoClient
                 ServiceInfoRecord Item1 = Items1?.Count > 0 ? Items1.First() : new ServiceInfoRecord();
                 // The card keeps only the billing party's name and address; its billing terms
                 // come from the partner master by its code.
-                TradingPartner billing = m0009C.SelectRecords(0, Item1.請求先.取引先CD).FirstOrDefault(p => p.取引先CD == Item1.請求先.取引先CD) ?? Item1.請求先;
+                TradingPartner billing = TradingPartnerRepository.SelectRecords(0, Item1.請求先.取引先CD).FirstOrDefault(p => p.取引先CD == Item1.請求先.取引先CD) ?? Item1.請求先;
                 String tax_unitCD = billing?.課税単位CD;
                 // Each billing term left null or empty on the billing party, or with no record
                 // found, takes the company default. First() throws if the company table has no

@@ -131,7 +131,7 @@ namespace ServiceInfoClient
                     createTables.Add(new function(UnitCategoryTable.CreateTable));
                     createTables.Add(new function(EstimateValidityRepository.CreateTable));
                     createTables.Add(new function(DeliveryTimeRepository.CreateTable));
-                    createTables.Add(new function(m0009C.CreateTable));
+                    createTables.Add(new function(TradingPartnerRepository.CreateTable));
                     createTables.Add(new function(PartNumberRepository.CreateTable));
                     createTables.Add(new function(UnitRepository.CreateTable));
                     createTables.Add(new function(MakerRepository.CreateTable));

@@ -26,7 +26,7 @@ namespace ServiceInfoClient
 
         private void buttonSearch_Click(object sender, EventArgs e)
         {
-            Items = m0009C.SelectRecords(0, textBoxCD.Text, textBox取引先.Text, false);
+            Items = TradingPartnerRepository.SelectRecords(0, textBoxCD.Text, textBox取引先.Text, false);
             dataGridViewPartner.DataSource = new BindingSource(Items, string.Empty);
         }
 

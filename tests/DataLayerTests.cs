@@ -80,21 +80,21 @@ namespace ServiceInfoClient.Tests
             TestDb.CreateDb();
             var partner = new TradingPartner { 取引先CD = "C001", 取引先 = "株式会社サンプル", 得意先 = true, 納期CD = "0001" };
             var list = new List<TradingPartner> { partner };
-            m0009C.ValidateInsert(list);
-            m0009C.InsertRecords(list);
-            Assert.Equal(MesCodes.DbcExistCode, TestDb.Refused(() => m0009C.ValidateInsert(list)));
+            TradingPartnerRepository.ValidateInsert(list);
+            TradingPartnerRepository.InsertRecords(list);
+            Assert.Equal(MesCodes.DbcExistCode, TestDb.Refused(() => TradingPartnerRepository.ValidateInsert(list)));
 
-            var saved = m0009C.SelectRecords(0, "C001").Single();
+            var saved = TradingPartnerRepository.SelectRecords(0, "C001").Single();
             Assert.True(saved.得意先);
             Assert.False(saved.請求先);
             Assert.NotEqual("", saved.納期);
             saved.取引先 = "サンプル商事";
-            m0009C.UpdateRecords(new List<TradingPartner> { saved });
-            Assert.Equal("サンプル商事", m0009C.SelectRecords(0, "", "商事", false).Single().取引先);
+            TradingPartnerRepository.UpdateRecords(new List<TradingPartner> { saved });
+            Assert.Equal("サンプル商事", TradingPartnerRepository.SelectRecords(0, "", "商事", false).Single().取引先);
 
-            m0009C.ValidateDelete(new List<TradingPartner> { saved });
-            m0009C.DeleteRecords(new List<TradingPartner> { saved });
-            Assert.Empty(m0009C.SelectRecords());
+            TradingPartnerRepository.ValidateDelete(new List<TradingPartner> { saved });
+            TradingPartnerRepository.DeleteRecords(new List<TradingPartner> { saved });
+            Assert.Empty(TradingPartnerRepository.SelectRecords());
         }
     }
 }

@@ -151,7 +151,7 @@ namespace ServiceInfoClient.Tests
         public void ClientScreenSavesPartnerCodesReadBackWithNames()
         {
             TestDb.Use(DeliveryTimeRepository.CreateTable, PaymentDeadlineRepository.CreateTable, PaymentMethodDao.CreateTable,
-                TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable, m0009C.CreateTable);
+                TaxUnitTable.CreateTable, TaxRoundingTable.CreateTable, TradingPartnerRepository.CreateTable);
             using (var f = ClientMasterForm.GetInstance())
             {
                 AddRow(f, ("ColumnKey", "C001"), ("ColumnValue", "テスト商事"), ("ColumnTel", "03-0000-0000"), ("ColumnCustomer", true));
@@ -162,7 +162,7 @@ namespace ServiceInfoClient.Tests
                 }
                 Regist(f);
             }
-            var c = m0009C.SelectRecords(0, "C001", "", true).Single();
+            var c = TradingPartnerRepository.SelectRecords(0, "C001", "", true).Single();
             Assert.Equal(("テスト商事", "03-0000-0000", true, false), (c.取引先, c.取引先TEL, c.得意先, c.請求先));
             Assert.Equal(new[] { "受注後2週間", "末締め翌月末日", "銀行振込", "伝票単位", "切り下げ" },
                 new[] { c.納期, c.支払期限, c.支払方法, c.課税単位, c.税端数処理 });

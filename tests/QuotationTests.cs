@@ -217,7 +217,7 @@ namespace ServiceInfoClient.Tests
         {
             TestDb.CreateDb();
             var partner = new TradingPartner { 取引先CD = "P001", 取引先 = "請求先株式会社", 請求先 = true, 支払方法CD = "01" };
-            m0009C.InsertRecords(new List<TradingPartner> { partner });
+            TradingPartnerRepository.InsertRecords(new List<TradingPartner> { partner });
             var estimate = new Estimate { 情報NO = Card("P001").情報NO };
             RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
             PartUsageRecords.InsertRecords(new[] { 101, 106, 112 }.Select(p => new EstimateDetail { 見積NO = estimate.見積NO, 数量 = 1, 単価 = p }).ToList());
@@ -226,10 +226,10 @@ namespace ServiceInfoClient.Tests
             foreach (var (unit, rounding, tax) in new[] { ("00", "00", 25m), ("00", "01", 27m), ("00", "02", 24m),
                                                          ("01", "00", 26m), ("01", "01", 26m), ("01", "02", 25m) })
             {
-                partner = m0009C.SelectRecords(0, "P001").Single();
+                partner = TradingPartnerRepository.SelectRecords(0, "P001").Single();
                 partner.課税単位CD = unit;
                 partner.税端数処理CD = rounding;
-                m0009C.UpdateRecords(new List<TradingPartner> { partner });
+                TradingPartnerRepository.UpdateRecords(new List<TradingPartner> { partner });
                 var header = PrintHeader(estimate);
                 Assert.Equal((unit, rounding, tax, 319m + tax, "銀行振込"),
                     (unit, rounding, (decimal)header["消費税"], (decimal)header["合計"], (string)header["支払方法"]));

@@ -16,7 +16,7 @@ namespace ServiceInfoClient.Tests
         public ServiceCardFormTests()
         {
             TestDb.CreateDb();
-            m0009C.InsertRecords(new List<TradingPartner> {
+            TradingPartnerRepository.InsertRecords(new List<TradingPartner> {
                 new TradingPartner { 取引先CD = "C001", 取引先 = "東京商事", 取引先部署 = "購買部" },
                 new TradingPartner { 取引先CD = "C002", 取引先 = "大阪工業", 取引先TEL = "06-1111-2222" } });
             card = ServiceCardForm.GetInstance();

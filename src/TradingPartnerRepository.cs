@@ -8,7 +8,7 @@ namespace ServiceInfoClient
     /// <summary>
     /// 取引先データ（mtbl取引先）に対する各種操作（CRUD）を行うクラス
     /// </summary>
-    public class m0009C
+    public class TradingPartnerRepository
     {
         #region 定数定義
         /// <summary>
