@@ -416,7 +416,7 @@ namespace ServiceInfoClient
                         throw new SimMesException(MesCodes.RecordSystemCodeError);
 
                     // An entry still referenced by other records cannot be removed.
-                    var relatedRecords = RelatedRecordRepositoryA.SelectRecords(納期CD: record.Key);
+                    var relatedRecords = EstimateRepository.SelectRecords(納期CD: record.Key);
                     if (relatedRecords.Count > 0)
                         throw new SimMesException(MesCodes.RecordDependencyError);
                 }

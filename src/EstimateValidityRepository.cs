@@ -514,7 +514,7 @@ namespace ServiceInfoClient
 
                     // A code still referenced by related records, found by exact match, is blocked
                     // from deletion.
-                    if (RelatedRecordRepositoryA.SelectRecords(見積有効期限CD: Rec.Key, Strict: true).Count > 0)
+                    if (EstimateRepository.SelectRecords(見積有効期限CD: Rec.Key, Strict: true).Count > 0)
                     {
                         throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                     }

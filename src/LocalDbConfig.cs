@@ -145,7 +145,7 @@ namespace ServiceInfoClient
                     createTables.Add(new function(FailureCauseRepository.CreateTable));
                     createTables.Add(new function(TestResultRepository.CreateTable));
                     createTables.Add(new function(ServiceInfoRepository.CreateTable));
-                    createTables.Add(new function(RelatedRecordRepositoryA.CreateTable));
+                    createTables.Add(new function(EstimateRepository.CreateTable));
                     createTables.Add(new function(PartUsageRecords.CreateTable));
                     createTables.Add(new function(ServiceReportTable.CreateTable));
                     createTables.Add(new function(WorkContentRepository.CreateTable));

@@ -34,7 +34,7 @@ namespace ServiceInfoClient
                     CommandText.Append(" ID int IDENTITY not null primary key,");
                     CommandText.Append(string.Format("作業管理NO nvarchar({0}) not null unique,", KeyLength));
                     CommandText.Append(string.Format("親作業管理NO nvarchar({0}) null,", KeyLength));
-                    CommandText.Append(string.Format("見積NO nvarchar({0}) not null,", RelatedRecordRepositoryA.KeyLength));
+                    CommandText.Append(string.Format("見積NO nvarchar({0}) not null,", EstimateRepository.KeyLength));
                     CommandText.Append(" 階層 int not null default 0,");
                     CommandText.Append(" 行NO int not null default 0,");
                     CommandText.Append(" 作業項目NO nvarchar(10) null,");

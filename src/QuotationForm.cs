@@ -37,7 +37,7 @@ namespace ServiceInfoClient
             SetList(comboBox納期, DeliveryTimeRepository.SelectRecords());
 
             /// 最新の見積を表示 (見積NO の降順)
-            ShowRecord(RelatedRecordRepositoryA.SelectRecords().Take(1).ToList());
+            ShowRecord(EstimateRepository.SelectRecords().Take(1).ToList());
             topMenu_EditStatusChanged(topMenu, new EventArgsTopMenu());
         }
 
@@ -340,11 +340,11 @@ namespace ServiceInfoClient
             {
                 if (e.EditState == EditStates.New)
                 {
-                    RelatedRecordRepositoryA.ValidateInsert(list);
+                    EstimateRepository.ValidateInsert(list);
                 }
                 else
                 {
-                    RelatedRecordRepositoryA.ValidateUpdate(list);
+                    EstimateRepository.ValidateUpdate(list);
                 }
                 // 子の明細を持つ行の削除は確認の上、子ごと削除する
                 try
@@ -363,17 +363,17 @@ namespace ServiceInfoClient
                 if (e.EditState == EditStates.New)
                 {
                     // 見積NO は InsertRecords が採番して Record に入れる
-                    RelatedRecordRepositoryA.InsertRecords(list);
+                    EstimateRepository.InsertRecords(list);
                 }
                 else
                 {
-                    RelatedRecordRepositoryA.UpdateRecords(list);
+                    EstimateRepository.UpdateRecords(list);
                 }
                 newItems.ForEach(itm => itm.見積NO = Record.見積NO);
                 PartUsageRecords.InsertRecords(newItems);
                 PartUsageRecords.DeleteRecords(delItems);
                 PartUsageRecords.UpdateRecords(updItems);
-                ShowRecord(RelatedRecordRepositoryA.SelectRecords(0, Record.見積NO));
+                ShowRecord(EstimateRepository.SelectRecords(0, Record.見積NO));
             }
             catch (SimMes.SimMesException ex)
             {
@@ -389,8 +389,8 @@ namespace ServiceInfoClient
             {
                 // 新規の取消は最新の見積へ戻る
                 ShowRecord(string.IsNullOrEmpty(Record.見積NO) ?
-                    RelatedRecordRepositoryA.SelectRecords().Take(1).ToList() :
-                    RelatedRecordRepositoryA.SelectRecords(0, Record.見積NO), true);
+                    EstimateRepository.SelectRecords().Take(1).ToList() :
+                    EstimateRepository.SelectRecords(0, Record.見積NO), true);
             }
         }
 
@@ -412,7 +412,7 @@ namespace ServiceInfoClient
                 {
                     try
                     {
-                        RelatedRecordRepositoryA.ValidateDelete(list);
+                        EstimateRepository.ValidateDelete(list);
                     }
                     catch (SimMes.SimMesException)
                     {
@@ -422,8 +422,8 @@ namespace ServiceInfoClient
                         }
                     }
                     PartUsageRecords.DeleteRecords(Items);
-                    RelatedRecordRepositoryA.DeleteRecords(list);
-                    ShowRecord(RelatedRecordRepositoryA.SelectRecords().Take(1).ToList(), true);
+                    EstimateRepository.DeleteRecords(list);
+                    ShowRecord(EstimateRepository.SelectRecords().Take(1).ToList(), true);
                 }
                 catch (SimMes.SimMesException ex)
                 {
@@ -437,7 +437,7 @@ namespace ServiceInfoClient
         {
             if (!string.IsNullOrEmpty(Record.見積NO))
             {
-                ShowRecord(RelatedRecordRepositoryA.SelectRecords(0, Record.見積NO));
+                ShowRecord(EstimateRepository.SelectRecords(0, Record.見積NO));
             }
         }
 
@@ -453,7 +453,7 @@ namespace ServiceInfoClient
                 SimMes.Show(SimMes.MesCodes.NotInputQuoteKey, this);
                 return;
             }
-            if (!ShowRecord(RelatedRecordRepositoryA.SelectRecords(0, key)))
+            if (!ShowRecord(EstimateRepository.SelectRecords(0, key)))
             {
                 e.Result = DialogResult.Cancel;
                 SimMes.Show(SimMes.MesCodes.RecordNotFoundError, this);
@@ -465,7 +465,7 @@ namespace ServiceInfoClient
         /// </summary>
         private void Page(Func<List<Estimate>, Estimate> pick)
         {
-            var rec = pick(RelatedRecordRepositoryA.SelectRecords());
+            var rec = pick(EstimateRepository.SelectRecords());
             if (rec != null) ShowRecord(new List<Estimate>() { rec });
         }
 

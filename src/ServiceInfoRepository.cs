@@ -943,7 +943,7 @@ namespace ServiceInfoClient
                 {
                     // Both lookups are exact matches on the same number, stored under a different
                     // column name in each table.
-                    if (RelatedRecordRepositoryA.SelectRecords(Strict:true, サービスNO: obj.情報NO).Count>0)
+                    if (EstimateRepository.SelectRecords(Strict:true, サービスNO: obj.情報NO).Count>0)
                     {
                         throw new SimMesException(MesCodes.RecordDependencyError);
                     }

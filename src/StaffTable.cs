@@ -295,7 +295,7 @@ namespace ServiceInfoClient {
 					if(hits1.Count > 0) {
 						throw new SimMesException(MesCodes.RecordDependencyError);
 					}
-					var hits2 = RelatedRecordRepositoryA.SelectRecords(0, true, "", "", record.Key);
+					var hits2 = EstimateRepository.SelectRecords(0, true, "", "", record.Key);
 					if(hits2.Count > 0) {
 						throw new SimMesException(MesCodes.RecordDependencyError);
 					}

@@ -47,7 +47,7 @@ namespace ServiceInfoClient.Tests
 
             // found by the number of its quotation
             var estimate = new Estimate { 情報NO = card.情報NO };
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             Assert.Equal(card.情報NO, ServiceInfoRepository.SelectRecords(Strict: true, 見積NO: estimate.見積NO).Single().情報NO);
         }
 
@@ -56,9 +56,9 @@ namespace ServiceInfoClient.Tests
         {
             TestDb.CreateDb();
             var estimate = new Estimate { 情報NO = "0000000001", 見積日 = "2024/02/01" };
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             Assert.Equal("0000000001", estimate.見積NO);
-            Assert.Single(RelatedRecordRepositoryA.SelectRecords(Strict: true, サービスNO: "0000000001"));
+            Assert.Single(EstimateRepository.SelectRecords(Strict: true, サービスNO: "0000000001"));
 
             var line = new EstimateDetail { 見積NO = estimate.見積NO, 品名 = "ユニット", 数量 = 2, 単価 = 1500 };
             PartUsageRecords.InsertRecords(new List<EstimateDetail> { line });

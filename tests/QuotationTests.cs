@@ -50,7 +50,7 @@ namespace ServiceInfoClient.Tests
         {
             TestDb.CreateDb();
             var estimate = new Estimate();
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             var lines = new[] { "A", "B" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 行NO = i, 作業項目NO = "000" + (i + 1), 品名 = n }).ToList();
             PartUsageRecords.InsertRecords(lines);
             PartUsageRecords.InsertRecords(new[] { "a1", "a2" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = lines[0].作業管理NO,
@@ -204,12 +204,12 @@ namespace ServiceInfoClient.Tests
             Assert.Equal(3, printed);
 
             // Remove: the quotation is refused while it has lines; deleting its top lines takes their sub-line with them
-            var estimate = RelatedRecordRepositoryA.SelectRecords(0, "0000000001");
+            var estimate = EstimateRepository.SelectRecords(0, "0000000001");
             var lines = PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
-            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => RelatedRecordRepositoryA.ValidateDelete(estimate)));
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => EstimateRepository.ValidateDelete(estimate)));
             PartUsageRecords.DeleteRecords(lines);
             Assert.Empty(PartUsageRecords.SelectRecords(Strict: true, 見積NO: "0000000001"));
-            RelatedRecordRepositoryA.ValidateDelete(estimate);
+            EstimateRepository.ValidateDelete(estimate);
         }
 
         [Fact]
@@ -219,7 +219,7 @@ namespace ServiceInfoClient.Tests
             var partner = new TradingPartner { 取引先CD = "P001", 取引先 = "請求先株式会社", 請求先 = true, 支払方法CD = "01" };
             TradingPartnerRepository.InsertRecords(new List<TradingPartner> { partner });
             var estimate = new Estimate { 情報NO = Card("P001").情報NO };
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             PartUsageRecords.InsertRecords(new[] { 101, 106, 112 }.Select(p => new EstimateDetail { 見積NO = estimate.見積NO, 数量 = 1, 単価 = p }).ToList());
 
             // at 8 %: per line 8.08 + 8.48 + 8.96, per slip 319 × 0.08 = 25.52

@@ -105,7 +105,7 @@ namespace ServiceInfoClient.Tests
             Assert.Equal("大阪工業", saved.得意先.取引先);
             Assert.Equal("C002", saved.請求先.取引先CD);
 
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { new Estimate { 情報NO = saved.情報NO, 見積日 = "2024/05/01" } });
+            EstimateRepository.InsertRecords(new List<Estimate> { new Estimate { 情報NO = saved.情報NO, 見積日 = "2024/05/01" } });
             Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => ServiceInfoRepository.ValidateDelete(new List<ServiceInfoRecord> { saved })));
         }
     }

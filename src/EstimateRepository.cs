@@ -9,7 +9,7 @@ namespace ServiceInfoClient
     /// 見積（ヘッダ）データ（tbl見積）に対する各種操作を行うクラス
     /// 見積はサービスNO（サービス情報の情報NO）でサービス情報に関連付く
     /// </summary>
-    public class RelatedRecordRepositoryA
+    public class EstimateRepository
     {
         #region 定数定義
         /// <summary>
