@@ -76,7 +76,7 @@ namespace ServiceInfoClient
                 List<TaxRate> Items2 = TaxRateRepository.SelectRecords(適用日E: DateTime.Now.ToShortDateString());
                 // Falls back to a fixed rate when no rate is found for today's date.
                 decimal tax = Items2?.Count > 0 ? Items2.First().税率 : 0.08m;
-                List<EstimateDetail> Items3 = PartUsageRecords.SelectRecords(見積NO: Item.見積NO);
+                List<EstimateDetail> Items3 = EstimateDetailRepository.SelectRecords(見積NO: Item.見積NO);
                 decimal sales = Items3.Sum(itm => itm.金額);
                 decimal vat = 0;
                 // Code "00" taxes each line and sums the rounded amounts; any other code taxes the
@@ -170,7 +170,7 @@ namespace ServiceInfoClient
                 reportViewer.LocalReport.DataSources.Add(rds2);
 
                 var dt_detail = new ds0001サービス情報.見積詳細DataTable();
-                foreach (EstimateDetail detail_Item in PartUsageRecords.SelectRecords(見積NO: Item.見積NO, 削除: 0))
+                foreach (EstimateDetail detail_Item in EstimateDetailRepository.SelectRecords(見積NO: Item.見積NO, 削除: 0))
                 {
                     dt_detail.Rows.Add(
                             detail_Item.行NO,

@@ -390,7 +390,7 @@ namespace ServiceInfoClient
             {
                 foreach (Estimate Rec in Records)
                 {
-                    if (PartUsageRecords.SelectRecords(Strict: true, 見積NO: Rec.見積NO).Count > 0) throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
+                    if (EstimateDetailRepository.SelectRecords(Strict: true, 見積NO: Rec.見積NO).Count > 0) throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                 }
             }
             return Result;

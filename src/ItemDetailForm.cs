@@ -107,7 +107,7 @@ namespace ServiceInfoClient
                 // estimate. It displays the item number and carries the management number as its
                 // value.
                 comboBox項目No.DataSource = new BindingSource(
-                    PartUsageRecords.SelectRecords(0, true, Record.Level, -1, @"", @"", @"", Record.見積NO,
+                    EstimateDetailRepository.SelectRecords(0, true, Record.Level, -1, @"", @"", @"", Record.見積NO,
                     @"", @"", @"", @"", @"", @"", @"", @"", @"", -1)
                     , string.Empty);
                 // The index is cleared before the handler is attached, so binding the data source
@@ -163,7 +163,7 @@ namespace ServiceInfoClient
                 {
                     // The rows shown are the children one level below the chosen management number
                     // in the same estimate.
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
                     var ownr = ct.SelectedItem as EstimateDetail;
                     // The header record follows the entry chosen in the combo box, so rows added
@@ -659,7 +659,7 @@ namespace ServiceInfoClient
                 {
                     try
                     {
-                        PartUsageRecords.ValidateDelete(Items);
+                        EstimateDetailRepository.ValidateDelete(Items);
                     }
                     catch (SimMes.SimMesException)
                     {
@@ -669,7 +669,7 @@ namespace ServiceInfoClient
                             throw;
                         }
                     }
-                    PartUsageRecords.DeleteRecords(Items);
+                    EstimateDetailRepository.DeleteRecords(Items);
                     Items = new List<EstimateDetail>();
                     OnShown(new EventArgs());
                 }
@@ -695,8 +695,8 @@ namespace ServiceInfoClient
                         // mode it comes from the parent record.
                         itm.見積NO = textBox見積No.Text;
                     });
-                    PartUsageRecords.ValidateInsert(newItems);
-                    PartUsageRecords.InsertRecords(newItems);
+                    EstimateDetailRepository.ValidateInsert(newItems);
+                    EstimateDetailRepository.InsertRecords(newItems);
                     Items = newItems;
                 }
                 else if (e.EditState == EditStates.Edit)
@@ -735,7 +735,7 @@ namespace ServiceInfoClient
                     // rethrows to the outer catch, which shows the message and cancels.
                     try
                     {
-                        PartUsageRecords.ValidateDelete(delItems);
+                        EstimateDetailRepository.ValidateDelete(delItems);
                     }
                     catch (SimMes.SimMesException)
                     {
@@ -747,14 +747,14 @@ namespace ServiceInfoClient
                     }
                     // All validations run before any write. A validation failure therefore leaves
                     // the database untouched, and Items keeps its flags for another attempt.
-                    PartUsageRecords.ValidateInsert(newItems);
-                    PartUsageRecords.ValidateUpdate(updItems);
-                    PartUsageRecords.InsertRecords(newItems);
-                    PartUsageRecords.DeleteRecords(delItems);
-                    PartUsageRecords.UpdateRecords(updItems);
+                    EstimateDetailRepository.ValidateInsert(newItems);
+                    EstimateDetailRepository.ValidateUpdate(updItems);
+                    EstimateDetailRepository.InsertRecords(newItems);
+                    EstimateDetailRepository.DeleteRecords(delItems);
+                    EstimateDetailRepository.UpdateRecords(updItems);
                     // This reloads the children from the database, one level below the parent
                     // record, so the grid shows stored values and cleared flags.
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);//更新されたデータを抽出
                 }
                 OnShown(new EventArgs());
@@ -778,7 +778,7 @@ namespace ServiceInfoClient
                 }
                 else
                 {
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
                 }
                 OnShown(new EventArgs());
@@ -792,7 +792,7 @@ namespace ServiceInfoClient
                     !string.IsNullOrEmpty(textBox見積No.Text) &&
                     comboBox項目No.SelectedIndex > -1)
             {
-                Items = PartUsageRecords.SelectRecords(0, false, -1, -1, @"", @"", (string)comboBox項目No.SelectedValue, Record.見積NO,
+                Items = EstimateDetailRepository.SelectRecords(0, false, -1, -1, @"", @"", (string)comboBox項目No.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
 
                 OnShown(new EventArgs());

@@ -146,7 +146,7 @@ namespace ServiceInfoClient
                     createTables.Add(new function(TestResultRepository.CreateTable));
                     createTables.Add(new function(ServiceInfoRepository.CreateTable));
                     createTables.Add(new function(EstimateRepository.CreateTable));
-                    createTables.Add(new function(PartUsageRecords.CreateTable));
+                    createTables.Add(new function(EstimateDetailRepository.CreateTable));
                     createTables.Add(new function(ServiceReportTable.CreateTable));
                     createTables.Add(new function(WorkContentRepository.CreateTable));
                     createTables.Add(new function(WorkClassificationStore.CreateTable));

@@ -401,7 +401,7 @@ namespace ServiceInfoClient
                 {
                     // Any part usage row found for this maker code blocks the delete. The first
                     // such maker throws, so later ones are not checked.
-                    if (PartUsageRecords.SelectRecords(0, true, -1, -1, "", "", "", "", "", "", "", "", "", R.Key, "", "", "", -1).Count > 0)
+                    if (EstimateDetailRepository.SelectRecords(0, true, -1, -1, "", "", "", "", "", "", "", "", "", R.Key, "", "", "", -1).Count > 0)
                     {
                         throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                     }

@@ -571,7 +571,7 @@ namespace ServiceInfoClient
 
 
         /// <summary>
-        /// A part still used in PartUsageRecords blocks the whole delete with
+        /// A part still used in EstimateDetailRepository blocks the whole delete with
         /// RecordDependencyError, and nothing is removed.
         /// </summary>
         public static bool ValidateDelete(List<PartNumber> Records)
@@ -582,7 +582,7 @@ namespace ServiceInfoClient
             {
                 foreach (PartNumber v in Records)
                 {
-                    if (PartUsageRecords.SelectRecords(品番: v.Key, Strict: true).Count > 0)
+                    if (EstimateDetailRepository.SelectRecords(品番: v.Key, Strict: true).Count > 0)
                     {
                         throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                     }

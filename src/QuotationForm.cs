@@ -49,7 +49,7 @@ namespace ServiceInfoClient
             if (list.Count == 0 && !blank) return false;
             Record = list.FirstOrDefault() ?? new Estimate();
             Items = string.IsNullOrEmpty(Record.見積NO) ? new List<EstimateDetail>() :
-                PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: Record.見積NO);
+                EstimateDetailRepository.SelectRecords(Strict: true, Level: 0, 見積NO: Record.見積NO);
             OnShown(new EventArgs());
             return list.Count > 0;
         }
@@ -349,7 +349,7 @@ namespace ServiceInfoClient
                 // 子の明細を持つ行の削除は確認の上、子ごと削除する
                 try
                 {
-                    PartUsageRecords.ValidateDelete(delItems);
+                    EstimateDetailRepository.ValidateDelete(delItems);
                 }
                 catch (SimMes.SimMesException)
                 {
@@ -358,8 +358,8 @@ namespace ServiceInfoClient
                         throw;
                     }
                 }
-                PartUsageRecords.ValidateInsert(newItems);
-                PartUsageRecords.ValidateUpdate(updItems);
+                EstimateDetailRepository.ValidateInsert(newItems);
+                EstimateDetailRepository.ValidateUpdate(updItems);
                 if (e.EditState == EditStates.New)
                 {
                     // 見積NO は InsertRecords が採番して Record に入れる
@@ -370,9 +370,9 @@ namespace ServiceInfoClient
                     EstimateRepository.UpdateRecords(list);
                 }
                 newItems.ForEach(itm => itm.見積NO = Record.見積NO);
-                PartUsageRecords.InsertRecords(newItems);
-                PartUsageRecords.DeleteRecords(delItems);
-                PartUsageRecords.UpdateRecords(updItems);
+                EstimateDetailRepository.InsertRecords(newItems);
+                EstimateDetailRepository.DeleteRecords(delItems);
+                EstimateDetailRepository.UpdateRecords(updItems);
                 ShowRecord(EstimateRepository.SelectRecords(0, Record.見積NO));
             }
             catch (SimMes.SimMesException ex)
@@ -421,7 +421,7 @@ namespace ServiceInfoClient
                             throw;
                         }
                     }
-                    PartUsageRecords.DeleteRecords(Items);
+                    EstimateDetailRepository.DeleteRecords(Items);
                     EstimateRepository.DeleteRecords(list);
                     ShowRecord(EstimateRepository.SelectRecords().Take(1).ToList(), true);
                 }

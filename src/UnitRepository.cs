@@ -436,7 +436,7 @@ namespace ServiceInfoClient
                     // 指定コードが部品使用記録・品番で使用されていないか([Error])
                     // 単位アナライザβで追加
                     if (
-                        PartUsageRecords.SelectRecords(0, true, -1, -1, "", "", "", "", "", "", "", "", "", "", "", "", r.Key, -1).Count > 0) throw new SimMesException(MesCodes.RecordDependencyError);
+                        EstimateDetailRepository.SelectRecords(0, true, -1, -1, "", "", "", "", "", "", "", "", "", "", "", "", r.Key, -1).Count > 0) throw new SimMesException(MesCodes.RecordDependencyError);
                     // Also rejects it when a part number refers to the unit code. The first check
                     // to hit throws, so the second is never reached.
                     if (

@@ -61,17 +61,17 @@ namespace ServiceInfoClient.Tests
             Assert.Single(EstimateRepository.SelectRecords(Strict: true, サービスNO: "0000000001"));
 
             var line = new EstimateDetail { 見積NO = estimate.見積NO, 品名 = "ユニット", 数量 = 2, 単価 = 1500 };
-            PartUsageRecords.InsertRecords(new List<EstimateDetail> { line });
+            EstimateDetailRepository.InsertRecords(new List<EstimateDetail> { line });
             var child = new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = line.作業管理NO, Level = 1, 品名 = "部品" };
-            PartUsageRecords.InsertRecords(new List<EstimateDetail> { child });
-            var lines = PartUsageRecords.SelectRecords(見積NO: estimate.見積NO);
+            EstimateDetailRepository.InsertRecords(new List<EstimateDetail> { child });
+            var lines = EstimateDetailRepository.SelectRecords(見積NO: estimate.見積NO);
             Assert.Equal(3000m, lines.Single(l => l.Level == 0).金額);
             Assert.False(lines[0].新規);
 
             var top = lines.Where(l => l.Level == 0).ToList();
-            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => PartUsageRecords.ValidateDelete(top)));
-            PartUsageRecords.DeleteRecords(top);
-            Assert.Empty(PartUsageRecords.SelectRecords(見積NO: estimate.見積NO));
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => EstimateDetailRepository.ValidateDelete(top)));
+            EstimateDetailRepository.DeleteRecords(top);
+            Assert.Empty(EstimateDetailRepository.SelectRecords(見積NO: estimate.見積NO));
         }
 
         [Fact]

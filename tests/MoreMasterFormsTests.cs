@@ -140,10 +140,10 @@ namespace ServiceInfoClient.Tests
         public void PartStillOnQuotationLineIsRefusedOnDelete()
         {
             TestDb.Use(PartTypeTable.CreateTable, MakerRepository.CreateTable, ProductCategoryTable.CreateTable, UnitRepository.CreateTable,
-                PartNumberRepository.CreateTable, PartUsageRecords.CreateTable);
+                PartNumberRepository.CreateTable, EstimateDetailRepository.CreateTable);
             var part = new PartNumber { 品番 = "P-200", 品名 = "使用中部品", 登録者CD = "9999" };
             PartNumberRepository.InsertRecords(new List<PartNumber> { part });
-            PartUsageRecords.InsertRecords(new List<EstimateDetail> { new EstimateDetail { 見積NO = "Q1", 品番 = "P-200", 品名 = "使用中部品" } });
+            EstimateDetailRepository.InsertRecords(new List<EstimateDetail> { new EstimateDetail { 見積NO = "Q1", 品番 = "P-200", 品名 = "使用中部品" } });
             Assert.Equal(SimMes.MesCodes.RecordDependencyError, TestDb.Refused(() => PartNumberRepository.ValidateDelete(new List<PartNumber> { part })));
         }
 

@@ -52,14 +52,14 @@ namespace ServiceInfoClient.Tests
             var estimate = new Estimate();
             EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             var lines = new[] { "A", "B" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 行NO = i, 作業項目NO = "000" + (i + 1), 品名 = n }).ToList();
-            PartUsageRecords.InsertRecords(lines);
-            PartUsageRecords.InsertRecords(new[] { "a1", "a2" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = lines[0].作業管理NO,
+            EstimateDetailRepository.InsertRecords(lines);
+            EstimateDetailRepository.InsertRecords(new[] { "a1", "a2" }.Select((n, i) => new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = lines[0].作業管理NO,
                 Level = 1, 行NO = i, 作業項目NO = "000" + (i + 1), 品番 = i == 0 ? "GONE" : "", 品名 = n, 数量 = 1 }).ToList());
             return lines[0];
         }
 
         static IEnumerable<string> SubLines(EstimateDetail line) =>
-            PartUsageRecords.SelectRecords(Strict: true, Level: line.Level + 1, 親作業管理NO: line.作業管理NO, 見積NO: line.見積NO).Select(d => d.品名);
+            EstimateDetailRepository.SelectRecords(Strict: true, Level: line.Level + 1, 親作業管理NO: line.作業管理NO, 見積NO: line.見積NO).Select(d => d.品名);
 
         [Fact]
         public void SubLineMovedUpIsSavedSoAndAnEditCancelledIsNot()
@@ -100,7 +100,7 @@ namespace ServiceInfoClient.Tests
                 Assert.Equal(new[] { "b1" }, Get<DataGridView>(d, "dataGridViewItem").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColumnName"].Value));
             }
             Assert.Equal(new[] { "a1", "a2" }, SubLines(line));
-            Assert.Equal(new[] { "b1" }, SubLines(PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: line.見積NO)[1]));
+            Assert.Equal(new[] { "b1" }, SubLines(EstimateDetailRepository.SelectRecords(Strict: true, Level: 0, 見積NO: line.見積NO)[1]));
         }
 
         /// <summary>Enters and leaves the part number cell of the first line without changing it: no message, the line is kept.</summary>
@@ -121,12 +121,12 @@ namespace ServiceInfoClient.Tests
             var line = LinesWithSubLines();
             using (var d = new ItemDetailForm(line))
                 PartNumberLeftUnchanged(d);
-            line = PartUsageRecords.SelectRecords(0, line.作業管理NO).Single();
+            line = EstimateDetailRepository.SelectRecords(0, line.作業管理NO).Single();
             line.品番 = "GONE";
-            PartUsageRecords.UpdateRecords(new List<EstimateDetail> { line });
+            EstimateDetailRepository.UpdateRecords(new List<EstimateDetail> { line });
             using (var f = QuotationForm.GetInstance())
                 PartNumberLeftUnchanged(f);
-            Assert.Equal(new[] { "A", "a1" }, PartUsageRecords.SelectRecords(Strict: true, 品番: "GONE").Select(d => d.品名));
+            Assert.Equal(new[] { "A", "a1" }, EstimateDetailRepository.SelectRecords(Strict: true, 品番: "GONE").Select(d => d.品名));
         }
 
         [Fact]
@@ -205,10 +205,10 @@ namespace ServiceInfoClient.Tests
 
             // Remove: the quotation is refused while it has lines; deleting its top lines takes their sub-line with them
             var estimate = EstimateRepository.SelectRecords(0, "0000000001");
-            var lines = PartUsageRecords.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
+            var lines = EstimateDetailRepository.SelectRecords(Strict: true, Level: 0, 見積NO: "0000000001");
             Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => EstimateRepository.ValidateDelete(estimate)));
-            PartUsageRecords.DeleteRecords(lines);
-            Assert.Empty(PartUsageRecords.SelectRecords(Strict: true, 見積NO: "0000000001"));
+            EstimateDetailRepository.DeleteRecords(lines);
+            Assert.Empty(EstimateDetailRepository.SelectRecords(Strict: true, 見積NO: "0000000001"));
             EstimateRepository.ValidateDelete(estimate);
         }
 
@@ -220,7 +220,7 @@ namespace ServiceInfoClient.Tests
             TradingPartnerRepository.InsertRecords(new List<TradingPartner> { partner });
             var estimate = new Estimate { 情報NO = Card("P001").情報NO };
             EstimateRepository.InsertRecords(new List<Estimate> { estimate });
-            PartUsageRecords.InsertRecords(new[] { 101, 106, 112 }.Select(p => new EstimateDetail { 見積NO = estimate.見積NO, 数量 = 1, 単価 = p }).ToList());
+            EstimateDetailRepository.InsertRecords(new[] { 101, 106, 112 }.Select(p => new EstimateDetail { 見積NO = estimate.見積NO, 数量 = 1, 単価 = p }).ToList());
 
             // at 8 %: per line 8.08 + 8.48 + 8.96, per slip 319 × 0.08 = 25.52
             foreach (var (unit, rounding, tax) in new[] { ("00", "00", 25m), ("00", "01", 27m), ("00", "02", 24m),

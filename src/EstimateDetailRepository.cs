@@ -9,7 +9,7 @@ namespace ServiceInfoClient
     /// 見積明細データ（tbl見積明細）に対する各種操作を行うクラス
     /// 明細は階層を持ち、子の明細は親の作業管理NOを親作業管理NOに持つ
     /// </summary>
-    public class PartUsageRecords
+    public class EstimateDetailRepository
     {
         #region 定数定義
         /// <summary>
