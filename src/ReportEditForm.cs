@@ -36,11 +36,11 @@ namespace ServiceInfoClient
 
 		private void ReportEditForm_Load(object sender, EventArgs e)
 		{
-            textBox状況.MaxLength = 2000;
+            textBox状況.MaxLength = ServiceReportTable.SituationLength;
             textBox状況.Text = s状況;
-            textBox原因.MaxLength = 2000;
+            textBox原因.MaxLength = ServiceReportTable.CauseLength;
             textBox原因.Text = s原因;
-            textBox処置.MaxLength = 2000;
+            textBox処置.MaxLength = ServiceReportTable.TreatmentLength;
             textBox処置.Text = s処置;
             tabControl項目拡大.SelectedIndex = selectTabIndex;
         }

@@ -65,16 +65,16 @@ namespace ServiceInfoClient
                     sb.Append(" ID int IDENTITY not null primary key,");
                     sb.Append(String.Format("情報NO nvarchar({0}) not null unique,", KeyLength));
 
-                    sb.Append(String.Format("受付担当者CD nvarchar({0}) null,", 4));
-                    sb.Append(String.Format("営業担当者CD nvarchar({0}) null,", 4));
+                    sb.Append(String.Format("受付担当者CD nvarchar({0}) null,", StaffTable.KeyLength));
+                    sb.Append(String.Format("営業担当者CD nvarchar({0}) null,", StaffTable.KeyLength));
 
                     sb.Append(" 修理品受入日 datetime null,");
                     sb.Append(" 修理契約日 datetime null,");
-                    sb.Append(String.Format("見積時期区分CD nvarchar({0}) null,", 2));
-                    sb.Append(String.Format("費用発生区分CD nvarchar({0}) null,", 2));
-                    sb.Append(String.Format("対応区分CD nvarchar({0}) null,", 2));
-                    sb.Append(String.Format("製品分類CD nvarchar({0}) null,", 4));
-                    sb.Append(String.Format("回答区分CD nvarchar({0}) null,", 2));
+                    sb.Append(String.Format("見積時期区分CD nvarchar({0}) null,", EstimateTimingCategoryTable.KeyLength));
+                    sb.Append(String.Format("費用発生区分CD nvarchar({0}) null,", ExpenseCategoryTable.KeyLength));
+                    sb.Append(String.Format("対応区分CD nvarchar({0}) null,", ResponseCategoryRepository.KeyLength));
+                    sb.Append(String.Format("製品分類CD nvarchar({0}) null,", ProductCategoryTable.KeyLength));
+                    sb.Append(String.Format("回答区分CD nvarchar({0}) null,", ReplyCategoryTable.KeyLength));
                     sb.Append(String.Format("受注NO nvarchar({0}) null,", OrdertLength));
 
                     sb.Append(String.Format("得意先CD nvarchar({0}) null,", KeyLength));
@@ -106,8 +106,8 @@ namespace ServiceInfoClient
                     sb.Append(" 請求先TEL nvarchar(16) null,");
                     sb.Append(" 請求先FAX nvarchar(16) null,");
 
-                    sb.Append(String.Format("装置分類CD nvarchar({0}) null,", 4));
-                    sb.Append(String.Format("ユニット分類CD nvarchar({0}) null,", 4));
+                    sb.Append(String.Format("装置分類CD nvarchar({0}) null,", DeviceCategoryTable.KeyLength));
+                    sb.Append(String.Format("ユニット分類CD nvarchar({0}) null,", UnitCategoryTable.KeyLength));
                     // 台数 defaults to 0 when an insert leaves it out.
                     sb.Append(" 台数 smallint null default 0,");
 
@@ -118,7 +118,7 @@ namespace ServiceInfoClient
                     sb.Append(String.Format("付属品 nvarchar({0}) null,", AccessoriesLength));
                     // The registering user code defaults to the text 9999 if none is supplied.
                     // InsertRecords always supplies the logged-in user.
-                    sb.Append(String.Format("登録者CD nvarchar({0}) null default 9999,", 4));
+                    sb.Append(String.Format("登録者CD nvarchar({0}) null default 9999,", StaffTable.KeyLength));
                     // 登録日 and 更新日 are filled by the server clock. UpdateRecords resets 更新日 with
                     // getdate() on each change.
                     sb.Append(" 登録日 datetime not null default getdate(),");

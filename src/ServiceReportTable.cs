@@ -50,19 +50,19 @@ namespace ServiceInfoClient
                     SQL.Append(string.Format("情報NO nvarchar({0}) null,", KeyLength));   // 情報NO
                     // Rows inserted without a person code get the default 9999. The same applies
                     // to 登録者CD.
-                    SQL.Append(string.Format("報告担当者CD nvarchar({0}) null default 9999,", 4));  // 報告担当者CD
+                    SQL.Append(string.Format("報告担当者CD nvarchar({0}) null default 9999,", StaffTable.KeyLength));  // 報告担当者CD
                     SQL.Append(string.Format("状況 nvarchar({0}) null,", SituationLength));  // 状況
                     SQL.Append(string.Format("原因 nvarchar({0}) null,", CauseLength));  // 原因
                     SQL.Append(string.Format("処置 nvarchar({0}) null,", TreatmentLength));  // 処置
-                    SQL.Append(string.Format("不良区分CD nvarchar({0}) null,", 4));  // 不良区分CD
-                    SQL.Append(string.Format("故障部位CD nvarchar({0}) null,", 4));  // 故障部位CD
-                    SQL.Append(string.Format("故障部品CD nvarchar({0}) null,", 4));  // 故障部品CD
-                    SQL.Append(string.Format("故障原因CD nvarchar({0}) null,", 4));  // 故障原因CD
-                    SQL.Append(string.Format("検査結果CD nvarchar({0}) null,", 4));  // 検査結果CD
+                    SQL.Append(string.Format("不良区分CD nvarchar({0}) null,", DefectCategoryRepository.KeyLength));  // 不良区分CD
+                    SQL.Append(string.Format("故障部位CD nvarchar({0}) null,", FaultLocationStore.KeyLength));  // 故障部位CD
+                    SQL.Append(string.Format("故障部品CD nvarchar({0}) null,", FaultPartStore.KeyLength));  // 故障部品CD
+                    SQL.Append(string.Format("故障原因CD nvarchar({0}) null,", FailureCauseRepository.KeyLength));  // 故障原因CD
+                    SQL.Append(string.Format("検査結果CD nvarchar({0}) null,", TestResultRepository.KeyLength));  // 検査結果CD
                     SQL.Append(" 着手日 datetime null,");                                         // 着手日
                     SQL.Append(" 完了日 datetime null,");                                         // 完了日
                     SQL.Append(" 出荷日 datetime null,");                                         // 出荷日
-                    SQL.Append(string.Format("登録者CD nvarchar({0}) null default 9999,", 4));  // 登録者CD
+                    SQL.Append(string.Format("登録者CD nvarchar({0}) null default 9999,", StaffTable.KeyLength));  // 登録者CD
                     SQL.Append(" 登録日 datetime not null default getdate(),");                   // 登録日
                     SQL.Append(" 更新日 datetime not null default getdate(),");                   // 更新日
                     SQL.Append(" 削除 bit not null default 0");                                   // 削除フラグ

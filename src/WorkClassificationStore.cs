@@ -42,7 +42,7 @@ namespace ServiceInfoClient
                     sb.Append(" 校正 bit not null default 0,");
                     sb.Append(" その他 bit not null default 0,");
                     // Registrant codes are limited to 4 characters, independent of KeyLength.
-                    sb.Append(string.Format("登録者CD nvarchar({0}) null default 9999,", 4));
+                    sb.Append(string.Format("登録者CD nvarchar({0}) null default 9999,", StaffTable.KeyLength));
                     sb.Append(" 登録日 datetime not null default getdate(),");
                     sb.Append(" 更新日 datetime not null default getdate(),");
                     sb.Append(" 削除 bit not null default 0");

@@ -231,7 +231,7 @@ namespace ServiceInfoClient {
                     sql.Append(" 温度試験 bit not null default 0,");
                     sql.Append(" その他 bit not null default 0,");
                     sql.Append(string.Format(
-                        "登録者CD nvarchar({0}) null default 9999,", 4));
+                        "登録者CD nvarchar({0}) null default 9999,", StaffTable.KeyLength));
                     sql.Append(" 登録日 datetime not null default getdate(),");
                     sql.Append(" 更新日 datetime not null default getdate(),");
                     sql.Append(" 削除 bit not null default 0");
