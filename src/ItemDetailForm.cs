@@ -20,7 +20,7 @@ namespace ServiceInfoClient
             //データグリッドビューのカラム初期化
             this.ColumnSubJectNo.ReadOnly = true;
             this.ColumnSubJectNo.MaxInputLength = 10;
-            this.ColumnSubJectNo.DefaultCellStyle.Format = string.Format(@"N{0}", 10); ;
+            this.ColumnSubJectNo.DefaultCellStyle.Format = string.Format(@"N{0}", 10);
             this.ColumnLevel.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.ColumnItem.MaxInputLength = PartNumberRepository.KeyLength;
             this.ColumnPicture.MaxInputLength = PartNumberRepository.PictureLength;
@@ -165,10 +165,9 @@ namespace ServiceInfoClient
                     // in the same estimate.
                     Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
-                    var ownr = ct.SelectedItem as EstimateDetail;
                     // The header record follows the entry chosen in the combo box, so rows added
                     // now are saved under it and reloaded with it.
-                    Record = ownr;
+                    Record = ct.SelectedItem as EstimateDetail;
                     OnShown(new EventArgs());
                 }
             }
@@ -180,10 +179,9 @@ namespace ServiceInfoClient
         {
             // Lookup buttons do nothing on header clicks or while the menu is in reference (view)
             // mode.
-            if (e.RowIndex > -1 && (int)topMenu.EditState != (int)EditStates.Refference)
+            if (e.RowIndex > -1 && topMenu.EditState != EditStates.Refference)
             {
                 DataGridView dgv = sender as DataGridView;
-                DataGridViewRow row = dgv.Rows[e.RowIndex];
                 //部品コード参照ボタンが押されたら部品検索Picを表示する
                 if (dgv.Columns[@"ColumnItemQuote"].Index == e.ColumnIndex)
                 {
@@ -265,7 +263,7 @@ namespace ServiceInfoClient
             DataGridView dgv = sender as DataGridView;
             // Editing is refused in reference mode. It is also refused for columns whose names are
             // filled only from master lookups, and for the sum column.
-            if ((int)topMenu.EditState == (int)EditStates.Refference ||
+            if (topMenu.EditState == EditStates.Refference ||
                 e.ColumnIndex == dgv.Columns[@"ColumnMaker"].Index ||
                 e.ColumnIndex == dgv.Columns[@"ColumnProduct"].Index ||
                 e.ColumnIndex == dgv.Columns[@"ColumnUnit"].Index ||
@@ -788,7 +786,7 @@ namespace ServiceInfoClient
         {
             // Reload runs only in reference mode, using the item number currently chosen in the
             // combo box.
-            if ((int)e.EditState == (int)EditStates.Refference &&
+            if (e.EditState == EditStates.Refference &&
                     !string.IsNullOrEmpty(textBox見積No.Text) &&
                     comboBox項目No.SelectedIndex > -1)
             {
@@ -849,7 +847,7 @@ namespace ServiceInfoClient
             // Such a row is dropped at once, since it has nothing in the database to delete.
             // Because the button toggles the flag, pressing it again on a kept row clears the
             // deletion.
-            Items = Items.Where(itm => !itm.新規 || itm.更新 || !itm.削除).ToList(); ;
+            Items = Items.Where(itm => !itm.新規 || itm.更新 || !itm.削除).ToList();
             int row = 0;
             // This renumbers 行NO from 0 in list order, so 行NO stays equal to the list index. The
             // move buttons rely on that equality.
