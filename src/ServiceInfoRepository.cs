@@ -156,12 +156,9 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ServiceInfoRecord> SelectRecords(int ID = 0, string Key = "", string Value = "", Boolean Strict = true)
         {
-            int ID1 = ID;
-            string Key1 = Key;
-            string Value1 = Value;
             // Positional order matters. After the 27 text filters come 削除 = -1 (any flag), Top = 0
             // (no limit), Next = null (LIKE search) and Order = false (descending).
-            return SelectRecords(ID1, Strict, Key1, Value1, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 0, null, false);
+            return SelectRecords(ID, Strict, Key, Value, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 0, null, false);
         }
 
         /// <summary>
@@ -578,10 +575,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ServiceInfoRecord> SelectNextRecord(string Key = "")
         {
-            int ID1 = 0;
-            Boolean Strict1 = false;
-            Boolean? Next1 = true;
-            return SelectRecords(ID1, Strict1, Key, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 1, Next1, true);
+            return SelectRecords(0, false, Key, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 1, true, true);
         }
 
         /// <summary>
@@ -590,10 +584,7 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ServiceInfoRecord> SelectPrevRecord(string Key = "")
         {
-            int ID1 = 0;
-            Boolean Strict1 = false;
-            Boolean? Next1 = false;
-            return SelectRecords(ID1, Strict1, Key, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 1, Next1, false);
+            return SelectRecords(0, false, Key, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", -1, 1, false, false);
         }
 
         //Insert関数
