@@ -42,13 +42,13 @@ namespace ServiceInfoClient
             if (Item != null)
             {
                 // An empty 情報NO would match every card, so a quotation without one finds none.
-                List<ServiceInfoRecord> Items1 = string.IsNullOrEmpty(Item.情報NO) ? null : ServiceInfoRepository.SelectRecords(ID: 0, 情報NO: Item.情報NO);
+                List<ServiceInfoRecord> cards = string.IsNullOrEmpty(Item.情報NO) ? null : ServiceInfoRepository.SelectRecords(ID: 0, 情報NO: Item.情報NO);
                 // With no record found, an empty record is used so the billing lookups fall
                 // through to the defaults.
-                ServiceInfoRecord Item1 = Items1?.Count > 0 ? Items1.First() : new ServiceInfoRecord();
+                ServiceInfoRecord card = cards?.Count > 0 ? cards.First() : new ServiceInfoRecord();
                 // The card keeps only the billing party's name and address; its billing terms
                 // come from the partner master by its code.
-                TradingPartner billing = TradingPartnerRepository.SelectRecords(0, Item1.請求先.取引先CD).FirstOrDefault(p => p.取引先CD == Item1.請求先.取引先CD) ?? Item1.請求先;
+                TradingPartner billing = TradingPartnerRepository.SelectRecords(0, card.請求先.取引先CD).FirstOrDefault(p => p.取引先CD == card.請求先.取引先CD) ?? card.請求先;
                 String tax_unitCD = billing?.課税単位CD;
                 // Each billing term left null or empty on the billing party, or with no record
                 // found, takes the company default. First() throws if the company table has no
@@ -73,11 +73,11 @@ namespace ServiceInfoClient
                     payment_method = CompanyRecordStore.SelectRecords().First().支払方法;
                 }
 
-                List<TaxRate> Items2 = TaxRateRepository.SelectRecords(適用日E: DateTime.Now.ToShortDateString());
+                List<TaxRate> rates = TaxRateRepository.SelectRecords(適用日E: DateTime.Now.ToShortDateString());
                 // Falls back to a fixed rate when no rate is found for today's date.
-                decimal tax = Items2?.Count > 0 ? Items2.First().税率 : 0.08m;
-                List<EstimateDetail> Items3 = EstimateDetailRepository.SelectRecords(見積NO: Item.見積NO);
-                decimal sales = Items3.Sum(itm => itm.金額);
+                decimal tax = rates?.Count > 0 ? rates.First().税率 : 0.08m;
+                List<EstimateDetail> details = EstimateDetailRepository.SelectRecords(見積NO: Item.見積NO);
+                decimal sales = details.Sum(itm => itm.金額);
                 decimal vat = 0;
                 // Code "00" taxes each line and sums the rounded amounts; any other code taxes the
                 // total once. With two lines of 105 at 0.08 and rounding, per line gives 8 + 8 =
@@ -88,15 +88,15 @@ namespace ServiceInfoClient
                     // rounds down.
                     if (round_typeCD == "00")
                     {
-                        vat = Items3.Sum(itm => Math.Round(itm.金額 * tax, MidpointRounding.AwayFromZero));
+                        vat = details.Sum(itm => Math.Round(itm.金額 * tax, MidpointRounding.AwayFromZero));
                     }
                     else if (round_typeCD == "01")
                     {
-                        vat = Items3.Sum(itm => Math.Ceiling(itm.金額 * tax));
+                        vat = details.Sum(itm => Math.Ceiling(itm.金額 * tax));
                     }
                     else
                     {
-                        vat = Items3.Sum(itm => Math.Floor(itm.金額 * tax));
+                        vat = details.Sum(itm => Math.Floor(itm.金額 * tax));
                     }
                 }
                 else
@@ -120,20 +120,20 @@ namespace ServiceInfoClient
                 // stored text otherwise. The estimate date is left null when it is not a date
                 // string.
                 dt_header.Rows.Add(
-                        Item1.得意先.取引先,
-                        Item1.得意先.取引先部署,
-                        Item1.得意先.取引先担当者,
-                        Item1.得意先.取引先ZIP,
-                        Item1.得意先.取引先住所1,
-                        Item1.得意先.取引先住所2,
-                        Item1.得意先.取引先TEL,
-                        Item1.得意先.取引先FAX,
+                        card.得意先.取引先,
+                        card.得意先.取引先部署,
+                        card.得意先.取引先担当者,
+                        card.得意先.取引先ZIP,
+                        card.得意先.取引先住所1,
+                        card.得意先.取引先住所2,
+                        card.得意先.取引先TEL,
+                        card.得意先.取引先FAX,
                         sales,
                         vat,
                         sales + vat,
                         Item.見積日.IsDateString() ? Item.見積日.ToDate() : null,
                         Item.見積NO,
-                        Item1.依頼件名,
+                        card.依頼件名,
                         Item.見積有効期限CD == "9999" ? Item.見積有効期限日.ToLongDateString() : Item.見積有効期限,
                         Item.納期CD != "9999" ? Item.納期 : Item.納期日.ToLongDateString(),
                         payment_period,
