@@ -383,24 +383,24 @@ namespace ServiceInfoClient {
                             // The column casts assume the non-null bit and datetime columns that
                             // CreateTable defines. A schema with nullable columns would throw
                             // InvalidCastException here.
-                            WorkContentItem dr = new WorkContentItem((int)reader["ID"]);
-                            dr.作業内容NO = string.Format("{0}", reader["作業内容NO"]);
-                            dr.報告書NO = string.Format("{0}", reader["報告書NO"]);
-                            dr.清掃 = (bool)reader["清掃"];
-                            dr.診断 = (bool)reader["診断"];
-                            dr.交換 = (bool)reader["交換"];
-                            dr.調整 = (bool)reader["調整"];
-                            dr.確認 = (bool)reader["確認"];
-                            dr.校正 = (bool)reader["校正"];
-                            dr.エージング = (bool)reader["エージング"];
-                            dr.温度試験 = (bool)reader["温度試験"];
-                            dr.その他 = (bool)reader["その他"];
-                            dr.登録者CD = string.Format("{0}", reader["登録者CD"]);
-                            dr.登録者 = string.Format("{0}", reader["登録者"]);
-                            dr.登録日 = (DateTime)reader["登録日"];
-                            dr.更新日 = (DateTime)reader["更新日"];
-                            dr.削除 = (bool)reader["削除"];
-                            list.Add(dr);
+                            WorkContentItem item = new WorkContentItem((int)reader["ID"]);
+                            item.作業内容NO = string.Format("{0}", reader["作業内容NO"]);
+                            item.報告書NO = string.Format("{0}", reader["報告書NO"]);
+                            item.清掃 = (bool)reader["清掃"];
+                            item.診断 = (bool)reader["診断"];
+                            item.交換 = (bool)reader["交換"];
+                            item.調整 = (bool)reader["調整"];
+                            item.確認 = (bool)reader["確認"];
+                            item.校正 = (bool)reader["校正"];
+                            item.エージング = (bool)reader["エージング"];
+                            item.温度試験 = (bool)reader["温度試験"];
+                            item.その他 = (bool)reader["その他"];
+                            item.登録者CD = string.Format("{0}", reader["登録者CD"]);
+                            item.登録者 = string.Format("{0}", reader["登録者"]);
+                            item.登録日 = (DateTime)reader["登録日"];
+                            item.更新日 = (DateTime)reader["更新日"];
+                            item.削除 = (bool)reader["削除"];
+                            list.Add(item);
                         }
                     }
                 } catch (SqlCeException e) {
