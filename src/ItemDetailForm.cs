@@ -20,18 +20,18 @@ namespace ServiceInfoClient
             //データグリッドビューのカラム初期化
             this.ColumnSubJectNo.ReadOnly = true;
             this.ColumnSubJectNo.MaxInputLength = 10;
-            this.ColumnSubJectNo.DefaultCellStyle.Format = string.Format(@"N{0}", 10); ;
+            this.ColumnSubJectNo.DefaultCellStyle.Format = string.Format(@"N{0}", 10);
             this.ColumnLevel.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.ColumnItem.MaxInputLength = 10;
-            this.ColumnPicture.MaxInputLength = 20;
-            this.ColumnPictureRev.MaxInputLength = 10;
-            this.ColumnFigure.MaxInputLength = 50;
-            this.ColumnName.MaxInputLength = 50;
-            this.ColumnMakerCD.MaxInputLength = 4;
+            this.ColumnItem.MaxInputLength = PartNumberRepository.KeyLength;
+            this.ColumnPicture.MaxInputLength = PartNumberRepository.PictureLength;
+            this.ColumnPictureRev.MaxInputLength = PartNumberRepository.RevisionLength;
+            this.ColumnFigure.MaxInputLength = PartNumberRepository.FigureLength;
+            this.ColumnName.MaxInputLength = PartNumberRepository.ValueLength;
+            this.ColumnMakerCD.MaxInputLength = MakerRepository.KeyLength;
             this.ColumnMakerCD.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.ColumnMaker.ReadOnly = true;
             this.ColumnMaker.DefaultCellStyle.BackColor = Common2.RefferenceColor;
-            this.ColumnProductCD.MaxInputLength = 4;
+            this.ColumnProductCD.MaxInputLength = ProductCategoryTable.KeyLength;
             this.ColumnProductCD.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.ColumnProduct.ReadOnly = true;
             this.ColumnProduct.DefaultCellStyle.BackColor = Common2.RefferenceColor;
@@ -107,7 +107,7 @@ namespace ServiceInfoClient
                 // estimate. It displays the item number and carries the management number as its
                 // value.
                 comboBox項目No.DataSource = new BindingSource(
-                    PartUsageRecords.SelectRecords(0, true, Record.Level, -1, @"", @"", @"", Record.見積NO,
+                    EstimateDetailRepository.SelectRecords(0, true, Record.Level, -1, @"", @"", @"", Record.見積NO,
                     @"", @"", @"", @"", @"", @"", @"", @"", @"", -1)
                     , string.Empty);
                 // The index is cleared before the handler is attached, so binding the data source
@@ -163,12 +163,11 @@ namespace ServiceInfoClient
                 {
                     // The rows shown are the children one level below the chosen management number
                     // in the same estimate.
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", (string)ct.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
-                    var ownr = ct.SelectedItem as EstimateDetail;
                     // The header record follows the entry chosen in the combo box, so rows added
                     // now are saved under it and reloaded with it.
-                    Record = ownr;
+                    Record = ct.SelectedItem as EstimateDetail;
                     OnShown(new EventArgs());
                 }
             }
@@ -180,10 +179,9 @@ namespace ServiceInfoClient
         {
             // Lookup buttons do nothing on header clicks or while the menu is in reference (view)
             // mode.
-            if (e.RowIndex > -1 && (int)topMenu.EditState != (int)EditStates.Refference)
+            if (e.RowIndex > -1 && topMenu.EditState != EditStates.Refference)
             {
                 DataGridView dgv = sender as DataGridView;
-                DataGridViewRow row = dgv.Rows[e.RowIndex];
                 //部品コード参照ボタンが押されたら部品検索Picを表示する
                 if (dgv.Columns[@"ColumnItemQuote"].Index == e.ColumnIndex)
                 {
@@ -265,7 +263,7 @@ namespace ServiceInfoClient
             DataGridView dgv = sender as DataGridView;
             // Editing is refused in reference mode. It is also refused for columns whose names are
             // filled only from master lookups, and for the sum column.
-            if ((int)topMenu.EditState == (int)EditStates.Refference ||
+            if (topMenu.EditState == EditStates.Refference ||
                 e.ColumnIndex == dgv.Columns[@"ColumnMaker"].Index ||
                 e.ColumnIndex == dgv.Columns[@"ColumnProduct"].Index ||
                 e.ColumnIndex == dgv.Columns[@"ColumnUnit"].Index ||
@@ -659,7 +657,7 @@ namespace ServiceInfoClient
                 {
                     try
                     {
-                        PartUsageRecords.ValidateDelete(Items);
+                        EstimateDetailRepository.ValidateDelete(Items);
                     }
                     catch (SimMes.SimMesException)
                     {
@@ -669,7 +667,7 @@ namespace ServiceInfoClient
                             throw;
                         }
                     }
-                    PartUsageRecords.DeleteRecords(Items);
+                    EstimateDetailRepository.DeleteRecords(Items);
                     Items = new List<EstimateDetail>();
                     OnShown(new EventArgs());
                 }
@@ -695,8 +693,8 @@ namespace ServiceInfoClient
                         // mode it comes from the parent record.
                         itm.見積NO = textBox見積No.Text;
                     });
-                    PartUsageRecords.ValidateInsert(newItems);
-                    PartUsageRecords.InsertRecords(newItems);
+                    EstimateDetailRepository.ValidateInsert(newItems);
+                    EstimateDetailRepository.InsertRecords(newItems);
                     Items = newItems;
                 }
                 else if (e.EditState == EditStates.Edit)
@@ -735,7 +733,7 @@ namespace ServiceInfoClient
                     // rethrows to the outer catch, which shows the message and cancels.
                     try
                     {
-                        PartUsageRecords.ValidateDelete(delItems);
+                        EstimateDetailRepository.ValidateDelete(delItems);
                     }
                     catch (SimMes.SimMesException)
                     {
@@ -747,14 +745,14 @@ namespace ServiceInfoClient
                     }
                     // All validations run before any write. A validation failure therefore leaves
                     // the database untouched, and Items keeps its flags for another attempt.
-                    PartUsageRecords.ValidateInsert(newItems);
-                    PartUsageRecords.ValidateUpdate(updItems);
-                    PartUsageRecords.InsertRecords(newItems);
-                    PartUsageRecords.DeleteRecords(delItems);
-                    PartUsageRecords.UpdateRecords(updItems);
+                    EstimateDetailRepository.ValidateInsert(newItems);
+                    EstimateDetailRepository.ValidateUpdate(updItems);
+                    EstimateDetailRepository.InsertRecords(newItems);
+                    EstimateDetailRepository.DeleteRecords(delItems);
+                    EstimateDetailRepository.UpdateRecords(updItems);
                     // This reloads the children from the database, one level below the parent
                     // record, so the grid shows stored values and cleared flags.
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);//更新されたデータを抽出
                 }
                 OnShown(new EventArgs());
@@ -778,7 +776,7 @@ namespace ServiceInfoClient
                 }
                 else
                 {
-                    Items = PartUsageRecords.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
+                    Items = EstimateDetailRepository.SelectRecords(0, true, Record.Level + 1, -1, @"", @"", Record.作業管理NO, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
                 }
                 OnShown(new EventArgs());
@@ -788,11 +786,11 @@ namespace ServiceInfoClient
         {
             // Reload runs only in reference mode, using the item number currently chosen in the
             // combo box.
-            if ((int)e.EditState == (int)EditStates.Refference &&
+            if (e.EditState == EditStates.Refference &&
                     !string.IsNullOrEmpty(textBox見積No.Text) &&
                     comboBox項目No.SelectedIndex > -1)
             {
-                Items = PartUsageRecords.SelectRecords(0, false, -1, -1, @"", @"", (string)comboBox項目No.SelectedValue, Record.見積NO,
+                Items = EstimateDetailRepository.SelectRecords(0, false, -1, -1, @"", @"", (string)comboBox項目No.SelectedValue, Record.見積NO,
                         @"", @"", @"", @"", @"", @"", @"", @"", @"", -1);
 
                 OnShown(new EventArgs());
@@ -849,7 +847,7 @@ namespace ServiceInfoClient
             // Such a row is dropped at once, since it has nothing in the database to delete.
             // Because the button toggles the flag, pressing it again on a kept row clears the
             // deletion.
-            Items = Items.Where(itm => !itm.新規 || itm.更新 || !itm.削除).ToList(); ;
+            Items = Items.Where(itm => !itm.新規 || itm.更新 || !itm.削除).ToList();
             int row = 0;
             // This renumbers 行NO from 0 in list order, so 行NO stays equal to the list index. The
             // move buttons rely on that equality.

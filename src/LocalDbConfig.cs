@@ -131,7 +131,7 @@ namespace ServiceInfoClient
                     createTables.Add(new function(UnitCategoryTable.CreateTable));
                     createTables.Add(new function(EstimateValidityRepository.CreateTable));
                     createTables.Add(new function(DeliveryTimeRepository.CreateTable));
-                    createTables.Add(new function(m0009C.CreateTable));
+                    createTables.Add(new function(TradingPartnerRepository.CreateTable));
                     createTables.Add(new function(PartNumberRepository.CreateTable));
                     createTables.Add(new function(UnitRepository.CreateTable));
                     createTables.Add(new function(MakerRepository.CreateTable));
@@ -145,8 +145,8 @@ namespace ServiceInfoClient
                     createTables.Add(new function(FailureCauseRepository.CreateTable));
                     createTables.Add(new function(TestResultRepository.CreateTable));
                     createTables.Add(new function(ServiceInfoRepository.CreateTable));
-                    createTables.Add(new function(RelatedRecordRepositoryA.CreateTable));
-                    createTables.Add(new function(PartUsageRecords.CreateTable));
+                    createTables.Add(new function(EstimateRepository.CreateTable));
+                    createTables.Add(new function(EstimateDetailRepository.CreateTable));
                     createTables.Add(new function(ServiceReportTable.CreateTable));
                     createTables.Add(new function(WorkContentRepository.CreateTable));
                     createTables.Add(new function(WorkClassificationStore.CreateTable));

@@ -47,7 +47,7 @@ namespace ServiceInfoClient.Tests
 
             // found by the number of its quotation
             var estimate = new Estimate { 情報NO = card.情報NO };
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             Assert.Equal(card.情報NO, ServiceInfoRepository.SelectRecords(Strict: true, 見積NO: estimate.見積NO).Single().情報NO);
         }
 
@@ -56,22 +56,22 @@ namespace ServiceInfoClient.Tests
         {
             TestDb.CreateDb();
             var estimate = new Estimate { 情報NO = "0000000001", 見積日 = "2024/02/01" };
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { estimate });
+            EstimateRepository.InsertRecords(new List<Estimate> { estimate });
             Assert.Equal("0000000001", estimate.見積NO);
-            Assert.Single(RelatedRecordRepositoryA.SelectRecords(Strict: true, サービスNO: "0000000001"));
+            Assert.Single(EstimateRepository.SelectRecords(Strict: true, サービスNO: "0000000001"));
 
             var line = new EstimateDetail { 見積NO = estimate.見積NO, 品名 = "ユニット", 数量 = 2, 単価 = 1500 };
-            PartUsageRecords.InsertRecords(new List<EstimateDetail> { line });
+            EstimateDetailRepository.InsertRecords(new List<EstimateDetail> { line });
             var child = new EstimateDetail { 見積NO = estimate.見積NO, 親作業管理NO = line.作業管理NO, Level = 1, 品名 = "部品" };
-            PartUsageRecords.InsertRecords(new List<EstimateDetail> { child });
-            var lines = PartUsageRecords.SelectRecords(見積NO: estimate.見積NO);
+            EstimateDetailRepository.InsertRecords(new List<EstimateDetail> { child });
+            var lines = EstimateDetailRepository.SelectRecords(見積NO: estimate.見積NO);
             Assert.Equal(3000m, lines.Single(l => l.Level == 0).金額);
             Assert.False(lines[0].新規);
 
             var top = lines.Where(l => l.Level == 0).ToList();
-            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => PartUsageRecords.ValidateDelete(top)));
-            PartUsageRecords.DeleteRecords(top);
-            Assert.Empty(PartUsageRecords.SelectRecords(見積NO: estimate.見積NO));
+            Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => EstimateDetailRepository.ValidateDelete(top)));
+            EstimateDetailRepository.DeleteRecords(top);
+            Assert.Empty(EstimateDetailRepository.SelectRecords(見積NO: estimate.見積NO));
         }
 
         [Fact]
@@ -80,21 +80,21 @@ namespace ServiceInfoClient.Tests
             TestDb.CreateDb();
             var partner = new TradingPartner { 取引先CD = "C001", 取引先 = "株式会社サンプル", 得意先 = true, 納期CD = "0001" };
             var list = new List<TradingPartner> { partner };
-            m0009C.ValidateInsert(list);
-            m0009C.InsertRecords(list);
-            Assert.Equal(MesCodes.DbcExistCode, TestDb.Refused(() => m0009C.ValidateInsert(list)));
+            TradingPartnerRepository.ValidateInsert(list);
+            TradingPartnerRepository.InsertRecords(list);
+            Assert.Equal(MesCodes.DbcExistCode, TestDb.Refused(() => TradingPartnerRepository.ValidateInsert(list)));
 
-            var saved = m0009C.SelectRecords(0, "C001").Single();
+            var saved = TradingPartnerRepository.SelectRecords(0, "C001").Single();
             Assert.True(saved.得意先);
             Assert.False(saved.請求先);
             Assert.NotEqual("", saved.納期);
             saved.取引先 = "サンプル商事";
-            m0009C.UpdateRecords(new List<TradingPartner> { saved });
-            Assert.Equal("サンプル商事", m0009C.SelectRecords(0, "", "商事", false).Single().取引先);
+            TradingPartnerRepository.UpdateRecords(new List<TradingPartner> { saved });
+            Assert.Equal("サンプル商事", TradingPartnerRepository.SelectRecords(0, "", "商事", false).Single().取引先);
 
-            m0009C.ValidateDelete(new List<TradingPartner> { saved });
-            m0009C.DeleteRecords(new List<TradingPartner> { saved });
-            Assert.Empty(m0009C.SelectRecords());
+            TradingPartnerRepository.ValidateDelete(new List<TradingPartner> { saved });
+            TradingPartnerRepository.DeleteRecords(new List<TradingPartner> { saved });
+            Assert.Empty(TradingPartnerRepository.SelectRecords());
         }
     }
 }

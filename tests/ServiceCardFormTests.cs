@@ -16,7 +16,7 @@ namespace ServiceInfoClient.Tests
         public ServiceCardFormTests()
         {
             TestDb.CreateDb();
-            m0009C.InsertRecords(new List<TradingPartner> {
+            TradingPartnerRepository.InsertRecords(new List<TradingPartner> {
                 new TradingPartner { 取引先CD = "C001", 取引先 = "東京商事", 取引先部署 = "購買部" },
                 new TradingPartner { 取引先CD = "C002", 取引先 = "大阪工業", 取引先TEL = "06-1111-2222" } });
             card = ServiceCardForm.GetInstance();
@@ -105,7 +105,7 @@ namespace ServiceInfoClient.Tests
             Assert.Equal("大阪工業", saved.得意先.取引先);
             Assert.Equal("C002", saved.請求先.取引先CD);
 
-            RelatedRecordRepositoryA.InsertRecords(new List<Estimate> { new Estimate { 情報NO = saved.情報NO, 見積日 = "2024/05/01" } });
+            EstimateRepository.InsertRecords(new List<Estimate> { new Estimate { 情報NO = saved.情報NO, 見積日 = "2024/05/01" } });
             Assert.Equal(MesCodes.RecordDependencyError, TestDb.Refused(() => ServiceInfoRepository.ValidateDelete(new List<ServiceInfoRecord> { saved })));
         }
     }

@@ -9,7 +9,7 @@ namespace ServiceInfoClient
     /// 見積明細データ（tbl見積明細）に対する各種操作を行うクラス
     /// 明細は階層を持ち、子の明細は親の作業管理NOを親作業管理NOに持つ
     /// </summary>
-    public class PartUsageRecords
+    public class EstimateDetailRepository
     {
         #region 定数定義
         /// <summary>
@@ -34,7 +34,7 @@ namespace ServiceInfoClient
                     CommandText.Append(" ID int IDENTITY not null primary key,");
                     CommandText.Append(string.Format("作業管理NO nvarchar({0}) not null unique,", KeyLength));
                     CommandText.Append(string.Format("親作業管理NO nvarchar({0}) null,", KeyLength));
-                    CommandText.Append(string.Format("見積NO nvarchar({0}) not null,", RelatedRecordRepositoryA.KeyLength));
+                    CommandText.Append(string.Format("見積NO nvarchar({0}) not null,", EstimateRepository.KeyLength));
                     CommandText.Append(" 階層 int not null default 0,");
                     CommandText.Append(" 行NO int not null default 0,");
                     CommandText.Append(" 作業項目NO nvarchar(10) null,");

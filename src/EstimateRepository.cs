@@ -9,7 +9,7 @@ namespace ServiceInfoClient
     /// 見積（ヘッダ）データ（tbl見積）に対する各種操作を行うクラス
     /// 見積はサービスNO（サービス情報の情報NO）でサービス情報に関連付く
     /// </summary>
-    public class RelatedRecordRepositoryA
+    public class EstimateRepository
     {
         #region 定数定義
         /// <summary>
@@ -390,7 +390,7 @@ namespace ServiceInfoClient
             {
                 foreach (Estimate Rec in Records)
                 {
-                    if (PartUsageRecords.SelectRecords(Strict: true, 見積NO: Rec.見積NO).Count > 0) throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
+                    if (EstimateDetailRepository.SelectRecords(Strict: true, 見積NO: Rec.見積NO).Count > 0) throw new SimMes.SimMesException(SimMes.MesCodes.RecordDependencyError);
                 }
             }
             return Result;
