@@ -97,12 +97,8 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<CompletionCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            // This only renames the arguments and switches their order to match the overload that
-            // builds the query.
-            string 完了区分CD = Key;
-            string 完了区分 = Value;
-
-            return SelectRecords(Strict, 完了区分CD, 完了区分);
+            // This only switches the arguments' order to match the overload that builds the query.
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>

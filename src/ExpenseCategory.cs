@@ -93,12 +93,8 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ExpenseCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            // This only renames the arguments and switches their order to match the overload that
-            // builds the query.
-            string 費用発生区分CD = Key;
-            string 費用発生区分 = Value;
-
-            return SelectRecords(Strict, 費用発生区分CD, 費用発生区分);
+            // This only switches the arguments' order to match the overload that builds the query.
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>

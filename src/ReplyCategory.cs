@@ -95,12 +95,8 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ReplyCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            // This only renames the arguments and switches their order to match the overload that
-            // builds the query.
-            string 回答区分CD = Key;
-            string 回答区分 = Value;
-
-            return SelectRecords(Strict, 回答区分CD, 回答区分);
+            // This only switches the arguments' order to match the overload that builds the query.
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>

@@ -104,12 +104,8 @@ namespace ServiceInfoClient
         /// </summary>
         public static List<ServiceStatusCategory> SelectRecords(string Key = "", string Value = "", bool Strict = true)
         {
-            // This only renames the arguments and switches their order to match the overload that
-            // builds the query.
-            string サービス状態区分CD = Key;
-            string サービス状態区分 = Value;
-
-            return SelectRecords(Strict, サービス状態区分CD, サービス状態区分);
+            // This only switches the arguments' order to match the overload that builds the query.
+            return SelectRecords(Strict, Key, Value);
         }
 
         /// <summary>
